@@ -3,11 +3,11 @@ using UnityEngine;
 public partial class textScript : MonoBehaviour {
 
 	/// <summary>
-	/// Overrides the base loader so that every key in textD gets its Italian string. Each
+	/// Fills textD so that every key gets its Italian string. Each
 	/// assignment writes a fixed index. Only the indices set here are replaced; any index skipped
 	/// keeps whatever textD held before this ran.
 	/// </summary>
-	public override void LoadItalian() {
+	public virtual void LoadItalian() {
 		// Several labels appear under more than one index, such as "PILOTA" at 0 and 18, and
 		// "Banca" at 73, 79, 246 and 252. Each index is looked up on its own, so editing one copy
 		// leaves the others unchanged.

@@ -3,7 +3,6 @@ using Boo.Lang.Runtime.DynamicDispatching;
 using UnityScript.Lang;
 using UnityEngine;
 
-[Serializable]
 public partial class textScript : MonoBehaviour {
 	/// <summary>
 	/// Fills the Spanish text table by fixed numeric keys. Each key stands on its own, so one text

@@ -1,0 +1,121 @@
+// The start: a console player that does the Unity host's part for the game's scripts. It builds the
+// scenes as the Unity scenes would hold them (with blank placeholder art for the inspector values),
+// runs frames, takes clicks and typed text, and prints what a frame drew.
+//   dotnet run --project player -- [--data DIR] [SCENE]
+// Commands, one a line: frames N | click X Y | move X Y | type TEXT | screen | quit
+using System;
+using System.Collections;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+
+public static class Player
+{
+	public static int Main(string[] args)
+	{
+		return Run(args, Console.In, Console.Out);
+	}
+
+	public static int Run(string[] args, TextReader input, TextWriter output)
+	{
+		string data = null, scene = "launcher";
+		for (int i = 0; i < args.Length; i++)
+		{
+			if (args[i] == "--data" && i + 1 < args.Length) data = args[++i];
+			else scene = args[i];
+		}
+		if (data == null) data = Path.Combine(Path.GetTempPath(), "game-run-" + Environment.ProcessId + "-" + DateTime.Now.Ticks);
+		PrepareRunFolder(data);
+		Host.Reset(Path.GetFullPath(data));
+		RegisterScenes();
+		if (!Host.Scenes.ContainsKey(scene))
+		{
+			output.WriteLine("no scene " + scene + "; scenes: " + string.Join(", ", Host.Scenes.Keys));
+			return 2;
+		}
+		Host.pendingLevel = scene;
+		Host.Frame();
+		output.WriteLine("scene " + Host.loadedLevel + ", data " + Application.dataPath);
+		string line;
+		while (!Host.quit && (line = input.ReadLine()) != null)
+		{
+			string[] w = line.Trim().Split(' ', 2);
+			string arg = w.Length > 1 ? w[1] : "";
+			switch (w[0])
+			{
+				case "frames":
+					int n = int.Parse(arg, CultureInfo.InvariantCulture);
+					for (int f = 0; f < n && !Host.quit; f++) Host.Frame();
+					break;
+				case "click":
+				case "move":
+					string[] xy = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+					float x = float.Parse(xy[0], CultureInfo.InvariantCulture), y = float.Parse(xy[1], CultureInfo.InvariantCulture);
+					if (w[0] == "click") Host.Click(x, y); else { Host.Move(x, y); Host.Frame(); }
+					break;
+				case "type":
+					Host.Type(arg);
+					Host.Frame();
+					break;
+				case "screen":
+					output.WriteLine("-- " + Host.loadedLevel + " " + UnityEngine.Screen.width + "x" + UnityEngine.Screen.height);
+					output.Write(Host.Print());
+					break;
+				case "quit":
+					return 0;
+				case "":
+					break;
+				default:
+					output.WriteLine("unknown command: " + w[0]);
+					break;
+			}
+		}
+		if (Host.quit) output.WriteLine("Application.Quit");
+		return 0;
+	}
+
+	/// <summary>The run folder gets the shipped Data/ files it does not hold yet, so a run never changes the tracked ones.</summary>
+	static void PrepareRunFolder(string data)
+	{
+		string shipped = Path.Combine(AppContext.BaseDirectory, "Data");
+		foreach (string file in Directory.GetFiles(shipped, "*", SearchOption.AllDirectories))
+		{
+			string to = Path.Combine(data, Path.GetRelativePath(shipped, file));
+			Directory.CreateDirectory(Path.GetDirectoryName(to));
+			if (!File.Exists(to)) File.Copy(file, to);
+		}
+	}
+
+	static void RegisterScenes()
+	{
+		Host.Scenes["launcher"] = () => Scene(new GameObject("main"), typeof(mainScript));
+		Host.Scenes["sceneSprachwahl"] = () => Scene(new GameObject("sprachwahl"), typeof(sprachwahlScript));
+		Host.Scenes["scene001"] = () => Scene(new GameObject("interface"), typeof(textScript));
+	}
+
+	static void Scene(GameObject o, params Type[] scripts)
+	{
+		foreach (Type t in scripts) o.AddComponent(t);
+		foreach (GameObject g in Host.Objects)
+			foreach (Component c in g.GetComponents(typeof(Component))) Placeholders(c);
+	}
+
+	/// <summary>Inspector values a scene would carry: each null texture, skin, style, font or movie field gets a blank placeholder named after the field.</summary>
+	static void Placeholders(Component c)
+	{
+		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+		{
+			if (f.GetValue(c) != null) continue;
+			Type t = f.FieldType;
+			object v = null;
+			if (t == typeof(Texture2D) || t == typeof(Texture)) v = new Texture2D(1, 1) { name = f.Name };
+			else if (t == typeof(MovieTexture)) v = new MovieTexture { name = f.Name };
+			else if (t == typeof(RenderTexture)) v = new RenderTexture { name = f.Name };
+			else if (t == typeof(GUISkin)) v = new GUISkin { name = f.Name };
+			else if (t == typeof(GUIStyle)) v = new GUIStyle();
+			else if (t == typeof(Font)) v = new Font { name = f.Name };
+			if (v != null) f.SetValue(c, v);
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using System.IO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Runs the player on a script of its own commands, in a fresh run folder unless one is given.</summary>
+public static class PlayerRun
+{
+	public static string NewFolder()
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(dir);
+		return dir;
+	}
+
+	public static string Run(string scene, string data, params string[] commands)
+	{
+		StringWriter output = new StringWriter();
+		string[] args = scene == null ? new[] { "--data", data } : new[] { "--data", data, scene };
+		Player.Run(args, new StringReader(string.Join("\n", commands) + "\n"), output);
+		return output.ToString();
+	}
+}
