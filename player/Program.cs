@@ -91,8 +91,26 @@ public static class Player
 	{
 		Host.Scenes["launcher"] = () => Scene(new GameObject("main"), typeof(mainScript));
 		Host.Scenes["sceneSprachwahl"] = () => Scene(new GameObject("sprachwahl"), typeof(sprachwahlScript));
-		Host.Scenes["scene001"] = () => Scene(new GameObject("interface"), typeof(textScript));
+		Host.Scenes["scene001"] = () =>
+		{
+			foreach (string car in new[] { "car1_", "car2_" })
+			{
+				GameObject g = new GameObject(car);
+				g.AddComponent(typeof(carColorScript));
+				g.AddComponent(typeof(carTeileScript));
+			}
+			new GameObject("cameraRenderToTexture");
+			new GameObject("MusicGameObject");
+			Scene(new GameObject("interface"), typeof(interfaceScript), typeof(mainmenueScript), typeof(textScript), typeof(dbScript),
+				typeof(soundScript), typeof(forschungScript), typeof(produktionScript), typeof(saisonScript), typeof(teamgelaendeScript),
+				typeof(fanartikelScript), typeof(bankScript), typeof(emailsScript), typeof(fahrermenueScript), typeof(fahrertrainingScript),
+				typeof(boxencrewScript), typeof(lackiererScript), typeof(privatScript), typeof(teamuebersichtScript));
+		};
 	}
+
+	/// <summary>The scene objects a GameObject field of a script points at, by the field's name.</summary>
+	static readonly string[][] sceneLinks = {
+		new[] { "car1_", "car1_" }, new[] { "car2_", "car2_" }, new[] { "cameraRTT_", "cameraRenderToTexture" }, new[] { "camera_", "cameraRenderToTexture" } };
 
 	static void Scene(GameObject o, params Type[] scripts)
 	{
@@ -101,7 +119,12 @@ public static class Player
 			foreach (Component c in g.GetComponents(typeof(Component))) Placeholders(c);
 	}
 
-	/// <summary>Inspector values a scene would carry: each null texture, skin, style, font or movie field gets a blank placeholder named after the field.</summary>
+	/// <summary>Sizes of the int arrays the scene gives (the research and rule values of items 0..106).</summary>
+	static int IntArraySize(string field) { return field == "forschung" || field == "regeln" ? 107 : 0; }
+
+	/// <summary>Inspector values a scene would carry: each null texture, skin, style, font, movie or sound field gets a blank
+	/// placeholder named after the field (arrays of them 256, more than any index the scripts use); strings are empty, as Unity
+	/// leaves them; GameObject fields point at their scene objects.</summary>
 	static void Placeholders(Component c)
 	{
 		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
@@ -109,13 +132,32 @@ public static class Player
 			if (f.GetValue(c) != null) continue;
 			Type t = f.FieldType;
 			object v = null;
-			if (t == typeof(Texture2D) || t == typeof(Texture)) v = new Texture2D(1, 1) { name = f.Name };
-			else if (t == typeof(MovieTexture)) v = new MovieTexture { name = f.Name };
-			else if (t == typeof(RenderTexture)) v = new RenderTexture { name = f.Name };
-			else if (t == typeof(GUISkin)) v = new GUISkin { name = f.Name };
+			if (t.IsArray && (typeof(UnityEngine.Object).IsAssignableFrom(t.GetElementType())) && t.GetElementType() != typeof(GameObject))
+			{
+				Array a = Array.CreateInstance(t.GetElementType(), 256);
+				for (int i = 0; i < a.Length; i++) a.SetValue(Blank(t.GetElementType(), f.Name + "[" + i + "]"), i);
+				v = a;
+			}
+			else if (t == typeof(int[])) v = new int[IntArraySize(f.Name)];
+			else if (t == typeof(string)) v = "";
 			else if (t == typeof(GUIStyle)) v = new GUIStyle();
-			else if (t == typeof(Font)) v = new Font { name = f.Name };
+			else if (t == typeof(GameObject))
+			{
+				foreach (string[] link in sceneLinks) if (link[0] == f.Name) v = GameObject.Find(link[1]);
+			}
+			else v = Blank(t, f.Name);
 			if (v != null) f.SetValue(c, v);
 		}
+	}
+
+	static object Blank(Type t, string name)
+	{
+		if (t == typeof(Texture2D) || t == typeof(Texture)) return new Texture2D(1, 1) { name = name };
+		if (t == typeof(MovieTexture)) return new MovieTexture { name = name };
+		if (t == typeof(RenderTexture)) return new RenderTexture { name = name };
+		if (t == typeof(GUISkin)) return new GUISkin { name = name };
+		if (t == typeof(Font)) return new Font { name = name };
+		if (t == typeof(AudioClip)) return new AudioClip { name = name };
+		return null;
 	}
 }

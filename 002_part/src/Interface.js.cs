@@ -3,7 +3,6 @@ using System;
 using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
-[Serializable]
 public partial class interfaceScript : MonoBehaviour
 {
     /// <summary>

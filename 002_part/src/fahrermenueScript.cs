@@ -244,13 +244,6 @@ public partial class fahrermenueScript : MonoBehaviour {
 		}
 	}	
 	
-	/// <summary>
-	/// Doubles single quotes so names can sit inside quoted SQL literals without ending them early.
-	/// </summary>
-	string SqlText(object value) {
-		return System.Convert.ToString(value).Replace("'", "''");
-	}
-	
 	public void MB_Renningenieur() {
 		int i;
 		string dbQuery = "";

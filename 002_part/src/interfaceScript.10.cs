@@ -1,4 +1,5 @@
 using UnityEngine;
+using Boo.Lang.Runtime;
 
 public partial class interfaceScript : MonoBehaviour
 {
@@ -46,16 +47,16 @@ public partial class interfaceScript : MonoBehaviour
         if ((eventId == 0))
         {
             AddEmail(textScript_.textD[1730], textScript_.textD[1731], (GetDatum(aktTag, true) + (" " + aktJahr.ToString())), textScript_.textD[1719]);
-            myTeam[tGeld] = (myTeam[tGeld] + 50);
-            myTeam[tEinnahmenSonstiges] = (myTeam[tEinnahmenSonstiges] + 50);
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], 50);
+            myTeam[tEinnahmenSonstiges] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenSonstiges], 50);
         }
         else
         {
             if ((eventId == 1))
             {
                 AddEmail(textScript_.textD[1730], textScript_.textD[1731], (GetDatum(aktTag, true) + (" " + aktJahr.ToString())), textScript_.textD[1720]);
-                myTeam[tGeld] = (myTeam[tGeld] + 500000);
-                myTeam[tEinnahmenSonstiges] = (myTeam[tEinnahmenSonstiges] + 500000);
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], 500000);
+                myTeam[tEinnahmenSonstiges] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenSonstiges], 500000);
             }
             else
             {
@@ -64,40 +65,40 @@ public partial class interfaceScript : MonoBehaviour
                     AddEmail(textScript_.textD[1730], textScript_.textD[1731], (GetDatum(aktTag, true) + (" " + aktJahr.ToString())), textScript_.textD[1721]);
                     // Negative events subtract from cash but add a positive amount to the expense
                     // total. The expense counters always grow.
-                    myTeam[tGeld] = (myTeam[tGeld] - 150000);
-                    myTeam[tAusgabenSonstiges] = (myTeam[tAusgabenSonstiges] + 150000);
+                    myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], 150000);
+                    myTeam[tAusgabenSonstiges] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenSonstiges], 150000);
                 }
                 else
                 {
                     if ((eventId == 3))
                     {
                         AddEmail(textScript_.textD[1730], textScript_.textD[1731], (GetDatum(aktTag, true) + (" " + aktJahr.ToString())), textScript_.textD[1722]);
-                        myTeam[tGeld] = (myTeam[tGeld] - 48000);
-                        myTeam[tAusgabenSonstiges] = (myTeam[tAusgabenSonstiges] + 48000);
+                        myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], 48000);
+                        myTeam[tAusgabenSonstiges] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenSonstiges], 48000);
                     }
                     else
                     {
                         if ((eventId == 4))
                         {
                             AddEmail(textScript_.textD[1730], textScript_.textD[1731], (GetDatum(aktTag, true) + (" " + aktJahr.ToString())), textScript_.textD[1723]);
-                            myTeam[tGeld] = (myTeam[tGeld] + 75000);
-                            myTeam[tEinnahmenSonstiges] = (myTeam[tEinnahmenSonstiges] + 75000);
+                            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], 75000);
+                            myTeam[tEinnahmenSonstiges] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenSonstiges], 75000);
                         }
                         else
                         {
                             if ((eventId == 5))
                             {
                                 AddEmail(textScript_.textD[1730], textScript_.textD[1731], (GetDatum(aktTag, true) + (" " + aktJahr.ToString())), textScript_.textD[1724]);
-                                myTeam[tGeld] = (myTeam[tGeld] - 25000);
-                                myTeam[tAusgabenSonstiges] = (myTeam[tAusgabenSonstiges] + 25000);
+                                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], 25000);
+                                myTeam[tAusgabenSonstiges] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenSonstiges], 25000);
                             }
                             else
                             {
                                 if ((eventId == 6))
                                 {
                                     AddEmail(textScript_.textD[1730], textScript_.textD[1731], (GetDatum(aktTag, true) + (" " + aktJahr.ToString())), textScript_.textD[1725]);
-                                    myTeam[tGeld] = (myTeam[tGeld] - 250);
-                                    myTeam[tAusgabenSonstiges] = (myTeam[tAusgabenSonstiges] + 250);
+                                    myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], 250);
+                                    myTeam[tAusgabenSonstiges] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenSonstiges], 250);
                                 }
                                 else
                                 {
@@ -120,8 +121,8 @@ public partial class interfaceScript : MonoBehaviour
                                             if ((eventId == 9))
                                             {
                                                 AddEmail(textScript_.textD[1730], textScript_.textD[1731], (GetDatum(aktTag, true) + (" " + aktJahr.ToString())), textScript_.textD[1728]);
-                                                myTeam[tGeld] = (myTeam[tGeld] - 50000);
-                                                myTeam[tAusgabenSonstiges] = (myTeam[tAusgabenSonstiges] + 50000);
+                                                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], 50000);
+                                                myTeam[tAusgabenSonstiges] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenSonstiges], 50000);
                                                 fanclubs = (fanclubs + 10);
                                             }
                                             else
@@ -190,14 +191,14 @@ public partial class interfaceScript : MonoBehaviour
         // on the table. Row counts are therefore length / size, and loops step by that size.
         UnityScript.Lang.Array rows;
         // The youth block for class 2 runs only when the team owns that youth team.
-        if ((myTeam[tKartTeam] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tKartTeam], 0)))
         {
             dbScript_.OpenDatabase("driver");
             where = " WHERE Nachwuchs > 0 AND Klasse = 2";
             // Funding in 0..200000 gives the chance of a talent boost. It is funding / 200000 per
             // day, capped at certain once funding is 200000 or more. Random.Range(1, 2) always
             // returns 1, so the boost is +1 for every youth driver in the class.
-            if ((myTeam[tKartFoerderung] > Random.Range(0, 200000))) dbScript_.UpdateDB("driver", ("Talent = Talent + " + Random.Range(1, 2).ToString() + where));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tKartFoerderung], Random.Range(0, 200000)))) dbScript_.UpdateDB("driver", ("Talent = Talent + " + Random.Range(1, 2).ToString() + where));
             dbScript_.CloseDatabase();
             // The count is read after CloseDatabase. GetDatabase opens its own connection here.
             rows = dbScript_.GetDatabase("driver", "WHERE Nachwuchs > 0 AND Klasse = 2");
@@ -237,11 +238,11 @@ public partial class interfaceScript : MonoBehaviour
 
         // This mirrors the class-2 block for class 3. The boost threshold is 800000, the age is
         // 18..19 and the talent is 10..49.
-        if ((myTeam[tFormel3000Team] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tFormel3000Team], 0)))
         {
             dbScript_.OpenDatabase("driver");
             where = " WHERE Nachwuchs > 0 AND Klasse = 3";
-            if ((myTeam[tFormel3000Foerderung] > Random.Range(0, 800000))) dbScript_.UpdateDB("driver", ("Talent = Talent + " + Random.Range(1, 2).ToString() + where));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tFormel3000Foerderung], Random.Range(0, 800000)))) dbScript_.UpdateDB("driver", ("Talent = Talent + " + Random.Range(1, 2).ToString() + where));
             dbScript_.CloseDatabase();
             rows = dbScript_.GetDatabase("driver", "WHERE Nachwuchs > 0 AND Klasse = 3");
             count = (rows.length / fSize);
@@ -308,130 +309,130 @@ public partial class interfaceScript : MonoBehaviour
             // Auto-order tops up any item below 100 units by exactly 100 units. It pays 100 times
             // the unit buy price, even if the cash goes negative. It is no fill-to-target: 99 in
             // stock becomes 199.
-            if ((myTeam[tAufkleber] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tAufkleber], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufAufkleber * 100));
-                myTeam[tAufkleber] = (myTeam[tAufkleber] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufAufkleber * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufAufkleber * 100));
+                myTeam[tAufkleber] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAufkleber], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufAufkleber * 100));
             }
 
-            if ((myTeam[tMuetzen] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tMuetzen], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufMuetzen * 100));
-                myTeam[tMuetzen] = (myTeam[tMuetzen] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufMuetzen * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufMuetzen * 100));
+                myTeam[tMuetzen] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tMuetzen], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufMuetzen * 100));
             }
 
-            if ((myTeam[tBettwaesche] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tBettwaesche], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufBettwaesche * 100));
-                myTeam[tBettwaesche] = (myTeam[tBettwaesche] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufBettwaesche * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufBettwaesche * 100));
+                myTeam[tBettwaesche] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tBettwaesche], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufBettwaesche * 100));
             }
 
-            if ((myTeam[tFahnen] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tFahnen], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufFahnen * 100));
-                myTeam[tFahnen] = (myTeam[tFahnen] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufFahnen * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufFahnen * 100));
+                myTeam[tFahnen] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tFahnen], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufFahnen * 100));
             }
 
-            if ((myTeam[tGlaeser] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tGlaeser], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufGlaeser * 100));
-                myTeam[tGlaeser] = (myTeam[tGlaeser] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufGlaeser * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufGlaeser * 100));
+                myTeam[tGlaeser] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGlaeser], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufGlaeser * 100));
             }
 
-            if ((myTeam[tHandtuecher] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tHandtuecher], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufHandtuecher * 100));
-                myTeam[tHandtuecher] = (myTeam[tHandtuecher] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufHandtuecher * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufHandtuecher * 100));
+                myTeam[tHandtuecher] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tHandtuecher], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufHandtuecher * 100));
             }
 
-            if ((myTeam[tKalender] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tKalender], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufKalender * 100));
-                myTeam[tKalender] = (myTeam[tKalender] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufKalender * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufKalender * 100));
+                myTeam[tKalender] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tKalender], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufKalender * 100));
             }
 
-            if ((myTeam[tKaffeetassen] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tKaffeetassen], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufKaffeetassen * 100));
-                myTeam[tKaffeetassen] = (myTeam[tKaffeetassen] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufKaffeetassen * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufKaffeetassen * 100));
+                myTeam[tKaffeetassen] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tKaffeetassen], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufKaffeetassen * 100));
             }
 
-            if ((myTeam[tKugelschreiber] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tKugelschreiber], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufKugelschreiber * 100));
-                myTeam[tKugelschreiber] = (myTeam[tKugelschreiber] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufKugelschreiber * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufKugelschreiber * 100));
+                myTeam[tKugelschreiber] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tKugelschreiber], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufKugelschreiber * 100));
             }
 
-            if ((myTeam[tMausmatten] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tMausmatten], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufMausmatten * 100));
-                myTeam[tMausmatten] = (myTeam[tMausmatten] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufMausmatten * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufMausmatten * 100));
+                myTeam[tMausmatten] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tMausmatten], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufMausmatten * 100));
             }
 
-            if ((myTeam[tPoster] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPoster], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufPoster * 100));
-                myTeam[tPoster] = (myTeam[tPoster] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufPoster * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufPoster * 100));
+                myTeam[tPoster] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tPoster], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufPoster * 100));
             }
 
-            if ((myTeam[tRegenschirme] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tRegenschirme], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufRegenschirme * 100));
-                myTeam[tRegenschirme] = (myTeam[tRegenschirme] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufRegenschirme * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufRegenschirme * 100));
+                myTeam[tRegenschirme] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tRegenschirme], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufRegenschirme * 100));
             }
 
-            if ((myTeam[tSchals] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tSchals], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufSchals * 100));
-                myTeam[tSchals] = (myTeam[tSchals] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufSchals * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufSchals * 100));
+                myTeam[tSchals] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tSchals], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufSchals * 100));
             }
 
-            if ((myTeam[tSocken] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tSocken], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufSocken * 100));
-                myTeam[tSocken] = (myTeam[tSocken] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufSocken * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufSocken * 100));
+                myTeam[tSocken] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tSocken], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufSocken * 100));
             }
 
-            if ((myTeam[tSparschweine] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tSparschweine], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufSparschweine * 100));
-                myTeam[tSparschweine] = (myTeam[tSparschweine] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufSparschweine * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufSparschweine * 100));
+                myTeam[tSparschweine] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tSparschweine], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufSparschweine * 100));
             }
 
-            if ((myTeam[tSpielzeugautos] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tSpielzeugautos], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufSpielzeugautos * 100));
-                myTeam[tSpielzeugautos] = (myTeam[tSpielzeugautos] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufSpielzeugautos * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufSpielzeugautos * 100));
+                myTeam[tSpielzeugautos] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tSpielzeugautos], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufSpielzeugautos * 100));
             }
 
-            if ((myTeam[tTShirts] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tTShirts], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufTShirts * 100));
-                myTeam[tTShirts] = (myTeam[tTShirts] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufTShirts * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufTShirts * 100));
+                myTeam[tTShirts] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tTShirts], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufTShirts * 100));
             }
 
-            if ((myTeam[tWimpel] < 100))
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tWimpel], 100)))
             {
-                myTeam[tGeld] = (myTeam[tGeld] - (einkaufWimpel * 100));
-                myTeam[tWimpel] = (myTeam[tWimpel] + 100);
-                myTeam[tAusgabenFanartikel] = (myTeam[tAusgabenFanartikel] + (einkaufWimpel * 100));
+                myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGeld], (einkaufWimpel * 100));
+                myTeam[tWimpel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tWimpel], 100);
+                myTeam[tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tAusgabenFanartikel], (einkaufWimpel * 100));
             }
 
         }
@@ -442,304 +443,304 @@ public partial class interfaceScript : MonoBehaviour
         float amount = 0;
         float fanFactor = 0.2f;
         int sold = 0;
-        if ((myTeam[tAufkleber] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tAufkleber], 0)))
         {
             // The price bands are checked with separate ifs. Exactly one matches for any integer
             // price, so amount is always set before use.
-            if ((myTeam[tPreisAufkleber] < 2)) amount = (750 + (Random.Range(0, 75) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisAufkleber] == 2)) amount = (500 + (Random.Range(0, 50) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisAufkleber] == 3)) amount = (250 + (Random.Range(0, 25) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisAufkleber] == 4)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisAufkleber], 2))) amount = (750 + (Random.Range(0, 75) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisAufkleber], 2)) amount = (500 + (Random.Range(0, 50) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisAufkleber], 3)) amount = (250 + (Random.Range(0, 25) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisAufkleber], 4)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
             // Random.Range(0, 1) always returns 0, so the top price band sells exactly its base
             // amount and ignores fan clubs.
-            if ((myTeam[tPreisAufkleber] > 4)) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisAufkleber], 4))) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
             // Sales are capped at the current stock, so stock never goes below zero here.
-            if ((amount > myTeam[tAufkleber])) amount = myTeam[tAufkleber];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tAufkleber]))) amount = RuntimeServices.UnboxInt32(myTeam[tAufkleber]);
             // Truncation drops the fractional fan bonus. The units and revenue use this whole
             // number.
             sold = (int)(amount);
-            myTeam[tAufkleber] = (myTeam[tAufkleber] - sold);
-            myTeam[tVerkaufAufkleber] = (myTeam[tVerkaufAufkleber] + sold);
+            myTeam[tAufkleber] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tAufkleber], sold);
+            myTeam[tVerkaufAufkleber] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufAufkleber], sold);
             // Revenue is units times the current price. Per-item turnover, cash and fan-article
             // income all get the same amount.
-            myTeam[tUmsatzAufkleber] = (myTeam[tUmsatzAufkleber] + (sold * myTeam[tPreisAufkleber]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisAufkleber]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisAufkleber]));
+            myTeam[tUmsatzAufkleber] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzAufkleber], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisAufkleber]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisAufkleber]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisAufkleber]));
         }
 
-        if ((myTeam[tMuetzen] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tMuetzen], 0)))
         {
-            if ((myTeam[tPreisMuetzen] < 9)) amount = (300 + (Random.Range(0, 30) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisMuetzen] == 9)) amount = (200 + (Random.Range(0, 20) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisMuetzen] == 10)) amount = (100 + (Random.Range(0, 10) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisMuetzen] == 11)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisMuetzen] > 11)) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tMuetzen])) amount = myTeam[tMuetzen];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisMuetzen], 9))) amount = (300 + (Random.Range(0, 30) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisMuetzen], 9)) amount = (200 + (Random.Range(0, 20) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisMuetzen], 10)) amount = (100 + (Random.Range(0, 10) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisMuetzen], 11)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisMuetzen], 11))) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tMuetzen]))) amount = RuntimeServices.UnboxInt32(myTeam[tMuetzen]);
             sold = (int)(amount);
-            myTeam[tMuetzen] = (myTeam[tMuetzen] - sold);
-            myTeam[tVerkaufMuetzen] = (myTeam[tVerkaufMuetzen] + sold);
-            myTeam[tUmsatzMuetzen] = (myTeam[tUmsatzMuetzen] + (sold * myTeam[tPreisMuetzen]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisMuetzen]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisMuetzen]));
+            myTeam[tMuetzen] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tMuetzen], sold);
+            myTeam[tVerkaufMuetzen] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufMuetzen], sold);
+            myTeam[tUmsatzMuetzen] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzMuetzen], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisMuetzen]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisMuetzen]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisMuetzen]));
         }
 
-        if ((myTeam[tBettwaesche] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tBettwaesche], 0)))
         {
-            if ((myTeam[tPreisBettwaesche] < 15)) amount = (100 + (Random.Range(0, 10) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisBettwaesche] == 15)) amount = (80 + (Random.Range(0, 8) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisBettwaesche] == 16)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisBettwaesche] == 17)) amount = (30 + (Random.Range(0, 3) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisBettwaesche] > 17)) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tBettwaesche])) amount = myTeam[tBettwaesche];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisBettwaesche], 15))) amount = (100 + (Random.Range(0, 10) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisBettwaesche], 15)) amount = (80 + (Random.Range(0, 8) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisBettwaesche], 16)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisBettwaesche], 17)) amount = (30 + (Random.Range(0, 3) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisBettwaesche], 17))) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tBettwaesche]))) amount = RuntimeServices.UnboxInt32(myTeam[tBettwaesche]);
             sold = (int)(amount);
-            myTeam[tBettwaesche] = (myTeam[tBettwaesche] - sold);
-            myTeam[tVerkaufBettwaesche] = (myTeam[tVerkaufBettwaesche] + sold);
-            myTeam[tUmsatzBettwaesche] = (myTeam[tUmsatzBettwaesche] + (sold * myTeam[tPreisBettwaesche]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisBettwaesche]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisBettwaesche]));
+            myTeam[tBettwaesche] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tBettwaesche], sold);
+            myTeam[tVerkaufBettwaesche] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufBettwaesche], sold);
+            myTeam[tUmsatzBettwaesche] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzBettwaesche], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisBettwaesche]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisBettwaesche]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisBettwaesche]));
         }
 
-        if ((myTeam[tFahnen] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tFahnen], 0)))
         {
             // Flags have the highest base demand. Above price 11 the floor is 25 units, not 5.
-            if ((myTeam[tPreisFahnen] < 9)) amount = (1000 + (Random.Range(0, 100) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisFahnen] == 9)) amount = (800 + (Random.Range(0, 50) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisFahnen] == 10)) amount = (500 + (Random.Range(0, 46) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisFahnen] == 11)) amount = (300 + (Random.Range(0, 41) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisFahnen] > 11)) amount = (25 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tFahnen])) amount = myTeam[tFahnen];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisFahnen], 9))) amount = (1000 + (Random.Range(0, 100) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisFahnen], 9)) amount = (800 + (Random.Range(0, 50) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisFahnen], 10)) amount = (500 + (Random.Range(0, 46) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisFahnen], 11)) amount = (300 + (Random.Range(0, 41) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisFahnen], 11))) amount = (25 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tFahnen]))) amount = RuntimeServices.UnboxInt32(myTeam[tFahnen]);
             sold = (int)(amount);
-            myTeam[tFahnen] = (myTeam[tFahnen] - sold);
-            myTeam[tVerkaufFahnen] = (myTeam[tVerkaufFahnen] + sold);
-            myTeam[tUmsatzFahnen] = (myTeam[tUmsatzFahnen] + (sold * myTeam[tPreisFahnen]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisFahnen]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisFahnen]));
+            myTeam[tFahnen] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tFahnen], sold);
+            myTeam[tVerkaufFahnen] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufFahnen], sold);
+            myTeam[tUmsatzFahnen] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzFahnen], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisFahnen]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisFahnen]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisFahnen]));
         }
 
-        if ((myTeam[tGlaeser] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tGlaeser], 0)))
         {
-            if ((myTeam[tPreisGlaeser] < 5)) amount = (150 + (Random.Range(0, 15) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisGlaeser] == 5)) amount = (100 + (Random.Range(0, 10) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisGlaeser] == 6)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisGlaeser] == 7)) amount = (30 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisGlaeser] > 7)) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tGlaeser])) amount = myTeam[tGlaeser];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisGlaeser], 5))) amount = (150 + (Random.Range(0, 15) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisGlaeser], 5)) amount = (100 + (Random.Range(0, 10) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisGlaeser], 6)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisGlaeser], 7)) amount = (30 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisGlaeser], 7))) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tGlaeser]))) amount = RuntimeServices.UnboxInt32(myTeam[tGlaeser]);
             sold = (int)(amount);
-            myTeam[tGlaeser] = (myTeam[tGlaeser] - sold);
-            myTeam[tVerkaufGlaeser] = (myTeam[tVerkaufGlaeser] + sold);
-            myTeam[tUmsatzGlaeser] = (myTeam[tUmsatzGlaeser] + (sold * myTeam[tPreisGlaeser]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisGlaeser]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisGlaeser]));
+            myTeam[tGlaeser] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tGlaeser], sold);
+            myTeam[tVerkaufGlaeser] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufGlaeser], sold);
+            myTeam[tUmsatzGlaeser] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzGlaeser], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisGlaeser]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisGlaeser]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisGlaeser]));
         }
 
-        if ((myTeam[tHandtuecher] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tHandtuecher], 0)))
         {
-            if ((myTeam[tPreisHandtuecher] < 13)) amount = (150 + (Random.Range(0, 15) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisHandtuecher] == 13)) amount = (100 + (Random.Range(0, 10) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisHandtuecher] == 14)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisHandtuecher] == 15)) amount = (30 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisHandtuecher] > 15)) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tHandtuecher])) amount = myTeam[tHandtuecher];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisHandtuecher], 13))) amount = (150 + (Random.Range(0, 15) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisHandtuecher], 13)) amount = (100 + (Random.Range(0, 10) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisHandtuecher], 14)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisHandtuecher], 15)) amount = (30 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisHandtuecher], 15))) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tHandtuecher]))) amount = RuntimeServices.UnboxInt32(myTeam[tHandtuecher]);
             sold = (int)(amount);
-            myTeam[tHandtuecher] = (myTeam[tHandtuecher] - sold);
-            myTeam[tVerkaufHandtuecher] = (myTeam[tVerkaufHandtuecher] + sold);
-            myTeam[tUmsatzHandtuecher] = (myTeam[tUmsatzHandtuecher] + (sold * myTeam[tPreisHandtuecher]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisHandtuecher]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisHandtuecher]));
+            myTeam[tHandtuecher] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tHandtuecher], sold);
+            myTeam[tVerkaufHandtuecher] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufHandtuecher], sold);
+            myTeam[tUmsatzHandtuecher] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzHandtuecher], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisHandtuecher]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisHandtuecher]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisHandtuecher]));
         }
 
-        if ((myTeam[tKalender] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tKalender], 0)))
         {
-            if ((myTeam[tPreisKalender] < 7)) amount = (180 + (Random.Range(0, 18) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisKalender] == 7)) amount = (120 + (Random.Range(0, 12) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisKalender] == 8)) amount = (60 + (Random.Range(0, 6) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisKalender] == 9)) amount = (40 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisKalender] > 9)) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tKalender])) amount = myTeam[tKalender];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisKalender], 7))) amount = (180 + (Random.Range(0, 18) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisKalender], 7)) amount = (120 + (Random.Range(0, 12) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisKalender], 8)) amount = (60 + (Random.Range(0, 6) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisKalender], 9)) amount = (40 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisKalender], 9))) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tKalender]))) amount = RuntimeServices.UnboxInt32(myTeam[tKalender]);
             sold = (int)(amount);
-            myTeam[tKalender] = (myTeam[tKalender] - sold);
-            myTeam[tVerkaufKalender] = (myTeam[tVerkaufKalender] + sold);
-            myTeam[tUmsatzKalender] = (myTeam[tUmsatzKalender] + (sold * myTeam[tPreisKalender]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisKalender]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisKalender]));
+            myTeam[tKalender] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tKalender], sold);
+            myTeam[tVerkaufKalender] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufKalender], sold);
+            myTeam[tUmsatzKalender] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzKalender], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisKalender]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisKalender]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisKalender]));
         }
 
-        if ((myTeam[tKaffeetassen] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tKaffeetassen], 0)))
         {
-            if ((myTeam[tPreisKaffeetassen] < 5)) amount = (180 + (Random.Range(0, 18) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisKaffeetassen] == 5)) amount = (120 + (Random.Range(0, 12) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisKaffeetassen] == 6)) amount = (60 + (Random.Range(0, 6) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisKaffeetassen] == 7)) amount = (40 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisKaffeetassen] > 7)) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tKaffeetassen])) amount = myTeam[tKaffeetassen];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisKaffeetassen], 5))) amount = (180 + (Random.Range(0, 18) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisKaffeetassen], 5)) amount = (120 + (Random.Range(0, 12) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisKaffeetassen], 6)) amount = (60 + (Random.Range(0, 6) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisKaffeetassen], 7)) amount = (40 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisKaffeetassen], 7))) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tKaffeetassen]))) amount = RuntimeServices.UnboxInt32(myTeam[tKaffeetassen]);
             sold = (int)(amount);
-            myTeam[tKaffeetassen] = (myTeam[tKaffeetassen] - sold);
-            myTeam[tVerkaufKaffeetassen] = (myTeam[tVerkaufKaffeetassen] + sold);
-            myTeam[tUmsatzKaffeetassen] = (myTeam[tUmsatzKaffeetassen] + (sold * myTeam[tPreisKaffeetassen]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisKaffeetassen]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisKaffeetassen]));
+            myTeam[tKaffeetassen] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tKaffeetassen], sold);
+            myTeam[tVerkaufKaffeetassen] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufKaffeetassen], sold);
+            myTeam[tUmsatzKaffeetassen] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzKaffeetassen], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisKaffeetassen]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisKaffeetassen]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisKaffeetassen]));
         }
 
-        if ((myTeam[tKugelschreiber] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tKugelschreiber], 0)))
         {
-            if ((myTeam[tPreisKugelschreiber] < 4)) amount = (300 + (Random.Range(0, 30) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisKugelschreiber] == 4)) amount = (250 + (Random.Range(0, 24) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisKugelschreiber] == 5)) amount = (150 + (Random.Range(0, 13) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisKugelschreiber] == 6)) amount = (40 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisKugelschreiber] > 6)) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tKugelschreiber])) amount = myTeam[tKugelschreiber];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisKugelschreiber], 4))) amount = (300 + (Random.Range(0, 30) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisKugelschreiber], 4)) amount = (250 + (Random.Range(0, 24) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisKugelschreiber], 5)) amount = (150 + (Random.Range(0, 13) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisKugelschreiber], 6)) amount = (40 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisKugelschreiber], 6))) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tKugelschreiber]))) amount = RuntimeServices.UnboxInt32(myTeam[tKugelschreiber]);
             sold = (int)(amount);
-            myTeam[tKugelschreiber] = (myTeam[tKugelschreiber] - sold);
-            myTeam[tVerkaufKugelschreiber] = (myTeam[tVerkaufKugelschreiber] + sold);
-            myTeam[tUmsatzKugelschreiber] = (myTeam[tUmsatzKugelschreiber] + (sold * myTeam[tPreisKugelschreiber]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisKugelschreiber]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisKugelschreiber]));
+            myTeam[tKugelschreiber] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tKugelschreiber], sold);
+            myTeam[tVerkaufKugelschreiber] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufKugelschreiber], sold);
+            myTeam[tUmsatzKugelschreiber] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzKugelschreiber], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisKugelschreiber]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisKugelschreiber]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisKugelschreiber]));
         }
 
-        if ((myTeam[tMausmatten] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tMausmatten], 0)))
         {
-            if ((myTeam[tPreisMausmatten] < 9)) amount = (300 + (Random.Range(0, 30) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisMausmatten] == 9)) amount = (250 + (Random.Range(0, 24) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisMausmatten] == 10)) amount = (150 + (Random.Range(0, 12) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisMausmatten] == 11)) amount = (40 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisMausmatten] > 11)) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tMausmatten])) amount = myTeam[tMausmatten];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisMausmatten], 9))) amount = (300 + (Random.Range(0, 30) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisMausmatten], 9)) amount = (250 + (Random.Range(0, 24) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisMausmatten], 10)) amount = (150 + (Random.Range(0, 12) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisMausmatten], 11)) amount = (40 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisMausmatten], 11))) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tMausmatten]))) amount = RuntimeServices.UnboxInt32(myTeam[tMausmatten]);
             sold = (int)(amount);
-            myTeam[tMausmatten] = (myTeam[tMausmatten] - sold);
-            myTeam[tVerkaufMausmatten] = (myTeam[tVerkaufMausmatten] + sold);
-            myTeam[tUmsatzMausmatten] = (myTeam[tUmsatzMausmatten] + (sold * myTeam[tPreisMausmatten]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisMausmatten]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisMausmatten]));
+            myTeam[tMausmatten] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tMausmatten], sold);
+            myTeam[tVerkaufMausmatten] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufMausmatten], sold);
+            myTeam[tUmsatzMausmatten] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzMausmatten], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisMausmatten]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisMausmatten]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisMausmatten]));
         }
 
-        if ((myTeam[tPoster] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPoster], 0)))
         {
             // Posters keep a floor of 50 units per day even at the highest price band.
-            if ((myTeam[tPreisPoster] < 4)) amount = (800 + (Random.Range(0, 75) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisPoster] == 4)) amount = (750 + (Random.Range(0, 50) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisPoster] == 5)) amount = (500 + (Random.Range(0, 25) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisPoster] == 6)) amount = (200 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisPoster] > 6)) amount = (50 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tPoster])) amount = myTeam[tPoster];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisPoster], 4))) amount = (800 + (Random.Range(0, 75) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisPoster], 4)) amount = (750 + (Random.Range(0, 50) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisPoster], 5)) amount = (500 + (Random.Range(0, 25) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisPoster], 6)) amount = (200 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisPoster], 6))) amount = (50 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tPoster]))) amount = RuntimeServices.UnboxInt32(myTeam[tPoster]);
             sold = (int)(amount);
-            myTeam[tPoster] = (myTeam[tPoster] - sold);
-            myTeam[tVerkaufPoster] = (myTeam[tVerkaufPoster] + sold);
-            myTeam[tUmsatzPoster] = (myTeam[tUmsatzPoster] + (sold * myTeam[tPreisPoster]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisPoster]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisPoster]));
+            myTeam[tPoster] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tPoster], sold);
+            myTeam[tVerkaufPoster] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufPoster], sold);
+            myTeam[tUmsatzPoster] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzPoster], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisPoster]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisPoster]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisPoster]));
         }
 
-        if ((myTeam[tRegenschirme] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tRegenschirme], 0)))
         {
-            if ((myTeam[tPreisRegenschirme] < 8)) amount = (100 + (Random.Range(0, 11) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisRegenschirme] == 8)) amount = (80 + (Random.Range(0, 8) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisRegenschirme] == 9)) amount = (50 + (Random.Range(0, 4) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisRegenschirme] == 10)) amount = (30 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisRegenschirme] > 10)) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tRegenschirme])) amount = myTeam[tRegenschirme];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisRegenschirme], 8))) amount = (100 + (Random.Range(0, 11) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisRegenschirme], 8)) amount = (80 + (Random.Range(0, 8) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisRegenschirme], 9)) amount = (50 + (Random.Range(0, 4) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisRegenschirme], 10)) amount = (30 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisRegenschirme], 10))) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tRegenschirme]))) amount = RuntimeServices.UnboxInt32(myTeam[tRegenschirme]);
             sold = (int)(amount);
-            myTeam[tRegenschirme] = (myTeam[tRegenschirme] - sold);
-            myTeam[tVerkaufRegenschirme] = (myTeam[tVerkaufRegenschirme] + sold);
-            myTeam[tUmsatzRegenschirme] = (myTeam[tUmsatzRegenschirme] + (sold * myTeam[tPreisRegenschirme]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisRegenschirme]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisRegenschirme]));
+            myTeam[tRegenschirme] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tRegenschirme], sold);
+            myTeam[tVerkaufRegenschirme] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufRegenschirme], sold);
+            myTeam[tUmsatzRegenschirme] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzRegenschirme], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisRegenschirme]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisRegenschirme]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisRegenschirme]));
         }
 
-        if ((myTeam[tSchals] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tSchals], 0)))
         {
-            if ((myTeam[tPreisSchals] < 8)) amount = (300 + (Random.Range(0, 30) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisSchals] == 8)) amount = (200 + (Random.Range(0, 29) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisSchals] == 9)) amount = (100 + (Random.Range(0, 15) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisSchals] == 10)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisSchals] > 10)) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tSchals])) amount = myTeam[tSchals];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisSchals], 8))) amount = (300 + (Random.Range(0, 30) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisSchals], 8)) amount = (200 + (Random.Range(0, 29) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisSchals], 9)) amount = (100 + (Random.Range(0, 15) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisSchals], 10)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisSchals], 10))) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tSchals]))) amount = RuntimeServices.UnboxInt32(myTeam[tSchals]);
             sold = (int)(amount);
-            myTeam[tSchals] = (myTeam[tSchals] - sold);
-            myTeam[tVerkaufSchals] = (myTeam[tVerkaufSchals] + sold);
-            myTeam[tUmsatzSchals] = (myTeam[tUmsatzSchals] + (sold * myTeam[tPreisSchals]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisSchals]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisSchals]));
+            myTeam[tSchals] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tSchals], sold);
+            myTeam[tVerkaufSchals] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufSchals], sold);
+            myTeam[tUmsatzSchals] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzSchals], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisSchals]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisSchals]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisSchals]));
         }
 
-        if ((myTeam[tSocken] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tSocken], 0)))
         {
-            if ((myTeam[tPreisSocken] < 5)) amount = (300 + (Random.Range(0, 31) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisSocken] == 5)) amount = (200 + (Random.Range(0, 23) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisSocken] == 6)) amount = (100 + (Random.Range(0, 12) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisSocken] == 7)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisSocken] > 7)) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tSocken])) amount = myTeam[tSocken];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisSocken], 5))) amount = (300 + (Random.Range(0, 31) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisSocken], 5)) amount = (200 + (Random.Range(0, 23) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisSocken], 6)) amount = (100 + (Random.Range(0, 12) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisSocken], 7)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisSocken], 7))) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tSocken]))) amount = RuntimeServices.UnboxInt32(myTeam[tSocken]);
             sold = (int)(amount);
-            myTeam[tSocken] = (myTeam[tSocken] - sold);
-            myTeam[tVerkaufSocken] = (myTeam[tVerkaufSocken] + sold);
-            myTeam[tUmsatzSocken] = (myTeam[tUmsatzSocken] + (sold * myTeam[tPreisSocken]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisSocken]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisSocken]));
+            myTeam[tSocken] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tSocken], sold);
+            myTeam[tVerkaufSocken] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufSocken], sold);
+            myTeam[tUmsatzSocken] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzSocken], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisSocken]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisSocken]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisSocken]));
         }
 
-        if ((myTeam[tSparschweine] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tSparschweine], 0)))
         {
-            if ((myTeam[tPreisSparschweine] < 9)) amount = (150 + (Random.Range(0, 15) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisSparschweine] == 9)) amount = (110 + (Random.Range(0, 11) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisSparschweine] == 10)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisSparschweine] == 11)) amount = (30 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisSparschweine] > 11)) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tSparschweine])) amount = myTeam[tSparschweine];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisSparschweine], 9))) amount = (150 + (Random.Range(0, 15) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisSparschweine], 9)) amount = (110 + (Random.Range(0, 11) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisSparschweine], 10)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisSparschweine], 11)) amount = (30 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisSparschweine], 11))) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tSparschweine]))) amount = RuntimeServices.UnboxInt32(myTeam[tSparschweine]);
             sold = (int)(amount);
-            myTeam[tSparschweine] = (myTeam[tSparschweine] - sold);
-            myTeam[tVerkaufSparschweine] = (myTeam[tVerkaufSparschweine] + sold);
-            myTeam[tUmsatzSparschweine] = (myTeam[tUmsatzSparschweine] + (sold * myTeam[tPreisSparschweine]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisSparschweine]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisSparschweine]));
+            myTeam[tSparschweine] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tSparschweine], sold);
+            myTeam[tVerkaufSparschweine] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufSparschweine], sold);
+            myTeam[tUmsatzSparschweine] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzSparschweine], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisSparschweine]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisSparschweine]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisSparschweine]));
         }
 
-        if ((myTeam[tSpielzeugautos] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tSpielzeugautos], 0)))
         {
-            if ((myTeam[tPreisSpielzeugautos] < 20)) amount = (150 + (Random.Range(0, 16) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisSpielzeugautos] == 20)) amount = (110 + (Random.Range(0, 11) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisSpielzeugautos] == 21)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisSpielzeugautos] == 22)) amount = (30 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisSpielzeugautos] > 22)) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tSpielzeugautos])) amount = myTeam[tSpielzeugautos];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisSpielzeugautos], 20))) amount = (150 + (Random.Range(0, 16) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisSpielzeugautos], 20)) amount = (110 + (Random.Range(0, 11) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisSpielzeugautos], 21)) amount = (50 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisSpielzeugautos], 22)) amount = (30 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisSpielzeugautos], 22))) amount = (5 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tSpielzeugautos]))) amount = RuntimeServices.UnboxInt32(myTeam[tSpielzeugautos]);
             sold = (int)(amount);
-            myTeam[tSpielzeugautos] = (myTeam[tSpielzeugautos] - sold);
-            myTeam[tVerkaufSpielzeugautos] = (myTeam[tVerkaufSpielzeugautos] + sold);
-            myTeam[tUmsatzSpielzeugautos] = (myTeam[tUmsatzSpielzeugautos] + (sold * myTeam[tPreisSpielzeugautos]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisSpielzeugautos]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisSpielzeugautos]));
+            myTeam[tSpielzeugautos] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tSpielzeugautos], sold);
+            myTeam[tVerkaufSpielzeugautos] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufSpielzeugautos], sold);
+            myTeam[tUmsatzSpielzeugautos] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzSpielzeugautos], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisSpielzeugautos]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisSpielzeugautos]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisSpielzeugautos]));
         }
 
-        if ((myTeam[tTShirts] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tTShirts], 0)))
         {
             // T-shirts and pennants keep a floor of 15 units per day at their top price.
-            if ((myTeam[tPreisTShirts] < 12)) amount = (400 + (Random.Range(0, 45) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisTShirts] == 12)) amount = (300 + (Random.Range(0, 34) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisTShirts] == 13)) amount = (220 + (Random.Range(0, 22) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisTShirts] == 14)) amount = (100 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisTShirts] > 14)) amount = (15 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tTShirts])) amount = myTeam[tTShirts];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisTShirts], 12))) amount = (400 + (Random.Range(0, 45) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisTShirts], 12)) amount = (300 + (Random.Range(0, 34) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisTShirts], 13)) amount = (220 + (Random.Range(0, 22) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisTShirts], 14)) amount = (100 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisTShirts], 14))) amount = (15 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tTShirts]))) amount = RuntimeServices.UnboxInt32(myTeam[tTShirts]);
             sold = (int)(amount);
-            myTeam[tTShirts] = (myTeam[tTShirts] - sold);
-            myTeam[tVerkaufTShirts] = (myTeam[tVerkaufTShirts] + sold);
-            myTeam[tUmsatzTShirts] = (myTeam[tUmsatzTShirts] + (sold * myTeam[tPreisTShirts]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisTShirts]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisTShirts]));
+            myTeam[tTShirts] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tTShirts], sold);
+            myTeam[tVerkaufTShirts] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufTShirts], sold);
+            myTeam[tUmsatzTShirts] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzTShirts], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisTShirts]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisTShirts]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisTShirts]));
         }
 
-        if ((myTeam[tWimpel] > 0))
+        if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tWimpel], 0)))
         {
-            if ((myTeam[tPreisWimpel] < 3)) amount = (400 + (Random.Range(0, 41) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisWimpel] == 3)) amount = (300 + (Random.Range(0, 31) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisWimpel] == 4)) amount = (220 + (Random.Range(0, 25) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisWimpel] == 5)) amount = (100 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
-            if ((myTeam[tPreisWimpel] > 5)) amount = (15 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
-            if ((amount > myTeam[tWimpel])) amount = myTeam[tWimpel];
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", myTeam[tPreisWimpel], 3))) amount = (400 + (Random.Range(0, 41) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisWimpel], 3)) amount = (300 + (Random.Range(0, 31) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisWimpel], 4)) amount = (220 + (Random.Range(0, 25) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.EqualityOperator(myTeam[tPreisWimpel], 5)) amount = (100 + (Random.Range(0, 5) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", myTeam[tPreisWimpel], 5))) amount = (15 + (Random.Range(0, 1) * (fanclubs * fanFactor / 100)));
+            if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", amount, myTeam[tWimpel]))) amount = RuntimeServices.UnboxInt32(myTeam[tWimpel]);
             sold = (int)(amount);
-            myTeam[tWimpel] = (myTeam[tWimpel] - sold);
-            myTeam[tVerkaufWimpel] = (myTeam[tVerkaufWimpel] + sold);
-            myTeam[tUmsatzWimpel] = (myTeam[tUmsatzWimpel] + (sold * myTeam[tPreisWimpel]));
-            myTeam[tGeld] = (myTeam[tGeld] + (sold * myTeam[tPreisWimpel]));
-            myTeam[tEinnahmenFanartikel] = (myTeam[tEinnahmenFanartikel] + (sold * myTeam[tPreisWimpel]));
+            myTeam[tWimpel] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", myTeam[tWimpel], sold);
+            myTeam[tVerkaufWimpel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tVerkaufWimpel], sold);
+            myTeam[tUmsatzWimpel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tUmsatzWimpel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisWimpel]));
+            myTeam[tGeld] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tGeld], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisWimpel]));
+            myTeam[tEinnahmenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", myTeam[tEinnahmenFanartikel], RuntimeServices.InvokeBinaryOperator("op_Multiply", sold, myTeam[tPreisWimpel]));
         }
 
         // The player's birthday uses the same day number scheme as aktTag.
@@ -753,7 +754,7 @@ public partial class interfaceScript : MonoBehaviour
         // remaining effort of the active project each day.
         if ((aktForschung > -1))
         {
-            forschung[aktForschung] = (forschung[aktForschung] - myTeam[tLeistungDesigner]);
+            forschung[aktForschung] = (forschung[aktForschung] - RuntimeServices.UnboxInt32(myTeam[tLeistungDesigner]));
             // Once research finishes, it is pinned at 0 and the slot is freed. The player gains 10
             // points.
             if ((forschung[aktForschung] <= 0))
@@ -768,7 +769,7 @@ public partial class interfaceScript : MonoBehaviour
 
         // Mechanic capacity is spread over the open production orders in query order. Earlier
         // orders are served first.
-        int capacity = myTeam[tLeistungMechaniker];
+        int capacity = RuntimeServices.UnboxInt32(myTeam[tLeistungMechaniker]);
         rows = dbScript_.GetDatabase("produktion", "WHERE Need > 0");
         int index = 0;
         int need = 0;
@@ -825,7 +826,7 @@ public partial class interfaceScript : MonoBehaviour
 
         // Fan-support output counts down toward the next fan club. When it is reached, one club is
         // added and the counter resets to 100. Any overshoot is dropped.
-        fanclubNeed = (fanclubNeed - myTeam[tLeistungFanbetreuer]);
+        fanclubNeed = (fanclubNeed - RuntimeServices.UnboxInt32(myTeam[tLeistungFanbetreuer]));
         if ((fanclubNeed <= 0))
         {
             fanclubs++;

@@ -83,6 +83,7 @@ using System;
 	public GUISkin      guiSkinHint;
 	public GUISkin      guiSkinWidget;
 	public GUISkin      guiSkinMessageBox;
+	public GUISkin      guiSkinAnim;
 	
 	public Color colorGrey;
 	public Color colorWhite;

@@ -169,6 +169,7 @@ namespace UnityEngine
 		public float x, y;
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
 		public static Vector2 zero { get { return new Vector2(0, 0); } }
+		public static Vector2 operator *(Vector2 a, float f) { return new Vector2(a.x * f, a.y * f); }
 		public override string ToString() { return "(" + x + ", " + y + ")"; }
 	}
 
@@ -193,6 +194,9 @@ namespace UnityEngine
 		public float x, y, z, w;
 		public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 		public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
+
+		/// <summary>Only set by the scripts: the rotation becomes Euler(x, y, z).</summary>
+		public Vector3 eulerAngles { set { this = Euler(value.x, value.y, value.z); } }
 
 		/// <summary>Rotation about z, then x, then y, in degrees, as Unity orders them.</summary>
 		public static Quaternion Euler(float ex, float ey, float ez)

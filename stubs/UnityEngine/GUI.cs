@@ -47,6 +47,16 @@ namespace UnityEngine
 		public GUIStyleState normal = new GUIStyleState();
 		public GUIStyleState hover = new GUIStyleState();
 		public GUIStyleState active = new GUIStyleState();
+
+		/// <summary>No font is measured: 7 px a character, 20 px high.</summary>
+		public Vector2 CalcSize(GUIContent c) { return new Vector2(7 * (c.text ?? "").Length, 20); }
+	}
+
+	public class Event
+	{
+		/// <summary>The mouse in the coordinates of the current group, window or scroll view.</summary>
+		public Vector2 mousePosition { get { return Host.LocalMouse(); } }
+		public static Event current { get { return new Event(); } }
 	}
 
 	public class GUISkin : Object
@@ -92,7 +102,7 @@ namespace UnityEngine
 		public static void Label(Rect r, GUIContent c) { Host.Draw("label", r, c.image != null ? Text(c.image) : c.text); }
 		public static void Box(Rect r, string text) { Host.Draw("box", r, text); }
 		public static void Box(Rect r, Texture image) { Host.Draw("box", r, Text(image)); }
-		public static void DrawTexture(Rect r, Texture image) { }
+		public static void DrawTexture(Rect r, Texture image) { if (image is MovieTexture) Host.Draw("movie", r, Text(image)); }
 		public static void DrawTexture(Rect r, Texture image, ScaleMode mode) { }
 		public static void DrawTexture(Rect r, Texture image, ScaleMode mode, bool alphaBlend) { }
 		public static void DrawTexture(Rect r, Texture image, ScaleMode mode, bool alphaBlend, float aspect) { }
@@ -139,6 +149,7 @@ namespace UnityEngine
 		public static string TextField(Rect r, string text) { return Host.TextControl("textfield", r, text ?? "", int.MaxValue); }
 		public static string TextField(Rect r, string text, int maxLength) { return Host.TextControl("textfield", r, text ?? "", maxLength); }
 		public static string TextArea(Rect r, string text) { return Host.TextControl("textarea", r, text ?? "", int.MaxValue); }
+		public static string TextArea(Rect r, string text, int maxLength) { return Host.TextControl("textarea", r, text ?? "", maxLength); }
 
 		// ---- nesting ----
 		public static void BeginGroup(Rect r) { Host.PushArea(r, new Vector2(0, 0)); }

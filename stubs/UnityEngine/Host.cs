@@ -205,6 +205,8 @@ namespace UnityEngine
 			areas.Push(new Area { offset = new Vector2(abs.x - scroll.x, abs.y - scroll.y), clip = Intersect(abs, areas.Peek().clip) });
 		}
 
+		internal static Vector2 LocalMouse() { Area a = areas.Peek(); return new Vector2(mouse.x - a.offset.x, mouse.y - a.offset.y); }
+
 		internal static void PopArea() { if (areas.Count > 1) areas.Pop(); }
 
 		class Win
