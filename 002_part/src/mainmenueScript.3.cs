@@ -72,11 +72,8 @@ public partial class mainmenueScript : UnityEngine.MonoBehaviour {
 			if (aktiv == false && UnityEngine.GUI.Button (new UnityEngine.Rect (430, yPos, 16, 16),
 				    string.Empty)) {
 				ifS_.sS_.PlaySound (8, 1.0f);
-				dbScript_.OpenDatabase ("teams");
-				// Activating a team inserts its ID and name into "teams" first. CopyTeam then
-				// takes the master row at offset a, so the insert must run before the copy.
-				dbScript_.AddTeam (Boo.Lang.Runtime.RuntimeServices.UnboxInt32(tempTeamsDB [a + ifS_.tID]), (string)Boo.Lang.Runtime.RuntimeServices.Coerce(tempTeamsDB [a + ifS_.tName], typeof(string)), "teams");
-				dbScript_.CloseDatabase ();
+				// Activating a team copies the master row at offset a into "teams"; CopyTeam inserts
+				// the row itself.
 				CopyTeam ("teams", Boo.Lang.Runtime.RuntimeServices.UnboxInt32(tempTeamsDB [a + ifS_.tID]), tempTeamsDB, a);
 			}
 			if (aktiv == t) {
@@ -331,6 +328,7 @@ public partial class mainmenueScript : UnityEngine.MonoBehaviour {
 		// the SQL text.
 		UnityScript.Lang.Array tS = dbScript_.GetDatabase ("teams", "WHERE ID = " + meinTeam.ToString());
 		inputTeamname = (string)Boo.Lang.Runtime.RuntimeServices.Coerce(tS[ifS_.tName], typeof(string));
+		alterTeamname = inputTeamname;
 		inputStandort = (string)Boo.Lang.Runtime.RuntimeServices.Coerce(tS[ifS_.tStandort], typeof(string));
 		teamNation = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(tS[ifS_.tNation]);
 		teamLogo = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(tS[ifS_.tLogo]);

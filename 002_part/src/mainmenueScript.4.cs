@@ -220,7 +220,7 @@ public partial class mainmenueScript : MonoBehaviour
 			this.ifS_.sponsorSiegpraemie[i] = 0;
 			this.ifS_.sponsorLaufzeit[i] = 0;
 		}
-		for (int i = 0; i < 19; i++)
+		for (int i = 0; i < 12; i++)
 		{
 			this.ifS_.fanartikelUmsatz[i] = 0;
 			this.ifS_.fanartikelVerkauf[i] = 0;
@@ -321,6 +321,8 @@ public partial class mainmenueScript : MonoBehaviour
 		// row at a time and fID is the ID's offset inside that row.
 		for (int i = 0; i < drivers.length; i += this.ifS_.fSize)
 		{
+			// The drivers of the renamed team still name the team's old name in driver_database.
+			if (RuntimeServices.EqualityOperator(drivers[i + this.ifS_.fAktTeam], this.alterTeamname)) drivers[i + this.ifS_.fAktTeam] = this.inputTeamname;
 			this.CopyDriver("driver", RuntimeServices.UnboxInt32(drivers[i + this.ifS_.fID]), drivers, i);
 		}
 		for (int i = 0; i < 10; i++)

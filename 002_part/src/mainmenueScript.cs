@@ -32,6 +32,7 @@ public partial class mainmenueScript : MonoBehaviour
     string inputName = string.Empty;
     string inputVorname = string.Empty;
     string inputTeamname = string.Empty;
+    string alterTeamname = string.Empty; //Name des Teams in driver_database, vor dem Umbenennen
     string inputStandort = string.Empty;
     int alter = 0,
     geburtstag = 1,

@@ -102,10 +102,10 @@ namespace UnityEngine
 		public static void Label(Rect r, GUIContent c) { Host.Draw("label", r, c.image != null ? Text(c.image) : c.text); }
 		public static void Box(Rect r, string text) { Host.Draw("box", r, text); }
 		public static void Box(Rect r, Texture image) { Host.Draw("box", r, Text(image)); }
-		public static void DrawTexture(Rect r, Texture image) { if (image is MovieTexture) Host.Draw("movie", r, Text(image)); }
-		public static void DrawTexture(Rect r, Texture image, ScaleMode mode) { }
-		public static void DrawTexture(Rect r, Texture image, ScaleMode mode, bool alphaBlend) { }
-		public static void DrawTexture(Rect r, Texture image, ScaleMode mode, bool alphaBlend, float aspect) { }
+		public static void DrawTexture(Rect r, Texture image) { Host.Draw(image is MovieTexture ? "movie" : "image", r, Text(image)); }
+		public static void DrawTexture(Rect r, Texture image, ScaleMode mode) { DrawTexture(r, image); }
+		public static void DrawTexture(Rect r, Texture image, ScaleMode mode, bool alphaBlend) { DrawTexture(r, image); }
+		public static void DrawTexture(Rect r, Texture image, ScaleMode mode, bool alphaBlend, float aspect) { DrawTexture(r, image); }
 
 		// ---- controls that take the click ----
 		public static bool Button(Rect r, string text) { return Host.Control("button", r, text).hit; }

@@ -31,9 +31,12 @@ namespace UnityScript.Lang
 	{
 		public static object Invoke(object target, string name, object[] args, Type scriptBaseType) { return RuntimeServices.Invoke(target, name, args); }
 		public static IEnumerator GetEnumerator(object o) { return RuntimeServices.GetEnumerator(o); }
+		/// <summary>A property or field by name; UnityScript's lower-case names (length) find .NET's (Length).</summary>
 		public static object GetProperty(object target, string name)
 		{
-			return target.GetType().GetProperty(name) != null ? target.GetType().GetProperty(name).GetValue(target) : target.GetType().GetField(name).GetValue(target);
+			const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.IgnoreCase;
+			System.Reflection.PropertyInfo p = target.GetType().GetProperty(name, flags);
+			return p != null ? p.GetValue(target) : target.GetType().GetField(name, flags).GetValue(target);
 		}
 	}
 }
