@@ -156,7 +156,8 @@ namespace UnityEngine
 		internal static void Draw(string kind, Rect r, string text)
 		{
 			Rect abs = Abs(r);
-			if (Intersect(abs, areas.Peek().clip).width <= 0 || kind == "label" && string.IsNullOrEmpty(text)) return;
+			Rect visible = Intersect(abs, areas.Peek().clip);
+			if (visible.width <= 0 || visible.height <= 0 || kind == "label" && string.IsNullOrEmpty(text)) return;
 			record.Add(Indent + kind + " " + Fmt(abs) + " " + (text ?? "").Replace("\n", "\\n"));
 		}
 

@@ -62,3 +62,76 @@ public class Scene001Tests
 		Assert.Equal(0, ifS.nextEvent);
 	}
 }
+
+public class SaveLoadTests
+{
+	[Fact]
+	public void ASavedSlotIsLoadedByTheNextRunWithTheSameTeamDayAndMoney()
+	{
+		string data = GameRun.StartNewGame(GameRun.Join(GameRun.TwoDays,
+			new[] { "click 845 730", "click 500 390", "frames 1", "click 100 285", "frames 1", "click 400 340", "type Erster Stand", "click 520 440", "frames 2" }));
+		Assert.Empty(Host.errors);
+		interfaceScript ifS = GameRun.Interface;
+		int tag = ifS.aktTag, geld = (int)ifS.myTeam[ifS.tGeld];
+		Assert.True(File.Exists(Path.Combine(data, "Save", "teams0.sqdb")));
+
+		string output = PlayerRun.Run("scene001", data, GameRun.Join(GameRun.ToMainMenu.AsSpan(3).ToArray(),
+			new[] { "click 100 175", "frames 1", "screen", "click 100 285", "frames 3", "screen" }));
+		Assert.Contains("Erster Stand", output);
+		Assert.Empty(Host.errors);
+		ifS = GameRun.Interface;
+		Assert.True(ifS.inGame);
+		Assert.Equal(tag, ifS.aktTag);
+		Assert.Equal(geld, (int)ifS.myTeam[ifS.tGeld]);
+		Assert.Equal("Nordlicht Motorsport Neu", ifS.myTeam[ifS.tName]);
+		Assert.Contains("Nordlicht Motorsport Neu", GameRun.LastScreen(output));
+	}
+}
+
+public class MenuTests
+{
+	static readonly string[] Menu = GameRun.ToMainMenu.AsSpan(3).ToArray();
+
+	[Fact]
+	public void OptionsAreKeptInPlayerPrefsAndReadBackByTheNextRun()
+	{
+		string data = PlayerRun.NewFolder();
+		PlayerRun.Run("scene001", data, GameRun.Join(Menu, new[] { "click 100 215", "click 533 290", "click 510 327", "click 510 367", "click 450 480", "click 100 555", "frames 1" }));
+		Assert.Equal("Menue_Mainmenue", GameRun.Interface.menue);
+		PlayerRun.Run("scene001", data, "frames 2");
+		interfaceScript ifS = GameRun.Interface;
+		Assert.Equal(0.8f, AudioListener.volume, 3);
+		Assert.False(ifS.musicOn);
+		Assert.False(ifS.shadowsOn);
+		Assert.Equal(2, ifS.selectedBackground);
+	}
+
+	[Fact]
+	public void CreditsScrollAndAClickReturnsToTheMenu()
+	{
+		string output = PlayerRun.Run("scene001", PlayerRun.NewFolder(), GameRun.Join(Menu, new[] { "click 100 295", "frames 5", "screen", "frames 500", "screen", "click 500 500", "frames 1" }));
+		string[] screens = output.Split("-- scene");
+		Assert.DoesNotContain("label (15,", screens[1]);
+		Assert.Contains("label (15,", screens[2]);
+		Assert.Equal("Menue_Mainmenue", GameRun.Interface.menue);
+	}
+
+	[Fact]
+	public void QuitAsksFirstAndOnlyYesEndsTheProgram()
+	{
+		string output = PlayerRun.Run("scene001", PlayerRun.NewFolder(), GameRun.Join(Menu, new[] { "click 100 335", "click 600 440", "frames 1", "click 100 335", "frames 1", "screen", "click 400 440", "frames 1" }));
+		Assert.Contains("label (262,317,500,300) ", output);
+		Assert.Contains("Application.Quit", output);
+		Assert.True(Host.quit);
+	}
+
+	[Fact]
+	public void InGameOptionsLeaveTheGameForTheMainMenu()
+	{
+		GameRun.StartNewGame(GameRun.Join(GameRun.TwoDays, new[] { "click 945 730", "frames 1", "click 240 555", "frames 1", "click 400 440", "frames 2", "screen" }));
+		Assert.Empty(Host.errors);
+		Assert.False(GameRun.Interface.inGame);
+		Assert.Equal("Menue_Mainmenue", GameRun.Interface.menue);
+		Assert.Contains("Start a new game", GameRun.LastScreen(GameRun.Last));
+	}
+}
