@@ -135,3 +135,27 @@ public class MenuTests
 		Assert.Contains("Start a new game", GameRun.LastScreen(GameRun.Last));
 	}
 }
+
+public class WidgetTests
+{
+	[Fact]
+	public void PrivateAreaSwitchesTheWidgetsOnAndTheInfoButtonOpensTheTutorial()
+	{
+		GameRun.StartNewGame(GameRun.Join(GameRun.TwoDays, new[] { "click 880 85", "frames 1", "click 920 112", "frames 2", "click 520 470", "frames 1",
+			"click 60 604", "click 60 584", "click 60 564", "click 60 524", "click 60 504", "click 60 544", "frames 2",
+			"click 780 300", "type Reifen testen", "frames 3", "screen", "click 318 744", "frames 1", "screen" }));
+		Assert.Empty(Host.errors);
+		string[] screens = GameRun.Last.Split("-- scene");
+		string widgets = screens[1];
+		foreach (string w in new[] { "window 2 ", "window 3 ", "window 4 ", "window 5 ", "window 6 ", "window 10 " }) Assert.Contains(w, widgets);
+		Assert.Contains("label (108,140,300,30) Max Muster", widgets);
+		Assert.Contains("Nordlicht Motorsport Neu", widgets.Substring(widgets.IndexOf("window 4 ")));
+		Assert.Contains("Jens Ricci", widgets.Substring(widgets.IndexOf("window 3 ")));
+		Assert.Contains("Training", widgets.Substring(widgets.IndexOf("window 5 ")));
+		Assert.Contains("Capital", widgets.Substring(widgets.IndexOf("window 6 ")));
+		Assert.Contains("textarea (763,292,246,100) Notizen...Reifen testen", widgets);
+		Assert.Equal("Notizen...Reifen testen", GameRun.Interface.notizen);
+		Assert.Equal("MB_Tutorial", GameRun.Interface.messageBox);
+		Assert.Contains("window 1203 ", screens[2]);
+	}
+}
