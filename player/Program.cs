@@ -5,6 +5,7 @@
 // Commands, one a line: frames N | click X Y | move X Y | type TEXT | screen | quit
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
@@ -119,6 +120,14 @@ public static class Player
 			foreach (Component c in g.GetComponents(typeof(Component))) Placeholders(c);
 	}
 
+	/// <summary>Whole-number inspector values of scene001: interfaceScript's purchase prices of the fan articles, about half
+	/// the sticker prices a new game sets.</summary>
+	static readonly Dictionary<string, int> sceneInts = new Dictionary<string, int> {
+		{ "einkaufAufkleber", 1 }, { "einkaufMuetzen", 2 }, { "einkaufBettwaesche", 4 }, { "einkaufFahnen", 1 }, { "einkaufGlaeser", 2 },
+		{ "einkaufHandtuecher", 2 }, { "einkaufKalender", 2 }, { "einkaufKaffeetassen", 2 }, { "einkaufKugelschreiber", 1 },
+		{ "einkaufMausmatten", 2 }, { "einkaufPoster", 1 }, { "einkaufRegenschirme", 2 }, { "einkaufSchals", 2 }, { "einkaufSocken", 2 },
+		{ "einkaufSparschweine", 2 }, { "einkaufSpielzeugautos", 3 }, { "einkaufTShirts", 2 }, { "einkaufWimpel", 1 } };
+
 	/// <summary>Sizes of the int arrays the scene gives (the research and rule values of items 0..106).</summary>
 	static int IntArraySize(string field) { return field == "forschung" || field == "regeln" ? 107 : 0; }
 
@@ -129,6 +138,7 @@ public static class Player
 	{
 		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 		{
+			if (f.FieldType == typeof(int) && sceneInts.ContainsKey(f.Name)) f.SetValue(c, sceneInts[f.Name]);
 			if (f.GetValue(c) != null) continue;
 			Type t = f.FieldType;
 			object v = null;

@@ -519,10 +519,11 @@ public class emailsScript : MonoBehaviour
 
                 // Email löschen
                 dbScript_.OpenDatabase("emails");
-                // Hard delete of this one row. selEmail is not reset, so a selected message that
-                // is deleted here leaves a selection that finds no row.
+                // Hard delete of this one row. A selected message that is deleted here is no
+                // longer selected, so the view below finds no stale selection.
                 dbScript_.DeleteDB("emails", "WHERE ID = " + array[i + ifS_.eID]);
                 dbScript_.CloseDatabase();
+                if (RuntimeServices.EqualityOperator(selEmail, array[i + ifS_.eID])) selEmail = -1;
             }
 
             ifS_.SetColor(Color.white);
@@ -547,8 +548,7 @@ public class emailsScript : MonoBehaviour
         // Email anzeigen
         if (selEmail > -1)
         {
-            // Assumes the selected ID still exists. If it was deleted in this same pass, the empty
-            // result breaks the index reads below.
+            // The selected ID still exists: deleting it above clears the selection.
             array = dbScript_.GetDatabase("emails", "WHERE ID = " + selEmail);
             GUI.BeginGroup(new Rect((float)570, (float)235, (float)1024, (float)768));
             ifS_.SetWrite(2, "UL", Color.white);

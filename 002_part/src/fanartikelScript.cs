@@ -79,9 +79,10 @@ public class fanartikelScript : MonoBehaviour
 	{
 		if (ifS_.startFunction)
 		{
-			// Row 0 is selected on entry. The order slider is set to 0 here, and it is clamped to
-			// 1 at 625 on the first draw.
+			// Row 0 is selected on entry, with its stored price in the price slider. The order
+			// slider is set to 0 here, and it is clamped to 1 at 625 on the first draw.
 			selArtikel = 0;
+			preis = RuntimeServices.UnboxInt32(ifS_.myTeam[ifS_.tPreisAufkleber]);
 			sliderBestellmenge = 0;
 			ifS_.startFunction = false;
 		}

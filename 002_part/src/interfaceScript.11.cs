@@ -63,9 +63,12 @@ public partial class interfaceScript : MonoBehaviour
 	
 	public virtual void  AddEmail (System.String titel, System.String absender, System.String datum, System.String text)
 	{
+		// The mail id is one above the highest id, so the lists (ORDER BY ID DESC) show the newest
+		// mail first.
+		UnityScript.Lang.Array last = dbScript_.GetDatabase("emails", "ORDER BY ID DESC");
+		int id = last.length > 0 ? System.Convert.ToInt32(last[eID]) + 1 : 1;
 		dbScript_.OpenDatabase("emails");
-		// The mail id is random in 1..199,999,999 and is not checked against existing ids here.
-		dbScript_.AddEmail(UnityEngine.Random.Range(1, 200000000), titel, absender, datum, text);
+		dbScript_.AddEmail(id, titel, absender, datum, text);
 		dbScript_.CloseDatabase();
 	}
 	

@@ -292,12 +292,12 @@ public partial class interfaceScript : MonoBehaviour
         dbScript_.UpdateDB ("anlagen", "Laufzeit = Laufzeit-1" + muster);
         dbScript_.CloseDatabase ();
         dbrows = dbScript_.GetDatabase ("anlagen", "WHERE Laufzeit = 0");
-        if (dbrows.length > 0) 
+        for (int ii = 0; ii < dbrows.length; ii += aSize) 
         {
-            // The payout is taken at offset aAuszahlung of the matured-row result, and one notice
-            // is sent when any investment matures.
-            myTeam[tGeld] = (int)myTeam[tGeld] + (int)dbrows[aAuszahlung];
-            myTeam[tEinnahmenBank] = (int)myTeam[tEinnahmenBank] + (int)dbrows[aAuszahlung];
+            // Each matured investment pays out its own payout (offset aAuszahlung of its row), with
+            // its own notice.
+            myTeam[tGeld] = (int)myTeam[tGeld] + (int)dbrows[ii + aAuszahlung];
+            myTeam[tEinnahmenBank] = (int)myTeam[tEinnahmenBank] + (int)dbrows[ii + aAuszahlung];
             AddEmail (
                 textScript_.textD[485], 
                 textScript_.textD[486], 

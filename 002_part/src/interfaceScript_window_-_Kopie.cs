@@ -162,6 +162,7 @@ public partial class interfaceScript : MonoBehaviour
 				if(MBLeftUp == true)
 				{
 					menue = "Menue_EmailEingang"; 
+					startFunction = true;
 					sS_.PlaySound(8, 1.0f);
 					// Clearing MBLeftUp uses up the click so it only opens the inbox once.
 					MBLeftUp = false;
