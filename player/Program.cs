@@ -1,7 +1,7 @@
 // The start: a console player that does the Unity host's part for the game's scripts. It builds the
 // scenes as the Unity scenes would hold them (with blank placeholder art for the inspector values),
 // runs frames, takes clicks and typed text, and prints what a frame drew.
-//   dotnet run --project player -- [--data DIR] [SCENE]
+//   dotnet run --project player -- [--data DIR] [--seed N] [SCENE]
 // Commands, one a line: frames N | click X Y | move X Y | type TEXT | screen | quit
 using System;
 using System.Collections;
@@ -21,14 +21,17 @@ public static class Player
 	public static int Run(string[] args, TextReader input, TextWriter output)
 	{
 		string data = null, scene = "launcher";
+		int seed = -1;
 		for (int i = 0; i < args.Length; i++)
 		{
 			if (args[i] == "--data" && i + 1 < args.Length) data = args[++i];
+			else if (args[i] == "--seed" && i + 1 < args.Length) seed = int.Parse(args[++i], CultureInfo.InvariantCulture);
 			else scene = args[i];
 		}
 		if (data == null) data = Path.Combine(Path.GetTempPath(), "game-run-" + Environment.ProcessId + "-" + DateTime.Now.Ticks);
 		PrepareRunFolder(data);
 		Host.Reset(Path.GetFullPath(data));
+		if (seed >= 0) Host.Seed(seed);
 		RegisterScenes();
 		if (!Host.Scenes.ContainsKey(scene))
 		{

@@ -42,6 +42,9 @@ namespace UnityEngine
 			PlayerPrefs.Reset();
 		}
 
+		/// <summary>Makes Random repeat the same numbers on each run.</summary>
+		public static void Seed(int seed) { Random.rng = new System.Random(seed); }
+
 		internal static void Register(MonoBehaviour b) { behaviours.Add(b); }
 
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();

@@ -49,3 +49,71 @@ public class ManagementTests
 		Assert.Equal("MB_AnlageKeinGeld", ifS.messageBox);
 	}
 }
+
+public class MonthEndTests
+{
+	[Fact]
+	public void MonthEndChargesRatesEndsLoansAndPaysEachMaturedInvestment()
+	{
+		GameRun.StartNewGame(GameRun.TwoDays);
+		interfaceScript ifS = GameRun.Interface;
+		dbScript db = GameRun.Script<dbScript>();
+		db.AddKredit(1, 60000, 1, 10000, 5f);
+		db.AddKredit(2, 90000, 3, 30000, 5f);
+		db.AddAnlage(3, 100000, 1, 4f, 104000);
+		db.AddAnlage(4, 200000, 1, 4f, 208000);
+		db.AddAnlage(5, 300000, 2, 4f, 312000);
+		int geld = (int)ifS.myTeam[ifS.tGeld];
+		int mails = db.GetDatabase("emails", "WHERE ID > 0").length / ifS.eSize;
+
+		ifS.CalcMonat(0);
+
+		Assert.Equal(geld - 40000 + 104000 + 208000, (int)ifS.myTeam[ifS.tGeld]);
+		Assert.Equal(40000, (int)ifS.myTeam[ifS.tAusgabenBank]);
+		Assert.Equal(312000, (int)ifS.myTeam[ifS.tEinnahmenBank]);
+		UnityScript.Lang.Array kredite = db.GetDatabase("kredite", "WHERE ID > 0");
+		Assert.Equal(ifS.kSize, kredite.length);
+		Assert.Equal(2, (int)kredite[ifS.kLaufzeit]);
+		Assert.Equal(ifS.aSize, db.GetDatabase("anlagen", "WHERE ID > 0").length);
+		Assert.Equal(mails + 3, db.GetDatabase("emails", "WHERE ID > 0").length / ifS.eSize);
+	}
+}
+
+public class MailTests
+{
+	static dbScript Db { get { return GameRun.Script<dbScript>(); } }
+	static int Count(string clause) { return Db.GetDatabase("emails", clause).length / GameRun.Interface.eSize; }
+
+	[Fact]
+	public void InboxReadDeleteFilterAndTheBin()
+	{
+		GameRun.StartNewGame(GameRun.Join(GameRun.TwoDays, new[] { "click 950 30", "frames 8", "click 950 30", "frames 8", "screen",
+			"click 100 319", "frames 1", "screen", "click 516 303", "frames 1", "click 50 672", "frames 1", "screen", "click 50 672",
+			"click 287 189", "frames 2", "click 520 470", "frames 1", "screen", "click 100 299", "frames 1", "click 516 303", "frames 3", "screen",
+			"click 147 189", "frames 1", "click 516 303", "frames 1", "click 516 303", "frames 1", "click 287 189", "frames 1",
+			"click 100 299", "frames 1", "click 787 594", "frames 1", "click 352 647", "frames 1", "screen" }));
+		Assert.Empty(Host.errors);
+		string[] s = GameRun.Last.Split("-- scene");
+		Assert.True(s[1].IndexOf("14.Jan 2012") < s[1].IndexOf("2.Jan 2012"));
+		Assert.Contains("A new fan club of your team has been established.", s[2]);
+		Assert.Contains("toggle (42,664,19,19) [x]", s[3]);
+		Assert.DoesNotContain("button (42,294,457,19)", s[3]);
+		Assert.Contains("Restore email", s[4]);
+		Assert.DoesNotContain("Restore email", s[5]);
+		Assert.DoesNotContain("button (42,294,457,19)", s[5].Substring(0, s[5].IndexOf("window 0 ")));
+		Assert.Equal(1, Count("WHERE Geloescht = 0"));
+		Assert.Equal(0, Count("WHERE Geloescht = 1"));
+	}
+
+	[Fact]
+	public void TheBarsMailIconOpensTheInboxOnTheNewestMail()
+	{
+		GameRun.StartNewGame(GameRun.Join(GameRun.TwoDays, ManagementTests.Open(4, 5), new[] { "click 950 30", "frames 8", "click 50 86", "frames 2", "screen" }));
+		Assert.Empty(Host.errors);
+		interfaceScript ifS = GameRun.Interface;
+		Assert.Equal("Menue_EmailEingang", ifS.menue);
+		UnityScript.Lang.Array newest = Db.GetDatabase("emails", "WHERE Geloescht = 0 ORDER BY ID DESC");
+		Assert.Contains("label (607,342,300,30) " + newest[ifS.eBetreff], GameRun.LastScreen(GameRun.Last));
+		Assert.Equal(0, (int)newest[ifS.eUngelesen]);
+	}
+}

@@ -17,7 +17,7 @@ public static class PlayerRun
 	public static string Run(string scene, string data, params string[] commands)
 	{
 		StringWriter output = new StringWriter();
-		string[] args = scene == null ? new[] { "--data", data } : new[] { "--data", data, scene };
+		string[] args = scene == null ? new[] { "--data", data, "--seed", "1" } : new[] { "--data", data, "--seed", "1", scene };
 		Player.Run(args, new StringReader(string.Join("\n", commands) + "\n"), output);
 		return output.ToString();
 	}
