@@ -117,3 +117,86 @@ public class MailTests
 		Assert.Equal(0, (int)newest[ifS.eUngelesen]);
 	}
 }
+
+public class MerchandiseTests
+{
+	[Fact]
+	public void PriceOrderAutoOrderSalesAndTheYearView()
+	{
+		GameRun.StartNewGame(GameRun.Join(GameRun.TwoDays, ManagementTests.Open(4, 1), new[] {
+			"click 100 319", "frames 1", "click 800 510", "click 800 620", "click 785 669", "frames 1", "click 50 522", "frames 1", "screen",
+			"click 225 112", "frames 2", "click 520 470", "click 365 112", "frames 2", "screen" }));
+		Assert.Empty(Host.errors);
+		interfaceScript ifS = GameRun.Interface;
+		Assert.Equal(7, (int)ifS.myTeam[ifS.tPreisMuetzen]);
+		Assert.Equal(2, (int)ifS.myTeam[ifS.tPreisAufkleber]);
+		Assert.Equal(320, (int)ifS.myTeam[ifS.tMuetzen]);
+		Assert.Contains("label (572,627,395,19) 640$", GameRun.Last);
+		Assert.True((int)ifS.myTeam[ifS.tAusgabenFanartikel] >= 640);
+		Assert.False(GameRun.Script<fanartikelScript>().toggleAutobestellung);
+		Assert.Contains("toggle (47,514,19,19) [ ]", GameRun.LastScreen(GameRun.Last));
+		Assert.Contains("label (412,294,500,20) 2$", GameRun.LastScreen(GameRun.Last));
+	}
+
+	[Fact]
+	public void DaysSellTheStockAndTheYearViewShowsTheMonths()
+	{
+		GameRun.StartNewGame(GameRun.Join(GameRun.TwoDays, ManagementTests.Open(4, 1), new[] {
+			"click 100 319", "frames 1", "click 800 620", "click 785 669", "frames 1", "click 950 30", "frames 8",
+			"click 287 189", "frames 2", "click 520 470", "frames 1", "screen" }));
+		Assert.Empty(Host.errors);
+		interfaceScript ifS = GameRun.Interface;
+		Assert.True((int)ifS.myTeam[ifS.tVerkaufMuetzen] > 0);
+		Assert.True((int)ifS.myTeam[ifS.tMuetzen] < 320 + 100);
+		string year = GameRun.LastScreen(GameRun.Last);
+		Assert.Contains("ANNUAL REVIEW", year);
+		Assert.Contains("Jan", year.Substring(year.IndexOf("window 201")));
+	}
+}
+
+public class PainterPrivateTests
+{
+	public static readonly string[] Save = { "click 845 730", "click 500 390", "frames 1", "click 100 285", "frames 1", "click 400 340", "type Stand", "click 520 440", "frames 2" };
+	public static readonly string[] Load = { "click 500 500", "click 500 500", "frames 1", "click 100 175", "frames 1", "click 100 285", "frames 3" };
+
+	[Fact]
+	public void PaintedColoursReachTheTeamAndTheCarAndSurviveSaveAndLoad()
+	{
+		string data = GameRun.StartNewGame(GameRun.Join(GameRun.TwoDays, ManagementTests.Open(2, 4),
+			new[] { "click 825 484", "click 417 655", "frames 1", "click 825 304", "click 243 655", "frames 1" }, Save));
+		Assert.Empty(Host.errors);
+		interfaceScript ifS = GameRun.Interface;
+		carColorScript car = GameObject.Find("car1_").GetComponent<carColorScript>();
+		Assert.Equal(5, (int)ifS.myTeam[ifS.tColorAirbox]);
+		Assert.Equal(10, (int)ifS.myTeam[ifS.tColorSpiegel]);
+		Assert.Equal(car.colors[5], car.teilFarben[0]);
+		Assert.Equal(car.colors[10], car.teilFarben[8]);
+
+		PlayerRun.Run("scene001", data, Load);
+		ifS = GameRun.Interface;
+		UnityScript.Lang.Array team = GameRun.Script<dbScript>().GetDatabase("teams", "WHERE Spieler = 1");
+		Assert.Equal(5, (int)team[ifS.tColorAirbox]);
+		Assert.Equal(10, (int)team[ifS.tColorNase]);
+	}
+
+	[Fact]
+	public void PrivateItemsAreBoughtWhileTheMoneyLasts()
+	{
+		GameRun.StartNewGame(GameRun.Join(GameRun.TwoDays, ManagementTests.Open(4, 5), new[] { "screen" },
+			new[] { "click 662 344", "frames 1", "click 417 476", "frames 1", "click 662 444", "frames 1", "click 417 476", "frames 1", "screen" }));
+		Assert.Empty(Host.errors);
+		interfaceScript ifS = GameRun.Interface;
+		string[] s = GameRun.Last.Split("-- scene");
+		int before = int.Parse(System.Text.RegularExpressions.Regex.Match(s[1], @"label \(207,414,290,30\) (\d+)").Groups[1].Value);
+		int after = int.Parse(System.Text.RegularExpressions.Regex.Match(s[2], @"label \(207,414,290,30\) (\d+)").Groups[1].Value);
+		Assert.Equal(1, ifS.appartment);
+		Assert.Equal(1, ifS.kleinwagen);
+		Assert.Equal(before + 13, after);
+
+		GameRun.StartNewGame(GameRun.Join(GameRun.TwoDays, ManagementTests.Open(4, 4), new[] { "click 287 189", "frames 2", "click 520 470", "frames 1" },
+			ManagementTests.Repeat(101, "click 829 432", "click 785 526", "frames 1"), new[] { "click 520 440", "frames 1" }, ManagementTests.Open(4, 5),
+			new[] { "click 662 544", "frames 1", "click 417 476", "frames 1", "screen" }));
+		Assert.Equal("MB_NichtGenugGeld", GameRun.Interface.messageBox);
+		Assert.Equal(0, GameRun.Interface.landhaus);
+	}
+}
