@@ -200,3 +200,39 @@ public class PainterPrivateTests
 		Assert.Equal(0, GameRun.Interface.landhaus);
 	}
 }
+
+public class GroundsOverviewTests
+{
+	[Fact]
+	public void ABuildingIsPaidBuiltByTheDaysAndRaisesItsStaffPerformance()
+	{
+		GameRun.StartNewGame(GameRun.Join(GameRun.TwoDays, ManagementTests.Open(4, 0), new[] { "click 863 459", "frames 1", "click 600 476", "frames 1",
+			"click 863 459", "frames 1", "click 417 476", "frames 1", "screen" }));
+		Assert.Empty(Host.errors);
+		interfaceScript ifS = GameRun.Interface;
+		int slot = System.Array.FindIndex(ifS.gebaeudeFortschritt, f => f > 0 && f < 95);
+		Assert.True(slot >= 0);
+		Assert.Equal(1630000, (int)ifS.myTeam[ifS.tAusgabenTeamgelaende]);
+		int trainer = (int)ifS.myTeam[ifS.tLeistungTrainer];
+		dbScript db = GameRun.Script<dbScript>();
+		for (int day = 0; day < 96; day++) { ifS.aktTag++; ifS.CalcDay(); }
+		ifS.CalcPersonalLeistung();
+		Assert.Equal(96, ifS.gebaeudeFortschritt[slot]);
+		Assert.Equal(trainer + 15, (int)ifS.myTeam[ifS.tLeistungTrainer]);
+		Assert.Equal(ifS.eSize, db.GetDatabase("emails", "WHERE Betreff = '" + ifS.textScript_.textD[476].Replace("'", "''") + "'").length);
+	}
+
+	[Fact]
+	public void TeamOverviewListsAllTeamsMarksTheOwnAndShowsAChosenTeam()
+	{
+		GameRun.StartNewGame(GameRun.Join(GameRun.TwoDays, ManagementTests.Open(0, 4), new[] { "screen", "click 100 339", "frames 1", "screen" }));
+		Assert.Empty(Host.errors);
+		string[] s = GameRun.Last.Split("-- scene");
+		UnityScript.Lang.Array teams = GameRun.Script<dbScript>().GetDatabase("teams", "WHERE ID > 0");
+		for (int i = 0; i < teams.length; i += GameRun.Interface.tSize) Assert.Contains(") " + teams[i + GameRun.Interface.tName] + "\n", s[1]);
+		Assert.Equal(2, s[1].Split("image (47,314,900,19) [liste_balken]").Length - 1);
+		Assert.Equal(1, s[1].Split("image (47,334,900,19) [liste_balken]").Length - 1);
+		Assert.Contains("label (642,274,740,200) Falkner Racing", s[1]);
+		Assert.Contains("label (642,274,740,200) Azur Grand Prix", s[2]);
+	}
+}
