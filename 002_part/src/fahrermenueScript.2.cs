@@ -392,6 +392,9 @@ public partial class fahrermenueScript : MonoBehaviour
 		scrollTeams = new Vector2(0,0);
 		bufferTeamName = String.Empty;
 		selDriver = -1;
+		// The funding sliders start from the team's stored funding (1000 a step).
+		sliderKart = Convert.ToInt32(ifS_.myTeam[ifS_.tKartFoerderung]) / 1000;
+		sliderFormel3000 = Convert.ToInt32(ifS_.myTeam[ifS_.tFormel3000Foerderung]) / 1000;
 		
 		var ownDriver = dbScript_.GetDatabase( "driver", "WHERE Nachwuchs = 1");
 		if(ownDriver.length > 0) selDriver = Convert.ToInt32(ownDriver[ifS_.fID]);

@@ -61,9 +61,8 @@ public partial class fahrermenueScript : MonoBehaviour
 		GUI.skin = this.ifS_.guiSkinButton;
 		position = new Rect(100f, 520f, 150f, 25f);
 		this.ifS_.SetColor(Color.white);
-		// Details open only once a team is selected (selTeam above -1). This screen never sets
-		// selTeam itself.
-		if (GUI.Button(position, string.Empty) && this.selTeam > -1)
+		// Details open only once a driver is selected (selDriver above -1).
+		if (GUI.Button(position, string.Empty) && this.selDriver > -1)
 		{
 			this.ifS_.messageBox = "MB_NachwuchsDetails";
 			this.ifS_.sS_.PlaySound(8, 1f);
@@ -311,7 +310,7 @@ public partial class fahrermenueScript : MonoBehaviour
 		// Single quotes are doubled so a team name that contains an apostrophe stays inside the
 		// SQL string literal.
 		string teamName = Convert.ToString(this.ifS_.myTeam[this.ifS_.tName]).Replace("'", "''");
-		Array database = this.dbScript_.GetDatabase("driver", "WHERE AktTeam = '" + teamName + "'");
+		Array database = this.dbScript_.GetDatabase("driver", "WHERE Nachwuchs = 0 AND AktTeam = '" + teamName + "'");
 		// With at least one driver in the player's team, the first row's ID (offset fID from index
 		// 0) becomes the preselected driver. Otherwise selDriver stays -1.
 		if (database.length > 0)

@@ -379,7 +379,7 @@ public partial class fahrermenueScript : MonoBehaviour {
 			dbScript_.UpdateDB("driver", "AktTeam = '' "+dbQuery);
 			dbScript_.UpdateDB("driver", "Fahrerposition = 0 "+dbQuery);
 			dbScript_.UpdateDB("driver", "Vertragsende = 0 "+dbQuery);
-			dbScript_.UpdateDB("driver", "Klasse = '' "+dbQuery);
+			dbScript_.UpdateDB("driver", "Klasse = 0 "+dbQuery);
 			dbScript_.CloseDatabase();
 			
 			// Only the in-memory team record changes here: the severance is taken from the money
