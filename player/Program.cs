@@ -43,40 +43,45 @@ public static class Player
 		output.WriteLine("scene " + Host.loadedLevel + ", data " + Application.dataPath);
 		string line;
 		while (!Host.quit && (line = input.ReadLine()) != null)
-		{
-			string[] w = line.Trim().Split(' ', 2);
-			string arg = w.Length > 1 ? w[1] : "";
-			switch (w[0])
-			{
-				case "frames":
-					int n = int.Parse(arg, CultureInfo.InvariantCulture);
-					for (int f = 0; f < n && !Host.quit; f++) Host.Frame();
-					break;
-				case "click":
-				case "move":
-					string[] xy = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-					float x = float.Parse(xy[0], CultureInfo.InvariantCulture), y = float.Parse(xy[1], CultureInfo.InvariantCulture);
-					if (w[0] == "click") Host.Click(x, y); else { Host.Move(x, y); Host.Frame(); }
-					break;
-				case "type":
-					Host.Type(arg);
-					Host.Frame();
-					break;
-				case "screen":
-					output.WriteLine("-- " + Host.loadedLevel + " " + UnityEngine.Screen.width + "x" + UnityEngine.Screen.height);
-					output.Write(Host.Print());
-					break;
-				case "quit":
-					return 0;
-				case "":
-					break;
-				default:
-					output.WriteLine("unknown command: " + w[0]);
-					break;
-			}
-		}
+			if (!Execute(line, output)) return 0;
 		if (Host.quit) output.WriteLine("Application.Quit");
 		return 0;
+	}
+
+	/// <summary>Carries out one command line; false for quit.</summary>
+	public static bool Execute(string line, TextWriter output)
+	{
+		string[] w = line.Trim().Split(' ', 2);
+		string arg = w.Length > 1 ? w[1] : "";
+		switch (w[0])
+		{
+			case "frames":
+				int n = int.Parse(arg, CultureInfo.InvariantCulture);
+				for (int f = 0; f < n && !Host.quit; f++) Host.Frame();
+				break;
+			case "click":
+			case "move":
+				string[] xy = arg.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+				float x = float.Parse(xy[0], CultureInfo.InvariantCulture), y = float.Parse(xy[1], CultureInfo.InvariantCulture);
+				if (w[0] == "click") Host.Click(x, y); else { Host.Move(x, y); Host.Frame(); }
+				break;
+			case "type":
+				Host.Type(arg);
+				Host.Frame();
+				break;
+			case "screen":
+				output.WriteLine("-- " + Host.loadedLevel + " " + UnityEngine.Screen.width + "x" + UnityEngine.Screen.height);
+				output.Write(Host.Print());
+				break;
+			case "quit":
+				return false;
+			case "":
+				break;
+			default:
+				output.WriteLine("unknown command: " + w[0]);
+				break;
+		}
+		return true;
 	}
 
 	/// <summary>The run folder gets the shipped Data/ files it does not hold yet, so a run never changes the tracked ones.</summary>

@@ -21,4 +21,12 @@ public static class PlayerRun
 		Player.Run(args, new StringReader(string.Join("\n", commands) + "\n"), output);
 		return output.ToString();
 	}
+
+	/// <summary>More commands for the run that is going on, after a test has looked at or set up its state.</summary>
+	public static string Continue(params string[] commands)
+	{
+		StringWriter output = new StringWriter();
+		foreach (string c in commands) if (!Player.Execute(c, output)) break;
+		return output.ToString();
+	}
 }
