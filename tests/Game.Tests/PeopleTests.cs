@@ -83,4 +83,59 @@ public class PeopleTests
 		Assert.Contains("window 205 ", s[3]);
 		Assert.Contains("Azur Grand Prix", s[3].Substring(s[3].IndexOf("window 205 ")));
 	}
+
+	[Fact]
+	public void YouthTeamsFundingAndTheTooYoungOffer()
+	{
+		GameRun.StartNewGame(GameRun.Join(GameRun.TwoDays, MyDrivers, new[] { "click 287 189", "frames 2", "click 520 470", "frames 1", "click 317 221", "frames 2",
+			"click 520 470", "frames 1", "click 765 351", "frames 1", "click 582 446", "frames 1", "click 765 351", "frames 1", "click 462 446", "frames 1",
+			"click 765 551", "frames 1", "click 462 446", "frames 1", "screen" }));
+		Assert.Empty(Host.errors);
+		Assert.Equal(1, (int)IfS.myTeam[IfS.tKartTeam]);
+		Assert.Equal(1, (int)IfS.myTeam[IfS.tFormel3000Team]);
+		IfS.myTeam[IfS.tKartFoerderung] = 7000;
+		Db.AddDriver(77, "Jung", "Talent", "driver");
+		Db.UpdateDB("driver", "AktTeam = '" + Team + "', Nachwuchs = 1, Klasse = 2, Age = 15 WHERE ID = 77");
+		IfS.startFunction = true;
+		string output = PlayerRun.Continue("frames 2", "screen", "click 100 299", "click 397 626", "frames 1");
+		Assert.Empty(Host.errors);
+		Assert.Equal(7000, (int)IfS.myTeam[IfS.tKartFoerderung]);
+		Assert.Contains("Talent Jung", output.Replace("Jung Talent", "Talent Jung"));
+		Assert.Equal("MB_FahrerZuJung", IfS.messageBox);
+	}
+
+	[Fact]
+	public void TrainingPointsStayWithinTheTrainersAndTheDaysTeachTheTrait()
+	{
+		GameRun.StartNewGame(GameRun.TwoDays);
+		Db.UpdateDB("mitarbeiter", "AktTeam = '" + Team + "' WHERE Job = 4");
+		IfS.CalcPersonalLeistung();
+		int capacity = (int)IfS.myTeam[IfS.tLeistungTrainer];
+		Db.UpdateDB("driver", "Kurvenfahrt = " + (2 * capacity) + " WHERE ID = 3");
+		string output = PlayerRun.Continue(GameRun.Join(ManagementTests.Open(1, 2), new[] { "click 921 580", "frames 2", "screen" }));
+		Assert.Empty(Host.errors);
+		UnityScript.Lang.Array felix = Driver("WHERE ID = 3");
+		Assert.Contains("Resources of your trainers [0/" + capacity + "]", output);
+		Assert.Equal(capacity, (int)felix[IfS.fTrainingKurvenfahrt]);
+		int sum = Enumerable.Range(IfS.fTrainingKurvenfahrt, 17).Sum(i => (int)felix[i]);
+		Assert.True(sum <= (int)IfS.myTeam[IfS.tLeistungTrainer]);
+		int mails = Db.GetDatabase("emails", "WHERE ID > 0").length;
+		IfS.aktTag++; IfS.CalcDay(); IfS.aktTag++; IfS.CalcDay();
+		Assert.Equal(0, (int)Driver("WHERE ID = 3")[IfS.fKurvenfahrt]);
+		Assert.True(Db.GetDatabase("emails", "WHERE ID > 0").length > mails);
+	}
+
+	[Fact]
+	public void PitCrewSlotsAreSetClearedTestedAndSaved()
+	{
+		string data = GameRun.StartNewGame(GameRun.Join(GameRun.TwoDays, ManagementTests.Open(1, 3), new[] { "click 307 312", "frames 1", "click 512 486", "frames 1",
+			"click 307 312", "frames 1", "click 672 486", "frames 1", "click 307 334", "frames 1", "click 350 319", "click 352 486", "frames 1",
+			"click 892 334", "frames 30", "screen" }, PainterPrivateTests.Save));
+		Assert.Empty(Host.errors);
+		int[] slots = (int[])IfS.boxenaufstellung.Clone();
+		Assert.Equal(-1, slots[0]);
+		Assert.DoesNotContain("label (817,355,152,20) 0 Secs.", GameRun.LastScreen(GameRun.Last));
+		PlayerRun.Run("scene001", data, PainterPrivateTests.Load);
+		Assert.Equal(slots, IfS.boxenaufstellung);
+	}
 }
