@@ -113,7 +113,7 @@ public static class Player
 			Scene(new GameObject("interface"), typeof(interfaceScript), typeof(mainmenueScript), typeof(textScript), typeof(dbScript),
 				typeof(soundScript), typeof(forschungScript), typeof(produktionScript), typeof(saisonScript), typeof(teamgelaendeScript),
 				typeof(fanartikelScript), typeof(bankScript), typeof(emailsScript), typeof(fahrermenueScript), typeof(fahrertrainingScript),
-				typeof(boxencrewScript), typeof(lackiererScript), typeof(privatScript), typeof(teamuebersichtScript));
+				typeof(boxencrewScript), typeof(lackiererScript), typeof(privatScript), typeof(teamuebersichtScript), typeof(fahrzeugsetupScript));
 		};
 	}
 
