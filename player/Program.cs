@@ -110,16 +110,48 @@ public static class Player
 			}
 			new GameObject("cameraRenderToTexture");
 			new GameObject("MusicGameObject");
+			RacePrefabs();
 			Scene(new GameObject("interface"), typeof(interfaceScript), typeof(mainmenueScript), typeof(textScript), typeof(dbScript),
 				typeof(soundScript), typeof(forschungScript), typeof(produktionScript), typeof(saisonScript), typeof(teamgelaendeScript),
 				typeof(fanartikelScript), typeof(bankScript), typeof(emailsScript), typeof(fahrermenueScript), typeof(fahrertrainingScript),
-				typeof(boxencrewScript), typeof(lackiererScript), typeof(privatScript), typeof(teamuebersichtScript), typeof(fahrzeugsetupScript));
+				typeof(boxencrewScript), typeof(lackiererScript), typeof(privatScript), typeof(teamuebersichtScript), typeof(fahrzeugsetupScript), typeof(raceScript));
 		};
 	}
 
 	/// <summary>The scene objects a GameObject field of a script points at, by the field's name.</summary>
 	static readonly string[][] sceneLinks = {
-		new[] { "car1_", "car1_" }, new[] { "car2_", "car2_" }, new[] { "cameraRTT_", "cameraRenderToTexture" }, new[] { "camera_", "cameraRenderToTexture" } };
+		new[] { "car1_", "car1_" }, new[] { "car2_", "car2_" }, new[] { "cameraRTT_", "cameraRenderToTexture" }, new[] { "camera_", "cameraRenderToTexture" },
+		new[] { "iconCar", "iconCar" }, new[] { "iconStart", "iconStart" }, new[] { "raceLights", "raceLights" }, new[] { "rain", "rain" }, new[] { "wolken", "wolken" } };
+
+	static readonly List<GameObject> prefabs = new List<GameObject>();
+
+	/// <summary>raceScript's prefabs, kept out of the running scene (inactive) until the race copies them: the car icon, a
+	/// placeholder track (a ring of eight waypoints, each with its curve speed), and blank start icon, lights, rain and clouds.</summary>
+	static void RacePrefabs()
+	{
+		prefabs.Clear();
+		GameObject car = Prefab("iconCar");
+		car.AddComponent(typeof(carIconScript));
+		car.AddComponent(typeof(Renderer));
+		GameObject track = Prefab("track");
+		for (int i = 0; i < 8; i++)
+		{
+			GameObject w = new GameObject("wayPoint_" + i) { tag = "waypoint" };
+			float a = i * Mathf.PI / 4;
+			w.transform.position = new Vector3(2 * Mathf.Cos(a), 0, 2 * Mathf.Sin(a));
+			w.transform.parent = track.transform;
+			((waypointScript)w.AddComponent(typeof(waypointScript))).speed = i % 2 == 0 ? 2.5f : 1.5f;
+		}
+		foreach (string name in new[] { "iconStart", "raceLights", "rain", "wolken" }) Prefab(name);
+		foreach (GameObject g in prefabs) g.SetActiveRecursively(false);
+	}
+
+	static GameObject Prefab(string name)
+	{
+		GameObject g = new GameObject(name);
+		prefabs.Add(g);
+		return g;
+	}
 
 	static void Scene(GameObject o, params Type[] scripts)
 	{
@@ -159,9 +191,15 @@ public static class Player
 			else if (t == typeof(int[])) v = new int[IntArraySize(f.Name)];
 			else if (t == typeof(string)) v = "";
 			else if (t == typeof(GUIStyle)) v = new GUIStyle();
+			else if (t == typeof(GameObject[]) && f.Name == "raceTracks")
+			{
+				GameObject[] tracks = new GameObject[19];
+				for (int i = 0; i < tracks.Length; i++) tracks[i] = prefabs.Find(g => g.name == "track");
+				v = tracks;
+			}
 			else if (t == typeof(GameObject))
 			{
-				foreach (string[] link in sceneLinks) if (link[0] == f.Name) v = GameObject.Find(link[1]);
+				foreach (string[] link in sceneLinks) if (link[0] == f.Name) v = GameObject.Find(link[1]) ?? prefabs.Find(g => g.name == link[1]);
 			}
 			else v = Blank(t, f.Name);
 			if (v != null) f.SetValue(c, v);

@@ -174,7 +174,7 @@ public partial class raceScript : MonoBehaviour
 		}
 		else if (ifS_.messageBox == "MB_RaceSetup") {
 			GUI.skin = ifS_.guiSkinNull;
-			windows[2] = GUI.Window(202, windows[2], MB_RaceSetup, "");
+			windows[2] = GUI.Window(202, windows[2], id => MB_RaceSetup(), "");
 			GUI.BringWindowToFront(202);
 		}
 		else if (ifS_.messageBox == "MB_EventEnde") {
@@ -202,6 +202,11 @@ public partial class raceScript : MonoBehaviour
 			windows[7] = GUI.Window(2002, windows[7], MB_RennErgebnisRace, "");
 			GUI.BringWindowToFront(2002);
 		} 
+		else if (ifS_.messageBox == "MB_RaceScene") {
+			GUI.skin = ifS_.guiSkinNull;
+			GUI.Window(209, new Rect(0, 0, Screen.width, Screen.height), MB_RaceScene, "");
+			GUI.BringWindowToFront(209);
+		}
 	
 		// The standings panel draws only while a race is running and the ranking flag is set; it
 		// is raised above the other windows only when no message box is open, so an open dialog

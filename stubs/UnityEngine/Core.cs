@@ -17,17 +17,32 @@ namespace UnityEngine
 		public static void Destroy(Object o)
 		{
 			if (o != null) Host.destroyQueue.Add(o);
+			GameObject g = o as GameObject;
+			if (g != null) foreach (Transform child in g.transform.children) Destroy(child.gameObject);
 		}
 
+		/// <summary>Copies the object with its components and its children (active, as a prefab's copy is), then each copied behaviour gets Awake.</summary>
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			GameObject src = original is Component ? ((Component)original).gameObject : (GameObject)original;
-			GameObject copy = new GameObject(src.name + "(Clone)");
-			copy.tag = src.tag;
+			List<MonoBehaviour> created = new List<MonoBehaviour>();
+			GameObject copy = Copy(src, null, created);
+			copy.name = src.name + "(Clone)";
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
+			foreach (MonoBehaviour b in created) Host.Register(b);
+			foreach (MonoBehaviour b in created) Host.Call(b, "Awake");
+			return original is Component ? (Object)copy.GetComponent(original.GetType()) : copy;
+		}
+
+		static GameObject Copy(GameObject src, Transform parent, List<MonoBehaviour> created)
+		{
+			GameObject copy = new GameObject(src.name);
+			copy.tag = src.tag;
+			copy.transform.position = src.transform.position;
+			copy.transform.rotation = src.transform.rotation;
 			copy.transform.localScale = src.transform.localScale;
-			List<MonoBehaviour> created = new List<MonoBehaviour>();
+			copy.transform.parent = parent;
 			foreach (Component c in src.components)
 			{
 				if (c is Transform) continue;
@@ -37,9 +52,8 @@ namespace UnityEngine
 				copy.components.Add(k);
 				if (k is MonoBehaviour) { ((MonoBehaviour)k).started = false; created.Add((MonoBehaviour)k); }
 			}
-			foreach (MonoBehaviour b in created) Host.Register(b);
-			foreach (MonoBehaviour b in created) Host.Call(b, "Awake");
-			return original is Component ? (Object)copy.GetComponent(original.GetType()) : copy;
+			foreach (Transform child in src.transform.children.ToList()) Copy(child.gameObject, copy.transform, created);
+			return copy;
 		}
 
 		internal object MemberwiseCloneInternal() { return MemberwiseClone(); }
@@ -107,6 +121,8 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : Component { return (T)GetComponent(typeof(T)); }
 
+		public Renderer renderer { get { return GetComponent<Renderer>(); } }
+
 		public Component[] GetComponents(Type t) { return components.Where(c => t.IsInstanceOfType(c) && !c.destroyed).ToArray(); }
 
 		public void SetActiveRecursively(bool state)
@@ -124,6 +140,17 @@ namespace UnityEngine
 		{
 			return Host.objects.Where(o => o.tag == tag && o.active && !o.destroyed).ToArray();
 		}
+	}
+
+	public class Material : Object
+	{
+		public Color color = Color.white;
+	}
+
+	/// <summary>Draws nothing; it holds the material the scripts set.</summary>
+	public class Renderer : Component
+	{
+		public Material material;
 	}
 
 	public class Transform : Component
