@@ -87,4 +87,36 @@ public class RaceTests
 		Assert.Equal(IfS.dateRace[0] + 1, IfS.aktTag);
 		Assert.Empty(Cars);
 	}
+
+	[Fact]
+	public void TheSeasonEndNamesTheChampionsAndDay365StartsTheNextSeason()
+	{
+		GameRun.StartNewGame(GameRun.TwoDays);
+		Db.UpdateDB("driver", "AktPunkte = 50 WHERE ID = 5");
+		Db.UpdateDB("teams", "AktPunkte = 80 WHERE Name = 'Azur Grand Prix'");
+		IfS.fahrerWMStand.Clear();
+		IfS.teamWMStand.Clear();
+		int jahr = IfS.aktJahr;
+		IfS.aktTag = 319;
+		string output = PlayerRun.Continue("click 950 30", "frames 4", "screen", "click 522 481", "frames 2", "screen", "click 522 481", "frames 2");
+		Assert.Empty(Host.errors);
+		string[] s = output.Split("-- scene");
+		Assert.Contains("window 1221 ", s[1]);
+		Assert.Contains("Hugo Quintana", s[1]);
+		Assert.Contains("Azur Grand Prix", s[2]);
+		Assert.Equal(320, IfS.aktTag);
+		UnityScript.Lang.Array hd = Db.GetDatabase("history_driver", "WHERE ID > 0");
+		Assert.Equal(jahr, (int)hd[IfS.hdSaison]);
+		Assert.Contains("Quintana", (string)hd[IfS.hdGold]);
+		Assert.Equal("Azur Grand Prix", Db.GetDatabase("history_teams", "WHERE ID > 0")[IfS.htGold]);
+		Assert.Equal(1, (int)Db.GetDatabase("driver", "WHERE ID = 5")[IfS.fWMs]);
+		Assert.Equal(1, (int)Db.GetDatabase("teams", "WHERE Name = 'Azur Grand Prix'")[IfS.tWMs]);
+
+		IfS.aktTag = 364;
+		PlayerRun.Continue("click 950 30", "frames 4");
+		Assert.Empty(Host.errors);
+		Assert.Equal(jahr + 1, IfS.aktJahr);
+		Assert.Equal("MB_NeueSaison", IfS.messageBox);
+		Assert.Equal(0, (int)Db.GetDatabase("driver", "WHERE ID = 5")[IfS.fAktPunkte]);
+	}
 }
