@@ -113,7 +113,7 @@ public class RaceTests
 		Assert.Equal(1, (int)Db.GetDatabase("teams", "WHERE Name = 'Azur Grand Prix'")[IfS.tWMs]);
 
 		IfS.aktTag = 364;
-		PlayerRun.Continue("click 950 30", "frames 4");
+		PlayerRun.Continue("click 579 30", "frames 3");
 		Assert.Empty(Host.errors);
 		Assert.Equal(jahr + 1, IfS.aktJahr);
 		Assert.Equal("MB_NeueSaison", IfS.messageBox);
