@@ -4,7 +4,6 @@
 //   dotnet run --project player -- [--data DIR] [--seed N] [SCENE]
 // Commands, one a line: frames N | click X Y | move X Y | type TEXT | screen | quit
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
