@@ -25,12 +25,14 @@ public class carColorScript : MonoBehaviour
 		return new Color(Math.Max(0f, Math.Min(1f, r)), Math.Max(0f, Math.Min(1f, g)), Math.Max(0f, Math.Min(1f, b)), 1f);
 	}
 
-	//Liest die Color*-Spalten des Teams und faerbt die Teile
+	//Liest die Color*-Spalten des Teams und faerbt die Teile; das eigene Team im Spiel aus myTeam,
+	//das die Wahl des Lackierers schon haelt, bevor SaveMyTeam sie beim naechsten Klick in die Zeile schreibt
 	public void SetTeamColor(int teamId, string table)
 	{
 		dbScript dbScript_ = (dbScript)GameObject.Find("interface").transform.GetComponent(typeof(dbScript));
 		interfaceScript ifS_ = (interfaceScript)GameObject.Find("interface").transform.GetComponent(typeof(interfaceScript));
-		UnityScript.Lang.Array team = dbScript_.GetDatabase(table, "WHERE ID = " + teamId.ToString());
+		bool eigenesTeam = ifS_.inGame && table == "teams" && ifS_.myTeam.length >= ifS_.tSize && Convert.ToInt32(ifS_.myTeam[ifS_.tID]) == teamId;
+		UnityScript.Lang.Array team = eigenesTeam ? ifS_.myTeam : dbScript_.GetDatabase(table, "WHERE ID = " + teamId.ToString());
 		if (team.length < ifS_.tSize) return;
 		for (int i = 0; i < 9; i++) teilFarben[i] = colors[Convert.ToInt32(team[ifS_.tColorAirbox + i])];
 	}

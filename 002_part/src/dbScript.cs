@@ -159,7 +159,7 @@ public class dbScript : MonoBehaviour
 		string sql = "";
 		foreach (string s in spalten)
 		{
-			string typ = System.Array.IndexOf(textSpalten, s) >= 0 ? "TEXT DEFAULT ''" : (s == "Staerke" || s == "Zins") ? "REAL DEFAULT 0" : "INT DEFAULT 0";
+			string typ = System.Array.IndexOf(textSpalten, s) >= 0 ? "TEXT DEFAULT ''" : (s == "Staerke" || s == "Zins" || (s == "Talent" && spalten == driverSpalten)) ? "REAL DEFAULT 0" : "INT DEFAULT 0";
 			sql += (sql.Length > 0 ? ", " : "") + s + " " + typ;
 		}
 		Run(table, "CREATE TABLE IF NOT EXISTS " + table + " (" + sql + ")", false);

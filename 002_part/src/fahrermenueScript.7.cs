@@ -24,7 +24,7 @@ public partial class fahrermenueScript : MonoBehaviour {
             // The salary, title bonus and win bonus are slider steps times 10000, 50000 and 10000,
             // so a slider at 40 means 400000 in salary. The result is compared with the thresholds
             // 0, 15, 30, 50, 70, 85 and 100 further down.
-            fahrerErfolgsaussicht = GetFahrerErfolgsaussicht (GetFahrerMindestgehalt(Convert.ToInt32(buf_driver [ifS_.fGehalt])), sliderGehalt*10000, sliderWMPraemie*50000, sliderSiegpraemie*10000);
+            fahrerErfolgsaussicht = GetFahrerErfolgsaussicht (Convert.ToInt32(buf_driver [ifS_.fGehalt]), sliderGehalt*10000, sliderWMPraemie*50000, sliderSiegpraemie*10000);
 
         ifS_.SetColor (new Color (0.1f, 0.1f, 0.1f, 1f));
         ifS_.Draw (new Rect (0, 0, Screen.width, Screen.height), ifS_.liste_balken); //Hintergrund grau machen

@@ -22,7 +22,7 @@ public partial class fahrermenueScript : MonoBehaviour {
 			// Recomputed every frame from the current slider values, so the chance shown always
 			// matches the offer. The switch below only has a text for 0, 15, 30, 50, 70, 85 and
 			// 100; any other value shows no line.
-			int buf = GetFahrerErfolgsaussicht(GetFahrerMindestgehalt(Convert.ToInt32(dbAktFahrer[ifS_.fGehalt])), sliderGehalt*10000, sliderWMPraemie*50000, sliderSiegpraemie*10000);
+			int buf = GetFahrerErfolgsaussicht(Convert.ToInt32(dbAktFahrer[ifS_.fGehalt]), sliderGehalt*10000, sliderWMPraemie*50000, sliderSiegpraemie*10000);
 			ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f));
 			// Drawn before the group opens, so the dark overlay covers the whole screen rather
 			// than only the box.

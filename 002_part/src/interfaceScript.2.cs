@@ -489,9 +489,8 @@ public partial class interfaceScript : MonoBehaviour
         windows[01] = new Rect(0 + ((Screen.width - 1024) / 2), (Screen.height / 2) + 315, 1024, 160);
         windows[07] = new Rect(0 + ((Screen.width - 1024) / 2), (Screen.height / 2) - 478, 1024, 160);
         windows[08] = new Rect(0 + ((Screen.width - 1024) / 2), (Screen.height / 2) + 380, 1024, 160);
-        // Both coordinates of window 9 are taken from Mouse.x, so the rect sits on a diagonal
-        // offset three pixels from the pointer.
-        windows[09] = new Rect(Mouse.x + 3, Mouse.x + 3, 256, 256);
+        // Window 9 (the part held at the mouse) sits three pixels right of and below the pointer.
+        windows[09] = new Rect(Mouse.x + 3, Mouse.y + 3, 256, 256);
         windows[11] = new Rect(0, 0, Screen.width, Screen.height);
         windows[12] = new Rect(0, 0, Screen.width, Screen.height);
         windows[13] = new Rect(0, 0, Screen.width, Screen.height);

@@ -163,15 +163,17 @@ public class PainterPrivateTests
 	public void PaintedColoursReachTheTeamAndTheCarAndSurviveSaveAndLoad()
 	{
 		string data = GameRun.StartNewGame(GameRun.Join(GameRun.TwoDays, ManagementTests.Open(2, 4),
-			new[] { "click 825 484", "click 417 655", "frames 1", "click 825 304", "click 243 655", "frames 1" }, Save));
+			new[] { "click 825 484", "click 417 655", "frames 1", "click 825 304", "click 243 655", "frames 1" }));
 		Assert.Empty(Host.errors);
 		interfaceScript ifS = GameRun.Interface;
 		carColorScript car = GameObject.Find("car1_").GetComponent<carColorScript>();
 		Assert.Equal(5, (int)ifS.myTeam[ifS.tColorAirbox]);
 		Assert.Equal(10, (int)ifS.myTeam[ifS.tColorSpiegel]);
+		// the car shows the colour just picked, before any other click saves the team
 		Assert.Equal(car.colors[5], car.teilFarben[0]);
 		Assert.Equal(car.colors[10], car.teilFarben[8]);
 
+		PlayerRun.Continue(Save);
 		PlayerRun.Run("scene001", data, Load);
 		ifS = GameRun.Interface;
 		UnityScript.Lang.Array team = GameRun.Script<dbScript>().GetDatabase("teams", "WHERE Spieler = 1");
@@ -234,5 +236,7 @@ public class GroundsOverviewTests
 		Assert.Equal(1, s[1].Split("image (47,334,900,19) [liste_balken]").Length - 1);
 		Assert.Contains("label (642,274,740,200) Falkner Racing", s[1]);
 		Assert.Contains("label (642,274,740,200) Azur Grand Prix", s[2]);
+		carColorScript car = GameObject.Find("car1_").GetComponent<carColorScript>();
+		Assert.Equal(car.colors[21], car.teilFarben[0]);
 	}
 }

@@ -58,14 +58,21 @@ public class PeopleTests
 	{
 		GameRun.StartNewGame(GameRun.Join(GameRun.TwoDays, MyDrivers, new[] { "click 287 189", "frames 2", "click 520 470", "frames 1", "screen",
 			"click 50 622", "frames 1", "screen", "click 100 299", "click 337 656", "frames 1", "screen", "click 830 120", "frames 1",
-			"click 147 656", "frames 1", "click 651 482" }, TopOffer, new[] { "screen" }));
+			"click 100 339", "click 147 656", "frames 1", "click 732 407", "click 821 427", "frames 1", "screen", "click 422 599", "frames 1", "screen", "click 520 445", "frames 1",
+			"click 100 299", "click 147 656", "frames 1", "click 651 482" }, TopOffer, new[] { "screen" }));
 		Assert.Empty(Host.errors);
 		string[] s = GameRun.Last.Split("-- scene");
 		UnityScript.Lang.Array all = Driver("WHERE Nachwuchs = 0 ORDER BY Talent DESC");
 		Assert.Contains("label (69,294,740,200) " + all[IfS.fVorname] + " " + all[IfS.fName], s[1]);
 		Assert.Contains("toggle (47,614,19,19) [x]", s[2]);
 		Assert.Contains("window 203 ", s[3]);
-		Assert.Contains("window 208 ", s[4]);
+		// 500.000$ with the top title bonus, below the shown minimum of 616.000$: impossible, refused
+		Assert.Contains("label (214,374,420,19) 616.000$", s[4]);
+		Assert.Contains("label (214,394,420,19) 500.000$", s[4]);
+		Assert.Contains("label (162,519,700,50) Impossible", s[4]);
+		Assert.Contains("Negotiations failed", s[5]);
+		Assert.Equal("", Driver("WHERE ID = 8")[IfS.fAktTeamNext]);
+		Assert.Contains("window 208 ", s[6]);
 		Assert.Equal(3 * IfS.fSize, Driver("WHERE Nachwuchs = 0 AND AktTeam = '" + Team + "'").length);
 	}
 
@@ -120,8 +127,12 @@ public class PeopleTests
 		int sum = Enumerable.Range(IfS.fTrainingKurvenfahrt, 17).Sum(i => (int)felix[i]);
 		Assert.True(sum <= (int)IfS.myTeam[IfS.tLeistungTrainer]);
 		int mails = Db.GetDatabase("emails", "WHERE ID > 0").length;
+		Db.UpdateDB("driver", "Talent = 42.1, TalentFortschritt = 2, TrainingTalent = 1 WHERE ID = 4");
 		IfS.aktTag++; IfS.CalcDay(); IfS.aktTag++; IfS.CalcDay();
 		Assert.Equal(0, (int)Driver("WHERE ID = 3")[IfS.fKurvenfahrt]);
+		// the talent training finished on the second day: a fractional talent rises by 0.1 and the progress starts again
+		Assert.Equal(42.2f, System.Convert.ToSingle(Driver("WHERE ID = 4")[IfS.fTalent]), 3);
+		Assert.Equal(100, (int)Driver("WHERE ID = 4")[IfS.fTalentFortschritt]);
 		Assert.True(Db.GetDatabase("emails", "WHERE ID > 0").length > mails);
 	}
 

@@ -55,6 +55,9 @@ public class RaceTests
 		Assert.True(Cars.All(c => c.raceStart));
 		carIconScript second = Cars.First(c => !c.npc && c.fahrerposition == 2);
 		second.benzin = 350;
+		// the second car runs the whole race on one set of hard tyres (soft ones would not last it)
+		second.aktReifen = 3;
+		second.useReifenSoft = false;
 		string output = PlayerRun.Continue("click 65 534", "frames 800", "screen", "click 352 369", "click 711 369", "click 512 486", "frames 17000",
 			"click 512 486", "frames 2", "screen");
 		Assert.Empty(Host.errors);

@@ -48,14 +48,16 @@ public class WorkshopTests
 		Parts(1, 2, 2, 10, 3, 37, 4, 18);
 		IfS.regeln[2] = 0; IfS.regeln[10] = 1; IfS.regeln[18] = 0; IfS.regeln[37] = 0;
 		string output = PlayerRun.Continue(GameRun.Join(Workshop, new[] { "screen",
-			"click 86 648", "frames 1", "click 100 300", "frames 1", "click 850 370", "frames 1", "screen",
+			"click 86 648", "frames 1", "screen", "click 100 300", "frames 1", "click 850 370", "frames 1", "screen",
 			"click 86 648", "frames 1", "click 850 370", "frames 2", "screen" }));
 		Assert.Empty(Host.errors);
 		string[] s = output.Split("-- scene");
 		Assert.Contains("button (62,624,48,48) Front Spoiler 1", s[1]);
 		Assert.Contains("button (142,624,48,48) Front Spoiler 2", s[1]);
+		// the held part is drawn beside the pointer
+		Assert.Contains("window 9 (89,651,256,256)", s[2]);
 		Assert.Equal("Frontfluegel 1", Fitted(1));
-		Assert.Contains("label (854,370,140,20) Front Spoiler 1", s[2]);
+		Assert.Contains("label (854,370,140,20) Front Spoiler 1", s[3]);
 		Assert.Equal("", Fitted(2));
 		Assert.Equal("MB_VerboteneKomponente", IfS.messageBox);
 		Assert.Equal("Frontfluegel 1", Fitted(1));
