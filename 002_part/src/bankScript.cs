@@ -252,11 +252,11 @@ public class bankScript : MonoBehaviour
 		ifS_.SetColor (Color.white);
 		if (GUI.Button(raum, string.Empty)) {
 
-			// The limit check compares only the sum of existing loan principals against
-			// kreditlimit. The new amount is not added first, so one loan can take the total past
+			// The limit check compares the sum of existing loan amounts plus the new amount against
+			// kreditlimit, so no loan can take the total past
 			// the limit. gesamt is the value summed in this same frame's list loop above, so that
 			// loop must run before this check.
-			if (ifS_.kreditlimit > gesamt) {
+			if (ifS_.kreditlimit >= gesamt + insgesamt) {
 				ifS_.sS_.PlaySound (7, 1f);
 				dbScript_.OpenDatabase ("kredite");
 				// The stored loan keeps the total to repay (insgesamt), while the team's cash

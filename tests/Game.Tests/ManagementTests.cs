@@ -28,10 +28,10 @@ public class ManagementTests
 		Assert.Empty(Host.errors);
 		interfaceScript ifS = GameRun.Interface;
 		UnityScript.Lang.Array rows = Db.GetDatabase("kredite", "ORDER BY Laufzeit ASC");
-		Assert.Equal(11 * ifS.kSize, rows.length);
+		Assert.Equal(10 * ifS.kSize, rows.length);
 		Assert.Equal(6, (int)rows[ifS.kLaufzeit]);
-		Assert.Equal(54, (int)rows[10 * ifS.kSize + ifS.kLaufzeit]);
-		Assert.Equal(10 * 990000 + 10000, (int)ifS.myTeam[ifS.tEinnahmenBank]);
+		Assert.Equal(54, (int)rows[9 * ifS.kSize + ifS.kLaufzeit]);
+		Assert.Equal(9 * 990000 + 10000, (int)ifS.myTeam[ifS.tEinnahmenBank]);
 		Assert.Contains("Your credit limit has already been exceeded.", GameRun.LastScreen(GameRun.Last));
 	}
 
