@@ -369,7 +369,7 @@ public virtual void DoUpdate () {
 
     }
     
-    if (fVorsichtig == 0) ag += 50;
+    if (fVorsichtig == 0) ag -= 50;
   
     foreach (GameObject wayPoint_ in waypoints) {
       // Waypoints are matched by name. They must run from wayPoint_0 up to one less than the
