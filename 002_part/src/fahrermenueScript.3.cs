@@ -113,7 +113,7 @@ public partial class fahrermenueScript : MonoBehaviour
 		this.ifS_.SetWrite(1, "UL", Color.white);
 		// The scroll content is 320 pixels plus 20 per row, which matches the 20-pixel row step
 		// used below.
-		this.scrollDriver = GUI.BeginScrollView(new Rect(0f, 0f, 480f, 310f), this.scrollDriver, new Rect(0f, 0f, 460f, (float)(320 + database2.length / this.ifS_.tSize * 20)));
+		this.scrollDriver = GUI.BeginScrollView(new Rect(0f, 0f, 480f, 310f), this.scrollDriver, new Rect(0f, 0f, 460f, (float)(320 + database2.length / this.ifS_.fSize * 20)));
 		int num3 = 0;
 		int i = 0;
 		// Rows are packed one after another in the flat array, fSize entries each. i points at the
