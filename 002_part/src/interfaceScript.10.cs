@@ -1088,10 +1088,10 @@ public partial class interfaceScript : MonoBehaviour
                     dbScript_.UpdateDB("driver", ("TalentFortschritt = " + value.ToString() + whereId));
                     if ((value <= 0))
                     {
-                        talent = (System.Convert.ToSingle(rows[(index + fTalent)]) + 0.1f);
-                        // talent.ToString() uses the current culture. In a culture with a decimal
-                        // comma, the SQL text would hold a comma.
-                        dbScript_.UpdateDB("driver", ("Talent = " + talent.ToString() + whereId));
+                        talent = (System.Convert.ToSingle(rows[(index + fTalent)], System.Globalization.CultureInfo.InvariantCulture) + 0.1f);
+                        // talent is read and written with the invariant culture, so the SQL text
+                        // always holds a decimal point.
+                        dbScript_.UpdateDB("driver", ("Talent = " + talent.ToString(System.Globalization.CultureInfo.InvariantCulture) + whereId));
                         dbScript_.UpdateDB("driver", ("TalentFortschritt = 100" + whereId));
                     }
 

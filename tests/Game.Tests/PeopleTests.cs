@@ -128,7 +128,11 @@ public class PeopleTests
 		Assert.True(sum <= (int)IfS.myTeam[IfS.tLeistungTrainer]);
 		int mails = Db.GetDatabase("emails", "WHERE ID > 0").length;
 		Db.UpdateDB("driver", "Talent = 42.1, TalentFortschritt = 2, TrainingTalent = 1 WHERE ID = 4");
-		IfS.aktTag++; IfS.CalcDay(); IfS.aktTag++; IfS.CalcDay();
+		// days pass on a system whose culture writes a decimal comma
+		System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+		System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+		try { IfS.aktTag++; IfS.CalcDay(); IfS.aktTag++; IfS.CalcDay(); }
+		finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
 		Assert.Equal(0, (int)Driver("WHERE ID = 3")[IfS.fKurvenfahrt]);
 		// the talent training finished on the second day: a fractional talent rises by 0.1 and the progress starts again
 		Assert.Equal(42.2f, System.Convert.ToSingle(Driver("WHERE ID = 4")[IfS.fTalent]), 3);
