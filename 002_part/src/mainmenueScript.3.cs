@@ -85,6 +85,10 @@ public partial class mainmenueScript : UnityEngine.MonoBehaviour {
 					// quotes in the name are doubled so the name stays a valid SQL string literal.
 					dbScript_.DeleteDB ("teams", "WHERE Name = '" + System.Convert.ToString(tempTeamsDB [a + ifS_.tName]).Replace("'", "''") + "'");
 					dbScript_.CloseDatabase ();
+					// A chosen team that is switched off is no longer chosen, so the team selection
+					// preselects an active one again.
+					if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(tempTeamsDB [a + ifS_.tID], meinTeam))
+						meinTeam = -1;
 				}
 			}
 			yPos += 20;

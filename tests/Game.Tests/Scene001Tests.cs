@@ -47,6 +47,17 @@ public class Scene001Tests
 	}
 
 	[Fact]
+	public void ATeamSwitchedOffAfterItWasChosenIsNoLongerChosen()
+	{
+		string output = PlayerRun.Run("sceneSprachwahl", PlayerRun.NewFolder(), GameRun.Join(GameRun.ToMainMenu,
+			new[] { "click 100 135", "click 400 255", "type Muster", "click 400 285", "type Max", "click 900 555", "frames 1", "click 900 555", "frames 1",
+				"click 60 555", "frames 1", "click 545 285", "frames 1", "click 900 555", "frames 1", "click 900 555", "frames 2", "screen" }));
+		Assert.Empty(Host.errors);
+		Assert.Equal("Menue_TeamEinstellungen", GameRun.Interface.menue);
+		Assert.Contains("textfield (285,290,200,20) Nordlicht Motorsport\n", GameRun.LastScreen(output));
+	}
+
+	[Fact]
 	public void DaysPassUntilTheFirstEventDay()
 	{
 		string[] days = new string[24];
