@@ -51,7 +51,7 @@ public partial class fahrermenueScript : MonoBehaviour
 		// keeps a quote in the team name from ending the SQL literal.
 		var driver = dbScript_.GetDatabase( "driver", "WHERE Nachwuchs = 0 AND AktTeam = '"+SqlText(ifS_.myTeam[ifS_.tName])+"'");
 		ifS_.SetWrite(1, "UL", Color.white);
-		scrollDriver = GUI.BeginScrollView(new Rect(0,0,940,310), scrollDriver, new Rect(0,0,920,320+driver.length/ifS_.tSize*20));
+		scrollDriver = GUI.BeginScrollView(new Rect(0,0,940,310), scrollDriver, new Rect(0,0,920,320+driver.length/ifS_.fSize*20));
 		
 		var yPos = 0;
         
@@ -207,7 +207,7 @@ public partial class fahrermenueScript : MonoBehaviour
 			
 		var driver = dbScript_.GetDatabase( "driver", "WHERE AktTeam_next = '"+SqlText(ifS_.myTeam[ifS_.tName])+"'");
 		ifS_.SetWrite(5, "UL", Color.white);
-		scrollDriver = GUI.BeginScrollView(new Rect(0,0,940,310), scrollDriver, new Rect(0,0,920,320+driver.length/ifS_.tSize*20));
+		scrollDriver = GUI.BeginScrollView(new Rect(0,0,940,310), scrollDriver, new Rect(0,0,920,320+driver.length/ifS_.fSize*20));
 		
 		var yPos = 0;
         
@@ -353,7 +353,7 @@ public partial class fahrermenueScript : MonoBehaviour
 		// Uses the name stored by the last team click above, so this list follows selTeam.
 		var driver = dbScript_.GetDatabase( "driver", "WHERE AktTeam = '"+SqlText(bufferTeamName)+"'");
 		ifS_.SetWrite(1, "UL", Color.white);
-		scrollDriver = GUI.BeginScrollView(new Rect(0,0,440,310), scrollDriver, new Rect(0,0,420,320+driver.length/ifS_.tSize*20));
+		scrollDriver = GUI.BeginScrollView(new Rect(0,0,440,310), scrollDriver, new Rect(0,0,420,320+driver.length/ifS_.fSize*20));
 		
 		yPos = 0;
         
