@@ -7,7 +7,7 @@ using UnityScript.Lang;
 
 //Datenbankzugriff: jede Tabelle liegt in einer eigenen SQLite-Datei <dataPath>/Database/<table>.sqdb
 //(Speichern und Laden kopieren diese Dateien nach und aus Save/). Zeilen kommen als ein flaches Array zurueck,
-//Felder in Spaltenreihenfolge, so dass array[zeile * size + offset] gelesen wird (Offsets in interfaceScript.2.cs).
+//Felder in Spaltenreihenfolge, so dass array[zeile * size + offset] gelesen wird (Offsets in interfaceScript.Start.cs).
 [Serializable]
 public class dbScript : MonoBehaviour
 {
