@@ -140,13 +140,13 @@ public partial class fahrermenueScript : MonoBehaviour {
 			// Only these exact values get a text, so any other value from GetFahrerErfolgsaussicht
 			// shows no rating line.
 			var h = fahrerErfolgsaussicht;
-        	if 		(h == 0  ) GUI.Label(new Rect(0, 435, 700, 50), ifS_.textScript_.textD[83]); // SuperErfolgsaussicht
-		    else if (h == 15 ) GUI.Label(new Rect(0, 435, 700, 50), ifS_.textScript_.textD[84]); // SehrGuteErfolgsaussicht
-		    else if (h == 30 ) GUI.Label(new Rect(0, 435, 700, 50), ifS_.textScript_.textD[85]); // GuteErfolgsaussicht
+        	if 		(h == 0  ) GUI.Label(new Rect(0, 435, 700, 50), ifS_.textScript_.textD[83]); // KeineErfolgsaussicht
+		    else if (h == 15 ) GUI.Label(new Rect(0, 435, 700, 50), ifS_.textScript_.textD[84]); // SehrSchlechteErfolgsaussicht
+		    else if (h == 30 ) GUI.Label(new Rect(0, 435, 700, 50), ifS_.textScript_.textD[85]); // SchlechteErfolgsaussicht
 		    else if (h == 50 ) GUI.Label(new Rect(0, 435, 700, 50), ifS_.textScript_.textD[86]); // DurchschnittlicheErfolgsaussicht
-		    else if (h == 70 ) GUI.Label(new Rect(0, 435, 700, 50), ifS_.textScript_.textD[87]); // SchlechteErfolgsaussicht
-		    else if (h == 85 ) GUI.Label(new Rect(0, 435, 700, 50), ifS_.textScript_.textD[88]); // SehrSchlechteErfolgsaussicht
-		    else if (h == 100) GUI.Label(new Rect(0, 435, 700, 50), ifS_.textScript_.textD[89]); // KeineErfolgsaussicht
+		    else if (h == 70 ) GUI.Label(new Rect(0, 435, 700, 50), ifS_.textScript_.textD[87]); // GuteErfolgsaussicht
+		    else if (h == 85 ) GUI.Label(new Rect(0, 435, 700, 50), ifS_.textScript_.textD[88]); // SehrGuteErfolgsaussicht
+		    else if (h == 100) GUI.Label(new Rect(0, 435, 700, 50), ifS_.textScript_.textD[89]); // SuperErfolgsaussicht
 
             GUI.BeginGroup (new Rect (133, 90, 1024, 768));
                 ifS_.SetColor (Color.white);
