@@ -16,85 +16,83 @@ public virtual void RenderTopListeRace(bool team)
 	{
 		return;
 	}
-	int num = 0;
+	int y = 0;
 	GUI.BeginGroup(new Rect(0f, 130f, 1024f, 768f));
 	ifS_.SetColor(new Color(1f, 1f, 1f, 0.9f));
 	ifS_.Draw(new Rect(10f, 0f, 399f, 389f), bmpRanking);
 	// Content height is 320 plus 20 per car. For 22 cars that is 760, leaving room past the last
 	// row at (22 * 20) + 20 = 460. It is recomputed each frame, so it follows the length of cars.
-	scrollTopList = GUI.BeginScrollView(new Rect(65f, 25f, 280f, 320f), scrollTopList, new Rect(0f, 0f, 260f, (float)(320 + ((System.Array)cars).Length * 20)));
+	scrollTopList = GUI.BeginScrollView(new Rect(65f, 25f, 280f, 320f), scrollTopList, new Rect(0f, 0f, 260f, 320 + cars.Length * 20));
 	// Inner group is 7680 high so that rows far down are not clipped by the group. Only the scroll
 	// view limits what can be seen.
 	GUI.BeginGroup(new Rect(5f, 5f, 1024f, 7680f));
 	ifS_.SetWrite(0, "UL", Color.yellow);
-	GUI.Label(new Rect(0f, (float)(0 + num), 200f, 20f), "POS");
-	GUI.Label(new Rect(30f, (float)(0 + num), 200f, 20f), "NAM");
+	GUI.Label(new Rect(0f, y, 200f, 20f), "POS");
+	GUI.Label(new Rect(30f, y, 200f, 20f), "NAM");
 	if (!team)
 	{
-		GUI.Label(new Rect(120f, (float)(0 + num), 200f, 20f), "LAP");
-		GUI.Label(new Rect(150f, (float)(0 + num), 200f, 20f), "INT");
-		GUI.Label(new Rect(191f, (float)(0 + num), 200f, 20f), "BLA");
-		GUI.Label(new Rect(235f, (float)(0 + num), 200f, 20f), "INF");
+		GUI.Label(new Rect(120f, y, 200f, 20f), "LAP");
+		GUI.Label(new Rect(150f, y, 200f, 20f), "INT");
+		GUI.Label(new Rect(191f, y, 200f, 20f), "BLA");
+		GUI.Label(new Rect(235f, y, 200f, 20f), "INF");
 	}
 	else
 	{
-		GUI.Label(new Rect(120f, (float)(0 + num), 220f, 20f), "TEM");
-		GUI.Label(new Rect(220f, (float)(0 + num), 200f, 20f), "BLA");
+		GUI.Label(new Rect(120f, y, 220f, 20f), "TEM");
+		GUI.Label(new Rect(220f, y, 200f, 20f), "BLA");
 	}
-	num += 20;
-	GameObject[] ua = cars;
-	int length = ((System.Array)ua).Length;
-	for (int i = 0; i < length; i++)
+	y += 20;
+	for (int i = 0; i < cars.Length; i++)
 	{
-		carIconScript carIconScript = (carIconScript)ua[i].transform.GetComponent(typeof(carIconScript));
+		carIconScript carIconScript = (carIconScript)cars[i].transform.GetComponent(typeof(carIconScript));
 		// Rows are placed at pos * 20, not in loop order. Row 0 is the header, so pos is expected
-		// to start at 1. Two cars with the same pos draw over each other, and the num += 20 at the
+		// to start at 1. Two cars with the same pos draw over each other, and the y += 20 at the
 		// end of the loop has no effect on the next row.
-		int num3 = carIconScript.pos;
-		num = num3 * 20;
+		int pos = carIconScript.pos;
+		y = pos * 20;
 		ifS_.SetWrite(5, "UL", Color.green);
 		ifS_.SetColor(Color.cyan);
-		GUI.Label(new Rect(0f, (float)(0 + num), 200f, 20f), num3.ToString());
+		GUI.Label(new Rect(0f, y, 200f, 20f), pos.ToString());
 		ifS_.SetColor(Color.white);
 		if (!carIconScript.npc)
 		{
 			ifS_.SetColor(Color.yellow);
 		}
-		GUI.Label(new Rect(30f, (float)(0 + num), 200f, 20f), carIconScript.name_);
+		GUI.Label(new Rect(30f, y, 200f, 20f), carIconScript.name_);
 		if (!team)
 		{
 			ifS_.SetColor(Color.green);
-			GUI.Label(new Rect(120f, (float)(0 + num), 200f, 20f), carIconScript.runden.ToString());
+			GUI.Label(new Rect(120f, y, 200f, 20f), carIconScript.runden.ToString());
 			// Interval is left blank while the car is in the pits or retired. The INF column then
 			// shows a status text instead.
 			if (!carIconScript.inBox && carIconScript.ausgeschieden == 0)
 			{
 				ifS_.SetColor(Color.yellow);
-				GUI.Label(new Rect(150f, (float)(0 + num), 200f, 20f), GetRundenzeit(carIconScript.lapTime, 4));
+				GUI.Label(new Rect(150f, y, 200f, 20f), GetRundenzeit(carIconScript.lapTime, 4));
 			}
 			ifS_.SetColor(Color.yellow);
-			GUI.Label(new Rect(191f, (float)(0 + num), 200f, 20f), GetRundenzeit(carIconScript.bestLap, 6));
+			GUI.Label(new Rect(191f, y, 200f, 20f), GetRundenzeit(carIconScript.bestLap, 6));
 			if (carIconScript.inBox == true)
 			{
 				ifS_.SetColor(Color.magenta);
-				GUI.Label(new Rect(235f, (float)(0 + num), 200f, 20f), ifS_.textScript_.textD[1614]);
+				GUI.Label(new Rect(235f, y, 200f, 20f), ifS_.textScript_.textD[1614]);
 			}
 			// Drawn after the pit text at the same spot, so a retired car that is still flagged in
 			// the pits shows the retired text over it.
 			if (carIconScript.ausgeschieden > 0)
 			{
 				ifS_.SetColor(Color.red);
-				GUI.Label(new Rect(235f, (float)(0 + num), 200f, 20f), ifS_.textScript_.textD[1613]);
+				GUI.Label(new Rect(235f, y, 200f, 20f), ifS_.textScript_.textD[1613]);
 			}
 		}
 		else
 		{
 			ifS_.SetColor(Color.green);
-			GUI.Label(new Rect(120f, (float)(0 + num), 100f, 18f), carIconScript.team);
+			GUI.Label(new Rect(120f, y, 100f, 18f), carIconScript.team);
 			ifS_.SetColor(Color.yellow);
-			GUI.Label(new Rect(220f, (float)(0 + num), 200f, 20f), GetRundenzeit(carIconScript.bestLap, 4));
+			GUI.Label(new Rect(220f, y, 200f, 20f), GetRundenzeit(carIconScript.bestLap, 4));
 		}
-		num += 20;
+		y += 20;
 	}
 	GUI.EndGroup();
 	GUI.EndScrollView();
@@ -128,104 +126,100 @@ public virtual void RenderTopListeBestLap(bool team)
 	}
 	// Sorted copy of every car's best lap, ascending. A car's row position is its index in this
 	// copy, so the fastest best lap comes first.
-	Array array = new Array();
-	GameObject[] ua = cars;
-	int length = ((System.Array)ua).Length;
-	for (int i = 0; i < length; i++)
+	Array zeiten = new Array();
+	for (int i = 0; i < cars.Length; i++)
 	{
-		carIconScript carIconScript = (carIconScript)ua[i].transform.GetComponent(typeof(carIconScript));
-		array.Push(carIconScript.bestLap);
+		carIconScript carIconScript = (carIconScript)cars[i].transform.GetComponent(typeof(carIconScript));
+		zeiten.Push(carIconScript.bestLap);
 	}
-	array.Sort();
-	int num = 0;
-	int num2 = 1;
+	zeiten.Sort();
+	int y = 0;
+	int rang = 1;
 	GUI.BeginGroup(new Rect(0f, 130f, 1024f, 768f));
 	ifS_.SetColor(new Color(1f, 1f, 1f, 0.9f));
 	ifS_.Draw(new Rect(10f, 0f, 399f, 389f), bmpRanking);
-	scrollTopList = GUI.BeginScrollView(new Rect(65f, 25f, 280f, 320f), scrollTopList, new Rect(0f, 0f, 260f, (float)(320 + ((System.Array)cars).Length * 20)));
+	scrollTopList = GUI.BeginScrollView(new Rect(65f, 25f, 280f, 320f), scrollTopList, new Rect(0f, 0f, 260f, 320 + cars.Length * 20));
 	GUI.BeginGroup(new Rect(5f, 5f, 1024f, 7680f));
 	ifS_.SetWrite(0, "UL", Color.yellow);
-	GUI.Label(new Rect(0f, (float)(0 + num), 200f, 20f), "POS");
-	GUI.Label(new Rect(30f, (float)(0 + num), 200f, 20f), "NAM");
+	GUI.Label(new Rect(0f, y, 200f, 20f), "POS");
+	GUI.Label(new Rect(30f, y, 200f, 20f), "NAM");
 	if (!team)
 	{
-		GUI.Label(new Rect(120f, (float)(0 + num), 200f, 20f), "LAP");
-		GUI.Label(new Rect(150f, (float)(0 + num), 200f, 20f), "INT");
-		GUI.Label(new Rect(191f, (float)(0 + num), 200f, 20f), "BLA");
-		GUI.Label(new Rect(235f, (float)(0 + num), 200f, 20f), "INF");
+		GUI.Label(new Rect(120f, y, 200f, 20f), "LAP");
+		GUI.Label(new Rect(150f, y, 200f, 20f), "INT");
+		GUI.Label(new Rect(191f, y, 200f, 20f), "BLA");
+		GUI.Label(new Rect(235f, y, 200f, 20f), "INF");
 	}
 	else
 	{
-		GUI.Label(new Rect(120f, (float)(0 + num), 200f, 20f), "TEM");
-		GUI.Label(new Rect(220f, (float)(0 + num), 200f, 20f), "BLA");
+		GUI.Label(new Rect(120f, y, 200f, 20f), "TEM");
+		GUI.Label(new Rect(220f, y, 200f, 20f), "BLA");
 	}
-	num += 20;
-	GameObject[] ub = cars;
-	int length2 = ((System.Array)ub).Length;
-	for (int j = 0; j < length2; j++)
+	y += 20;
+	for (int j = 0; j < cars.Length; j++)
 	{
-		carIconScript carIconScript = (carIconScript)ub[j].transform.GetComponent(typeof(carIconScript));
-		num2 = 0;
+		carIconScript carIconScript = (carIconScript)cars[j].transform.GetComponent(typeof(carIconScript));
+		rang = 0;
 		// Rank a car by its best lap: walk the ascending sorted copy and take the 1-based index of
 		// the first equal entry. That slot is set to 0 so a second car with the same best lap
 		// lands on the next index, not the same row.
-		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(array);
+		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(zeiten);
 		while (enumerator.MoveNext())
 		{
-			int num3 = RuntimeServices.UnboxInt32(enumerator.Current);
-			num2++;
-			if (num3 == carIconScript.bestLap)
+			int zeit = RuntimeServices.UnboxInt32(enumerator.Current);
+			rang++;
+			if (zeit == carIconScript.bestLap)
 			{
 				// Zeroing the matched slot keeps ties apart. It relies on no real best lap being
 				// 0: with several cars at 0, the first takes slot 1 and the rest also match a
 				// zeroed 0 early, so they can share a row.
-				array[num2 - 1] = 0;
+				zeiten[rang - 1] = 0;
 				break;
 			}
 		}
-		// Header sits at y 0, so rank 1 is drawn at y 20. The num2++ and num += 20 after the row
+		// Header sits at y 0, so rank 1 is drawn at y 20. The rang++ and y += 20 after the row
 		// are overwritten on the next pass.
-		num = num2 * 20;
+		y = rang * 20;
 		ifS_.SetWrite(5, "UL", Color.green);
 		ifS_.SetColor(Color.cyan);
-		GUI.Label(new Rect(0f, (float)(0 + num), 200f, 20f), num2.ToString());
+		GUI.Label(new Rect(0f, y, 200f, 20f), rang.ToString());
 		ifS_.SetColor(Color.white);
 		if (!carIconScript.npc)
 		{
 			ifS_.SetColor(Color.yellow);
 		}
-		GUI.Label(new Rect(30f, (float)(0 + num), 200f, 20f), carIconScript.name_);
+		GUI.Label(new Rect(30f, y, 200f, 20f), carIconScript.name_);
 		if (!team)
 		{
 			ifS_.SetColor(Color.green);
-			GUI.Label(new Rect(120f, (float)(0 + num), 200f, 20f), carIconScript.runden.ToString());
+			GUI.Label(new Rect(120f, y, 200f, 20f), carIconScript.runden.ToString());
 			if (!carIconScript.inBox && carIconScript.ausgeschieden == 0)
 			{
 				ifS_.SetColor(Color.yellow);
-				GUI.Label(new Rect(150f, (float)(0 + num), 200f, 20f), GetRundenzeit(carIconScript.lapTime, 4));
+				GUI.Label(new Rect(150f, y, 200f, 20f), GetRundenzeit(carIconScript.lapTime, 4));
 			}
 			ifS_.SetColor(Color.yellow);
-			GUI.Label(new Rect(191f, (float)(0 + num), 200f, 20f), GetRundenzeit(carIconScript.bestLap, 6));
+			GUI.Label(new Rect(191f, y, 200f, 20f), GetRundenzeit(carIconScript.bestLap, 6));
 			if (carIconScript.inBox == true)
 			{
 				ifS_.SetColor(Color.magenta);
-				GUI.Label(new Rect(235f, (float)(0 + num), 200f, 20f), ifS_.textScript_.textD[1614]);
+				GUI.Label(new Rect(235f, y, 200f, 20f), ifS_.textScript_.textD[1614]);
 			}
 			if (carIconScript.ausgeschieden > 0)
 			{
 				ifS_.SetColor(Color.red);
-				GUI.Label(new Rect(235f, (float)(0 + num), 200f, 20f), ifS_.textScript_.textD[1613]);
+				GUI.Label(new Rect(235f, y, 200f, 20f), ifS_.textScript_.textD[1613]);
 			}
 		}
 		else
 		{
 			ifS_.SetColor(Color.green);
-			GUI.Label(new Rect(120f, (float)(0 + num), 100f, 18f), carIconScript.team);
+			GUI.Label(new Rect(120f, y, 100f, 18f), carIconScript.team);
 			ifS_.SetColor(Color.yellow);
-			GUI.Label(new Rect(220f, (float)(0 + num), 200f, 20f), GetRundenzeit(carIconScript.bestLap, 4));
+			GUI.Label(new Rect(220f, y, 200f, 20f), GetRundenzeit(carIconScript.bestLap, 4));
 		}
-		num2++;
-		num += 20;
+		rang++;
+		y += 20;
 	}
 	GUI.EndGroup();
 	GUI.EndScrollView();
@@ -251,23 +245,21 @@ public virtual void RenderListeOut()
 	{
 		return;
 	}
-	int num = 0;
+	int y = 0;
 	GUI.BeginGroup(new Rect(0f, 130f, 1024f, 768f));
 	ifS_.SetColor(new Color(1f, 1f, 1f, 0.9f));
 	ifS_.Draw(new Rect(10f, 0f, 399f, 389f), bmpRanking);
-	scrollTopList = GUI.BeginScrollView(new Rect(65f, 25f, 280f, 320f), scrollTopList, new Rect(0f, 0f, 260f, (float)(320 + ((System.Array)cars).Length * 20)));
+	scrollTopList = GUI.BeginScrollView(new Rect(65f, 25f, 280f, 320f), scrollTopList, new Rect(0f, 0f, 260f, 320 + cars.Length * 20));
 	GUI.BeginGroup(new Rect(5f, 5f, 1024f, 7680f));
 	ifS_.SetWrite(0, "UL", Color.yellow);
-	GUI.Label(new Rect(0f, (float)(0 + num), 200f, 20f), "NAM");
-	GUI.Label(new Rect(120f, (float)(0 + num), 200f, 20f), "LAP");
-	GUI.Label(new Rect(180f, (float)(0 + num), 200f, 20f), "INF");
-	num += 20;
-	GameObject[] ua = cars;
-	int length = ((System.Array)ua).Length;
-	for (int i = 0; i < length; i++)
+	GUI.Label(new Rect(0f, y, 200f, 20f), "NAM");
+	GUI.Label(new Rect(120f, y, 200f, 20f), "LAP");
+	GUI.Label(new Rect(180f, y, 200f, 20f), "INF");
+	y += 20;
+	for (int i = 0; i < cars.Length; i++)
 	{
-		carIconScript carIconScript = (carIconScript)ua[i].transform.GetComponent(typeof(carIconScript));
-		// Only retired cars get a row, and num grows only for them, so the list has no gaps. The
+		carIconScript carIconScript = (carIconScript)cars[i].transform.GetComponent(typeof(carIconScript));
+		// Only retired cars get a row, and y grows only for them, so the list has no gaps. The
 		// inner ausgeschieden check is always true here.
 		if (carIconScript.ausgeschieden > 0)
 		{
@@ -277,15 +269,15 @@ public virtual void RenderListeOut()
 			{
 				ifS_.SetColor(Color.yellow);
 			}
-			GUI.Label(new Rect(0f, (float)(0 + num), 200f, 20f), carIconScript.name_);
+			GUI.Label(new Rect(0f, y, 200f, 20f), carIconScript.name_);
 			ifS_.SetColor(Color.green);
-			GUI.Label(new Rect(120f, (float)(0 + num), 200f, 20f), carIconScript.runden.ToString());
+			GUI.Label(new Rect(120f, y, 200f, 20f), carIconScript.runden.ToString());
 			if (carIconScript.ausgeschieden > 0)
 			{
 				ifS_.SetColor(Color.red);
-				GUI.Label(new Rect(180f, (float)(0 + num), 200f, 20f), ifS_.textScript_.textD[1613]);
+				GUI.Label(new Rect(180f, y, 200f, 20f), ifS_.textScript_.textD[1613]);
 			}
-			num += 20;
+			y += 20;
 		}
 	}
 	GUI.EndGroup();
@@ -312,29 +304,27 @@ public virtual void RenderListeBoxenstopps()
 	{
 		return;
 	}
-	int num = 0;
+	int y = 0;
 	GUI.BeginGroup(new Rect(0f, 130f, 1024f, 768f));
 	ifS_.SetColor(new Color(1f, 1f, 1f, 0.9f));
 	ifS_.Draw(new Rect(10f, 0f, 399f, 389f), bmpRanking);
-	scrollTopList = GUI.BeginScrollView(new Rect(65f, 25f, 280f, 320f), scrollTopList, new Rect(0f, 0f, 260f, (float)(320 + ((System.Array)cars).Length * 20)));
+	scrollTopList = GUI.BeginScrollView(new Rect(65f, 25f, 280f, 320f), scrollTopList, new Rect(0f, 0f, 260f, 320 + cars.Length * 20));
 	GUI.BeginGroup(new Rect(5f, 5f, 1024f, 7680f));
 	ifS_.SetWrite(0, "UL", Color.yellow);
-	GUI.Label(new Rect(0f, (float)(0 + num), 200f, 20f), "NAM");
-	GUI.Label(new Rect(120f, (float)(0 + num), 200f, 20f), "LBT");
-	GUI.Label(new Rect(180f, (float)(0 + num), 200f, 20f), "BOX");
-	num += 20;
-	GameObject[] ua = cars;
-	int length = ((System.Array)ua).Length;
-	for (int i = 0; i < length; i++)
+	GUI.Label(new Rect(0f, y, 200f, 20f), "NAM");
+	GUI.Label(new Rect(120f, y, 200f, 20f), "LBT");
+	GUI.Label(new Rect(180f, y, 200f, 20f), "BOX");
+	y += 20;
+	for (int i = 0; i < cars.Length; i++)
 	{
-		carIconScript carIconScript = (carIconScript)ua[i].transform.GetComponent(typeof(carIconScript));
+		carIconScript carIconScript = (carIconScript)cars[i].transform.GetComponent(typeof(carIconScript));
 		ifS_.SetWrite(5, "UL", Color.green);
 		ifS_.SetColor(Color.white);
 		if (!carIconScript.npc)
 		{
 			ifS_.SetColor(Color.yellow);
 		}
-		GUI.Label(new Rect(0f, (float)(0 + num), 200f, 20f), carIconScript.name_);
+		GUI.Label(new Rect(0f, y, 200f, 20f), carIconScript.name_);
 		ifS_.SetColor(Color.green);
 		// The last pit time is shown only when nextEvent is 2. In any other event the column shows
 		// a placeholder.
@@ -342,15 +332,15 @@ public virtual void RenderListeBoxenstopps()
 		{
 			// lastBoxTime is cut to int for GetRundenzeit, so any fraction is dropped, not
 			// rounded.
-			GUI.Label(new Rect(120f, (float)(0 + num), 200f, 20f), GetRundenzeit((int)carIconScript.lastBoxTime, 4));
+			GUI.Label(new Rect(120f, y, 200f, 20f), GetRundenzeit((int)carIconScript.lastBoxTime, 4));
 		}
 		else
 		{
-			GUI.Label(new Rect(120f, (float)(0 + num), 200f, 20f), "-:--");
+			GUI.Label(new Rect(120f, y, 200f, 20f), "-:--");
 		}
 		ifS_.SetColor(Color.red);
-		GUI.Label(new Rect(180f, (float)(0 + num), 200f, 20f), carIconScript.boxenstopps.ToString());
-		num += 20;
+		GUI.Label(new Rect(180f, y, 200f, 20f), carIconScript.boxenstopps.ToString());
+		y += 20;
 	}
 	GUI.EndGroup();
 	GUI.EndScrollView();
@@ -378,73 +368,69 @@ public virtual void RenderEndListeQuali()
 	}
 	// Sorted copy of every best lap, ascending. Each car's index in it becomes its qualifying
 	// position.
-	Array array = new Array();
-	GameObject[] ua = cars;
-	int length = ((System.Array)ua).Length;
-	for (int i = 0; i < length; i++)
+	Array zeiten = new Array();
+	for (int i = 0; i < cars.Length; i++)
 	{
-		carIconScript carIconScript = (carIconScript)ua[i].transform.GetComponent(typeof(carIconScript));
-		array.Push(carIconScript.bestLap);
+		carIconScript carIconScript = (carIconScript)cars[i].transform.GetComponent(typeof(carIconScript));
+		zeiten.Push(carIconScript.bestLap);
 	}
-	array.Sort();
-	int num = 0;
-	int num2 = 1;
+	zeiten.Sort();
+	int y = 0;
+	int rang = 1;
 	GUI.BeginGroup(new Rect(0f, 130f, 1024f, 768f));
 	ifS_.SetColor(new Color(1f, 1f, 1f, 0.9f));
 	ifS_.Draw(new Rect(10f, 0f, 399f, 389f), bmpRanking);
-	scrollTopList = GUI.BeginScrollView(new Rect(65f, 25f, 280f, 320f), scrollTopList, new Rect(0f, 0f, 260f, (float)(320 + ((System.Array)cars).Length * 20)));
+	scrollTopList = GUI.BeginScrollView(new Rect(65f, 25f, 280f, 320f), scrollTopList, new Rect(0f, 0f, 260f, 320 + cars.Length * 20));
 	GUI.BeginGroup(new Rect(5f, 5f, 1024f, 7680f));
 	ifS_.SetWrite(0, "UL", Color.yellow);
-	GUI.Label(new Rect(0f, (float)(0 + num), 200f, 20f), "POS");
-	GUI.Label(new Rect(30f, (float)(0 + num), 200f, 20f), "NAM");
-	GUI.Label(new Rect(150f, (float)(0 + num), 200f, 20f), "LAP");
-	GUI.Label(new Rect(191f, (float)(0 + num), 200f, 20f), "BLA");
-	GUI.Label(new Rect(235f, (float)(0 + num), 200f, 20f), "INF");
-	num += 20;
-	GameObject[] ub = cars;
-	int length2 = ((System.Array)ub).Length;
-	for (int j = 0; j < length2; j++)
+	GUI.Label(new Rect(0f, y, 200f, 20f), "POS");
+	GUI.Label(new Rect(30f, y, 200f, 20f), "NAM");
+	GUI.Label(new Rect(150f, y, 200f, 20f), "LAP");
+	GUI.Label(new Rect(191f, y, 200f, 20f), "BLA");
+	GUI.Label(new Rect(235f, y, 200f, 20f), "INF");
+	y += 20;
+	for (int j = 0; j < cars.Length; j++)
 	{
-		carIconScript carIconScript = (carIconScript)ub[j].transform.GetComponent(typeof(carIconScript));
-		num2 = 0;
+		carIconScript carIconScript = (carIconScript)cars[j].transform.GetComponent(typeof(carIconScript));
+		rang = 0;
 		// Same rank lookup as the best-lap panel. Zeroing the used slot keeps equal best laps on
 		// separate rows, with the earlier car in the cars array placed first.
-		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(array);
+		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(zeiten);
 		while (enumerator.MoveNext())
 		{
-			int num3 = RuntimeServices.UnboxInt32(enumerator.Current);
-			num2++;
-			if (num3 == carIconScript.bestLap)
+			int zeit = RuntimeServices.UnboxInt32(enumerator.Current);
+			rang++;
+			if (zeit == carIconScript.bestLap)
 			{
-				array[num2 - 1] = 0;
+				zeiten[rang - 1] = 0;
 				break;
 			}
 		}
-		num = num2 * 20;
+		y = rang * 20;
 		ifS_.SetWrite(5, "UL", Color.green);
 		ifS_.SetColor(Color.cyan);
-		GUI.Label(new Rect(0f, (float)(0 + num), 200f, 20f), num2.ToString());
+		GUI.Label(new Rect(0f, y, 200f, 20f), rang.ToString());
 		ifS_.SetColor(Color.white);
 		if (!carIconScript.npc)
 		{
 			ifS_.SetColor(Color.yellow);
 		}
-		GUI.Label(new Rect(30f, (float)(0 + num), 200f, 20f), carIconScript.name_);
+		GUI.Label(new Rect(30f, y, 200f, 20f), carIconScript.name_);
 		ifS_.SetColor(Color.green);
-		GUI.Label(new Rect(150f, (float)(0 + num), 200f, 20f), carIconScript.runden.ToString());
+		GUI.Label(new Rect(150f, y, 200f, 20f), carIconScript.runden.ToString());
 		ifS_.SetColor(Color.yellow);
-		GUI.Label(new Rect(191f, (float)(0 + num), 200f, 20f), GetRundenzeit(carIconScript.bestLap, 6));
+		GUI.Label(new Rect(191f, y, 200f, 20f), GetRundenzeit(carIconScript.bestLap, 6));
 		if (carIconScript.ausgeschieden > 0)
 		{
 			ifS_.SetColor(Color.red);
-			GUI.Label(new Rect(235f, (float)(0 + num), 200f, 20f), ifS_.textScript_.textD[1613]);
+			GUI.Label(new Rect(235f, y, 200f, 20f), ifS_.textScript_.textD[1613]);
 		}
 		// Qualifying order is written back into pos. RenderEndListeRace and RenderTopListeRace
 		// place rows by pos, so this panel must have drawn once for a fresh grid order to show
 		// there.
-		carIconScript.pos = num2;
-		num2++;
-		num += 20;
+		carIconScript.pos = rang;
+		rang++;
+		y += 20;
 	}
 	GUI.EndGroup();
 	GUI.EndScrollView();
@@ -462,56 +448,54 @@ public virtual void RenderEndListeRace()
 	{
 		return;
 	}
-	int num = 0;
+	int y = 0;
 	GUI.BeginGroup(new Rect(0f, 130f, 1024f, 768f));
 	ifS_.SetColor(new Color(1f, 1f, 1f, 0.9f));
 	ifS_.Draw(new Rect(10f, 0f, 399f, 389f), bmpRanking);
-	scrollTopList = GUI.BeginScrollView(new Rect(65f, 25f, 280f, 320f), scrollTopList, new Rect(0f, 0f, 260f, (float)(320 + ((System.Array)cars).Length * 20)));
+	scrollTopList = GUI.BeginScrollView(new Rect(65f, 25f, 280f, 320f), scrollTopList, new Rect(0f, 0f, 260f, 320 + cars.Length * 20));
 	GUI.BeginGroup(new Rect(5f, 5f, 1024f, 7680f));
 	ifS_.SetWrite(0, "UL", Color.yellow);
-	GUI.Label(new Rect(0f, (float)(0 + num), 200f, 20f), "POS");
-	GUI.Label(new Rect(30f, (float)(0 + num), 200f, 20f), "NAM");
-	GUI.Label(new Rect(120f, (float)(0 + num), 200f, 20f), "LAP");
-	GUI.Label(new Rect(150f, (float)(0 + num), 200f, 20f), "INT");
-	GUI.Label(new Rect(191f, (float)(0 + num), 200f, 20f), "BLA");
-	GUI.Label(new Rect(235f, (float)(0 + num), 200f, 20f), "INF");
-	num += 20;
-	GameObject[] ua = cars;
-	int length = ((System.Array)ua).Length;
-	for (int i = 0; i < length; i++)
+	GUI.Label(new Rect(0f, y, 200f, 20f), "POS");
+	GUI.Label(new Rect(30f, y, 200f, 20f), "NAM");
+	GUI.Label(new Rect(120f, y, 200f, 20f), "LAP");
+	GUI.Label(new Rect(150f, y, 200f, 20f), "INT");
+	GUI.Label(new Rect(191f, y, 200f, 20f), "BLA");
+	GUI.Label(new Rect(235f, y, 200f, 20f), "INF");
+	y += 20;
+	for (int i = 0; i < cars.Length; i++)
 	{
-		carIconScript carIconScript = (carIconScript)ua[i].transform.GetComponent(typeof(carIconScript));
+		carIconScript carIconScript = (carIconScript)cars[i].transform.GetComponent(typeof(carIconScript));
 		// Placed by pos, like the live race list. pos is set by RenderEndListeQuali and may be
 		// updated elsewhere.
-		int num3 = carIconScript.pos;
-		num = num3 * 20;
+		int pos = carIconScript.pos;
+		y = pos * 20;
 		ifS_.SetWrite(5, "UL", Color.green);
 		ifS_.SetColor(Color.cyan);
-		GUI.Label(new Rect(0f, (float)(0 + num), 200f, 20f), num3.ToString());
+		GUI.Label(new Rect(0f, y, 200f, 20f), pos.ToString());
 		ifS_.SetColor(Color.white);
 		if (!carIconScript.npc)
 		{
 			ifS_.SetColor(Color.yellow);
 		}
-		GUI.Label(new Rect(30f, (float)(0 + num), 200f, 20f), carIconScript.name_);
+		GUI.Label(new Rect(30f, y, 200f, 20f), carIconScript.name_);
 		ifS_.SetColor(Color.green);
-		GUI.Label(new Rect(120f, (float)(0 + num), 200f, 20f), carIconScript.runden.ToString());
+		GUI.Label(new Rect(120f, y, 200f, 20f), carIconScript.runden.ToString());
 		if (!carIconScript.inBox && carIconScript.ausgeschieden == 0)
 		{
 			ifS_.SetColor(Color.yellow);
-			GUI.Label(new Rect(150f, (float)(0 + num), 200f, 20f), GetRundenzeit(carIconScript.lapTime, 4));
+			GUI.Label(new Rect(150f, y, 200f, 20f), GetRundenzeit(carIconScript.lapTime, 4));
 		}
 		ifS_.SetColor(Color.yellow);
-		GUI.Label(new Rect(191f, (float)(0 + num), 200f, 20f), GetRundenzeit(carIconScript.bestLap, 6));
+		GUI.Label(new Rect(191f, y, 200f, 20f), GetRundenzeit(carIconScript.bestLap, 6));
 		if (carIconScript.inBox == true)
 		{
 			ifS_.SetColor(Color.magenta);
-			GUI.Label(new Rect(235f, (float)(0 + num), 200f, 20f), ifS_.textScript_.textD[1614]);
+			GUI.Label(new Rect(235f, y, 200f, 20f), ifS_.textScript_.textD[1614]);
 		}
 		if (carIconScript.ausgeschieden > 0)
 		{
 			ifS_.SetColor(Color.red);
-			GUI.Label(new Rect(235f, (float)(0 + num), 200f, 20f), ifS_.textScript_.textD[1613]);
+			GUI.Label(new Rect(235f, y, 200f, 20f), ifS_.textScript_.textD[1613]);
 		}
 		// A running car that has not used both soft and hard tyres gets this note in the INF
 		// column. It is drawn last, so it covers the pit text. Retired cars keep the retired text.
@@ -520,10 +504,10 @@ public virtual void RenderEndListeRace()
 			if (carIconScript.ausgeschieden == 0)
 			{
 				ifS_.SetColor(Color.red);
-				GUI.Label(new Rect(235f, (float)(0 + num), 200f, 20f), ifS_.textScript_.textD[1683]);
+				GUI.Label(new Rect(235f, y, 200f, 20f), ifS_.textScript_.textD[1683]);
 			}
 		}
-		num += 20;
+		y += 20;
 	}
 	GUI.EndGroup();
 	GUI.EndScrollView();
