@@ -218,8 +218,8 @@ public class bankScript : MonoBehaviour
 		GUI.Label (new Rect (2, 40, 400, 19), ifS_.textScript_.textD [142]); //Rate
 		GUI.Label (new Rect (2, 60, 400, 19), ifS_.textScript_.textD [152]); //insgesamt
 		//Kredithoehe Slider
-		sliderKredithoehe = (int)GUI.HorizontalSlider (new Rect(130, 3, 120, 20), (float)sliderKredithoehe, 1f, 100f);
-		sliderLaufzeit = (int)GUI.HorizontalSlider (new Rect(130, 23, 120, 20), (float)sliderLaufzeit, 1f, 10f);
+		sliderKredithoehe = (int)GUI.HorizontalSlider (new Rect(130, 3, 120, 20), sliderKredithoehe, 1f, 100f);
+		sliderLaufzeit = (int)GUI.HorizontalSlider (new Rect(130, 23, 120, 20), sliderLaufzeit, 1f, 10f);
 			
 		
 		ifS_.SetWrite (1, "UR", ifS_.colorGrey);
@@ -508,9 +508,9 @@ public class bankScript : MonoBehaviour
 		GUI.Label (new Rect (2, 60, 400, 19), ifS_.textScript_.textD [164]); //Auszahlung
 		
 		//HoeheAnlage Slider
-		sliderAnlagehoehe = (int)GUI.HorizontalSlider (new Rect(130, 3, 120, 20), (float)sliderAnlagehoehe, 1f, 100f);	
+		sliderAnlagehoehe = (int)GUI.HorizontalSlider (new Rect(130, 3, 120, 20), sliderAnlagehoehe, 1f, 100f);	
 		//LaufzeitAnlage Slider
-		sliderLaufzeit = (int)GUI.HorizontalSlider (new Rect(130, 23, 120, 20), (float)sliderLaufzeit, 1f, 10f);	
+		sliderLaufzeit = (int)GUI.HorizontalSlider (new Rect(130, 23, 120, 20), sliderLaufzeit, 1f, 10f);	
 		
 		ifS_.SetWrite (1, "UR", ifS_.colorGrey);
 		

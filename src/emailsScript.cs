@@ -98,11 +98,11 @@ public class emailsScript : MonoBehaviour
 
 
         int windowNr = 0;
-        Rect rect = new Rect((float)0, (float)0, (float)1, (float)1);
+        Rect rect = new Rect(0, 0, 1, 1);
 
         ifS_.SetWrite(4, "UL", ifS_.colorGrey);
         ifS_.SetColor(ifS_.colorGrey);
-        GUI.Label(new Rect((float)30, (float)45, (float)1024, (float)50), ifS_.textScript_.textD[129]);
+        GUI.Label(new Rect(30, 45, 1024, 50), ifS_.textScript_.textD[129]);
 
 
         // Only the second tab has a target; "null" marks the tab already open, so this one leads
@@ -119,12 +119,12 @@ public class emailsScript : MonoBehaviour
         GUI.skin = ifS_.guiSkinMessageBox;
         ifS_.SetColor(Color.white);
 
-        ifS_.Draw(new Rect((float)520, (float)130, (float)512, (float)512), ifS_.bmpTabletEmail);
+        ifS_.Draw(new Rect(520, 130, 512, 512), ifS_.bmpTabletEmail);
         ifS_.Absatz(ifS_.textScript_.textD[124], 46, 155);
         ifS_.Absatz(ifS_.textScript_.textD[125], 570, 155);
 
         GUI.skin = ifS_.guiSkinButton;
-        rect = new Rect((float)30, (float)538, (float)210, (float)30);
+        rect = new Rect(30, 538, 210, 30);
         ifS_.SetColor(Color.white);
 
 
@@ -146,7 +146,7 @@ public class emailsScript : MonoBehaviour
         GUI.Label(rect, ifS_.textScript_.textD[132]);
 
         ifS_.SetColor(Color.white);
-        ifS_.Draw(new Rect((float)32, (float)539, (float)27, (float)27), buttonGelesen);
+        ifS_.Draw(new Rect(32, 539, 27, 27), buttonGelesen);
 
 
 
@@ -154,7 +154,7 @@ public class emailsScript : MonoBehaviour
 
 
         GUI.skin = ifS_.guiSkinButton;
-        rect = new Rect((float)250, (float)538, (float)160, (float)30);
+        rect = new Rect(250, 538, 160, 30);
         ifS_.SetColor(Color.white);
         if (GUI.Button(rect, string.Empty))
         {
@@ -172,32 +172,32 @@ public class emailsScript : MonoBehaviour
         GUI.Label(rect, ifS_.textScript_.textD[133]);
 
         ifS_.SetColor(Color.white);
-        ifS_.Draw(new Rect((float)252, (float)539, (float)27, (float)27), buttonLoeschen);
+        ifS_.Draw(new Rect(252, 539, 27, 27), buttonLoeschen);
 
 
 
 
 
         ifS_.SetColor(Color.white);
-        toggleNurUngelesenAnzeigen = GUI.Toggle(new Rect((float)30, (float)570, (float)19, (float)19), toggleNurUngelesenAnzeigen, string.Empty);
+        toggleNurUngelesenAnzeigen = GUI.Toggle(new Rect(30, 570, 19, 19), toggleNurUngelesenAnzeigen, string.Empty);
         ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-        GUI.Label(new Rect((float)48, (float)571, (float)570, (float)20), ifS_.textScript_.textD[130]);
+        GUI.Label(new Rect(48, 571, 570, 20), ifS_.textScript_.textD[130]);
 
 
 
 
-        GUI.BeginGroup(new Rect((float)30, (float)180, (float)1024, (float)768));
+        GUI.BeginGroup(new Rect(30, 180, 1024, 768));
         ifS_.SetColor(Color.white);
-        ifS_.Draw(new Rect((float)0, (float)0, (float)500, (float)20), ifS_.listenueberschrift);
+        ifS_.Draw(new Rect(0, 0, 500, 20), ifS_.listenueberschrift);
         ifS_.SetWrite(1, "UL", Color.white);
-        GUI.Label(new Rect((float)5, (float)0, (float)300, (float)20), ifS_.textScript_.textD[126]);
-        GUI.Label(new Rect((float)200, (float)0, (float)300, (float)20), ifS_.textScript_.textD[127]);
-        GUI.Label(new Rect((float)340, (float)0, (float)300, (float)20), ifS_.textScript_.textD[128]);
+        GUI.Label(new Rect(5, 0, 300, 20), ifS_.textScript_.textD[126]);
+        GUI.Label(new Rect(200, 0, 300, 20), ifS_.textScript_.textD[127]);
+        GUI.Label(new Rect(340, 0, 300, 20), ifS_.textScript_.textD[128]);
         GUI.EndGroup();
 
-        GUI.BeginGroup(new Rect((float)30, (float)200, (float)1024, (float)768));
+        GUI.BeginGroup(new Rect(30, 200, 1024, 768));
         ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
-        ifS_.Draw(new Rect((float)0, (float)0, (float)500, (float)330), ifS_.liste_bg);
+        ifS_.Draw(new Rect(0, 0, 500, 330), ifS_.liste_bg);
 
         Array array;
         // The filter flag is shared with the trash view, so its state carries over between the two
@@ -214,7 +214,7 @@ public class emailsScript : MonoBehaviour
         // The result is a flat array, eSize cells per message, so length / eSize is the row count.
         // Each row takes 20 pixels, plus 350 of slack; e.g. 60 cells with an eSize of 6 give 10
         // rows and a height of 550.
-        scrollEmails = GUI.BeginScrollView(new Rect((float)0, (float)0, (float)500, (float)330), scrollEmails, new Rect((float)0, (float)0, (float)480, (float)(350 + array.length / ifS_.eSize * 20)));
+        scrollEmails = GUI.BeginScrollView(new Rect(0, 0, 500, 330), scrollEmails, new Rect(0, 0, 480, 350 + array.length / ifS_.eSize * 20));
         int num3 = 0;
         // Steps a whole record at a time; eID, eBetreff and the other offsets pick a field inside
         // the record that starts at i.
@@ -233,10 +233,10 @@ public class emailsScript : MonoBehaviour
                 ifS_.SetColor(Color.magenta);
 
             // The bar is 940 wide, but the view and the row button cut it at about 500 and 457.
-            ifS_.Draw(new Rect((float)0, (float)num3, (float)940, (float)19), ifS_.liste_balken);
+            ifS_.Draw(new Rect(0, num3, 940, 19), ifS_.liste_balken);
 
             // Raustaste
-            if (GUI.Button(new Rect(0, (float)num3, 457, (float)19), string.Empty))
+            if (GUI.Button(new Rect(0, num3, 457, 19), string.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
 
@@ -255,19 +255,19 @@ public class emailsScript : MonoBehaviour
             }
 
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect((float)5, (float)num3, (float)500, (float)20), array[i + ifS_.eBetreff] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(5, num3, 500, 20), array[i + ifS_.eBetreff] }, typeof(MonoBehaviour));
 
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect((float)200, (float)num3, (float)500, (float)20), array[i + ifS_.eAbsender] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(200, num3, 500, 20), array[i + ifS_.eAbsender] }, typeof(MonoBehaviour));
 
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect((float)340, (float)num3, (float)500, (float)20), array[i + ifS_.eEingangsdatum] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(340, num3, 500, 20), array[i + ifS_.eEingangsdatum] }, typeof(MonoBehaviour));
 
 
             // Deletetaste
             GUI.skin = ifS_.guiSkinCloseButton;
             ifS_.SetColor(Color.white);
             // Moved up 7 pixels so the 32-pixel button sits centred on the 19-pixel row.
-            if (GUI.Button(new Rect((float)458, (float)(num3 - 7), (float)32, (float)32), string.Empty))
+            if (GUI.Button(new Rect(458, num3 - 7, 32, 32), string.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
 
@@ -288,9 +288,9 @@ public class emailsScript : MonoBehaviour
             // Note the swap: iconEmail is drawn for unread rows and iconEmailUngelesen for read
             // ones.
             if (RuntimeServices.EqualityOperator(array[i + ifS_.eUngelesen], 1))
-                ifS_.Draw(new Rect((float)440, (float)(num3 + 1), (float)16, (float)16), ifS_.iconEmail);
+                ifS_.Draw(new Rect(440, num3 + 1, 16, 16), ifS_.iconEmail);
             else
-                ifS_.Draw(new Rect((float)440, (float)(num3 + 1), (float)16, (float)16), ifS_.iconEmailUngelesen);
+                ifS_.Draw(new Rect(440, num3 + 1, 16, 16), ifS_.iconEmailUngelesen);
 
 
 
@@ -306,17 +306,17 @@ public class emailsScript : MonoBehaviour
         if (selEmail > -1)
         {
             array = dbScript_.GetDatabase("emails", "WHERE ID = " + selEmail);
-            GUI.BeginGroup(new Rect((float)570, (float)235, (float)1024, (float)768));
+            GUI.BeginGroup(new Rect(570, 235, 1024, 768));
             ifS_.SetWrite(2, "UL", Color.white);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect((float)25, (float)13, (float)300, (float)30), array[ifS_.eBetreff] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 13, 300, 30), array[ifS_.eBetreff] }, typeof(MonoBehaviour));
             ifS_.SetWrite(0, "UL", Color.white);
             // Sender, on the left, and date, on the right, share the same 20-pixel line; the
             // subject sits below them at y 13.
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect((float)25, (float)0, (float)300, (float)20), array[ifS_.eAbsender] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 0, 300, 20), array[ifS_.eAbsender] }, typeof(MonoBehaviour));
             ifS_.SetWrite(0, "UR", Color.yellow);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect((float)25, (float)0, (float)365, (float)20), array[ifS_.eEingangsdatum] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 0, 365, 20), array[ifS_.eEingangsdatum] }, typeof(MonoBehaviour));
             ifS_.SetWrite(1, "UL", Color.white);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect((float)25, (float)50, (float)350, (float)350), array[ifS_.eInhalt] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 50, 350, 350), array[ifS_.eInhalt] }, typeof(MonoBehaviour));
 
 
 
@@ -370,11 +370,11 @@ public class emailsScript : MonoBehaviour
         ifS_.Tutorial(ifS_.textScript_.textD[1404]);
 
         int windowNr = 0;
-        Rect rect = new Rect((float)0, (float)0, (float)1, (float)1);
+        Rect rect = new Rect(0, 0, 1, 1);
 
         ifS_.SetWrite(4, "UL", ifS_.colorGrey);
         ifS_.SetColor(ifS_.colorGrey);
-        GUI.Label(new Rect((float)30, (float)45, (float)1024, (float)50), ifS_.textScript_.textD[129]);
+        GUI.Label(new Rect(30, 45, 1024, 50), ifS_.textScript_.textD[129]);
 
 
         // The first tab leads back to the inbox; "null" marks the trash tab as the current one.
@@ -387,12 +387,12 @@ public class emailsScript : MonoBehaviour
         GUI.skin = ifS_.guiSkinMessageBox;
         ifS_.SetColor(Color.white);
 
-        ifS_.Draw(new Rect((float)520, (float)130, (float)512, (float)512), ifS_.bmpTabletEmail);
+        ifS_.Draw(new Rect(520, 130, 512, 512), ifS_.bmpTabletEmail);
         ifS_.Absatz(ifS_.textScript_.textD[131], 46, 155);
         ifS_.Absatz(ifS_.textScript_.textD[125], 570, 155);
 
         GUI.skin = ifS_.guiSkinButton;
-        rect = new Rect((float)30, (float)538, (float)210, (float)30);
+        rect = new Rect(30, 538, 210, 30);
         ifS_.SetColor(Color.white);
         string text;
         if (GUI.Button(rect, string.Empty))
@@ -411,11 +411,11 @@ public class emailsScript : MonoBehaviour
         GUI.Label(rect, ifS_.textScript_.textD[132]);
 
         ifS_.SetColor(Color.white);
-        ifS_.Draw(new Rect((float)32, (float)539, (float)27, (float)27), buttonGelesen);
+        ifS_.Draw(new Rect(32, 539, 27, 27), buttonGelesen);
 
 
         GUI.skin = ifS_.guiSkinButton;
-        rect = new Rect((float)250, (float)538, (float)180, (float)30);
+        rect = new Rect(250, 538, 180, 30);
         ifS_.SetColor(Color.white);
         if (GUI.Button(rect, string.Empty))
         {
@@ -432,32 +432,32 @@ public class emailsScript : MonoBehaviour
         GUI.Label(rect, ifS_.textScript_.textD[134]);
 
         ifS_.SetColor(Color.white);
-        ifS_.Draw(new Rect((float)252, (float)539, (float)27, (float)27), buttonLoeschen);
+        ifS_.Draw(new Rect(252, 539, 27, 27), buttonLoeschen);
 
 
 
 
 
         ifS_.SetColor(Color.white);
-        toggleNurUngelesenAnzeigen = GUI.Toggle(new Rect((float)30, (float)570, (float)19, (float)19), toggleNurUngelesenAnzeigen, string.Empty);
+        toggleNurUngelesenAnzeigen = GUI.Toggle(new Rect(30, 570, 19, 19), toggleNurUngelesenAnzeigen, string.Empty);
         ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-        GUI.Label(new Rect((float)48, (float)571, (float)570, (float)20), ifS_.textScript_.textD[130]);
+        GUI.Label(new Rect(48, 571, 570, 20), ifS_.textScript_.textD[130]);
 
 
 
 
-        GUI.BeginGroup(new Rect((float)30, (float)180, (float)1024, (float)768));
+        GUI.BeginGroup(new Rect(30, 180, 1024, 768));
         ifS_.SetColor(Color.white);
-        ifS_.Draw(new Rect((float)0, (float)0, (float)500, (float)20), ifS_.listenueberschrift);
+        ifS_.Draw(new Rect(0, 0, 500, 20), ifS_.listenueberschrift);
         ifS_.SetWrite(1, "UL", Color.white);
-        GUI.Label(new Rect((float)5, (float)0, (float)300, (float)20), ifS_.textScript_.textD[126]);
-        GUI.Label(new Rect((float)200, (float)0, (float)300, (float)20), ifS_.textScript_.textD[127]);
-        GUI.Label(new Rect((float)340, (float)0, (float)300, (float)20), ifS_.textScript_.textD[128]);
+        GUI.Label(new Rect(5, 0, 300, 20), ifS_.textScript_.textD[126]);
+        GUI.Label(new Rect(200, 0, 300, 20), ifS_.textScript_.textD[127]);
+        GUI.Label(new Rect(340, 0, 300, 20), ifS_.textScript_.textD[128]);
         GUI.EndGroup();
 
-        GUI.BeginGroup(new Rect((float)30, (float)200, (float)1024, (float)768));
+        GUI.BeginGroup(new Rect(30, 200, 1024, 768));
         ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
-        ifS_.Draw(new Rect((float)0, (float)0, (float)500, (float)330), ifS_.liste_bg);
+        ifS_.Draw(new Rect(0, 0, 500, 330), ifS_.liste_bg);
 
 
         Array array;
@@ -470,7 +470,7 @@ public class emailsScript : MonoBehaviour
             array = dbScript_.GetDatabase("emails", "WHERE Geloescht = 1 AND Ungelesen = 1 ORDER BY ID DESC");
         }
         ifS_.SetWrite(1, "UL", Color.white);
-        scrollEmails = GUI.BeginScrollView(new Rect((float)0, (float)0, (float)500, (float)330), scrollEmails, new Rect((float)0, (float)0, (float)480, (float)(350 + array.length / ifS_.eSize * 20)));
+        scrollEmails = GUI.BeginScrollView(new Rect(0, 0, 500, 330), scrollEmails, new Rect(0, 0, 480, 350 + array.length / ifS_.eSize * 20));
         int num3 = 0;
         for (int i = 0; i < array.length; i += ifS_.eSize)
         {
@@ -484,10 +484,10 @@ public class emailsScript : MonoBehaviour
             if (RuntimeServices.EqualityOperator(array[i + ifS_.eUngelesen], 1))
                 ifS_.SetColor(Color.magenta);
 
-            ifS_.Draw(new Rect((float)0, (float)num3, (float)940, (float)19), ifS_.liste_balken);
+            ifS_.Draw(new Rect(0, num3, 940, 19), ifS_.liste_balken);
 
             // Raustaste
-            if (GUI.Button(new Rect(0, (float)num3, 457, (float)19), string.Empty))
+            if (GUI.Button(new Rect(0, num3, 457, 19), string.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
 
@@ -503,17 +503,17 @@ public class emailsScript : MonoBehaviour
             }
 
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect((float)5, (float)num3, (float)500, (float)20), array[i + ifS_.eBetreff] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(5, num3, 500, 20), array[i + ifS_.eBetreff] }, typeof(MonoBehaviour));
 
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect((float)200, (float)num3, (float)500, (float)20), array[i + ifS_.eAbsender] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(200, num3, 500, 20), array[i + ifS_.eAbsender] }, typeof(MonoBehaviour));
 
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect((float)340, (float)num3, (float)500, (float)20), array[i + ifS_.eEingangsdatum] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(340, num3, 500, 20), array[i + ifS_.eEingangsdatum] }, typeof(MonoBehaviour));
 
             // Deletetaste
             GUI.skin = ifS_.guiSkinCloseButton;
             ifS_.SetColor(Color.white);
-            if (GUI.Button(new Rect((float)458, (float)(num3 - 7), (float)32, (float)32), string.Empty))
+            if (GUI.Button(new Rect(458, num3 - 7, 32, 32), string.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
 
@@ -529,9 +529,9 @@ public class emailsScript : MonoBehaviour
             ifS_.SetColor(Color.white);
            
             if (RuntimeServices.EqualityOperator(array[i + ifS_.eUngelesen], 1))
-                ifS_.Draw(new Rect((float)440, (float)(num3 + 1), (float)16, (float)16), ifS_.iconEmail);
+                ifS_.Draw(new Rect(440, num3 + 1, 16, 16), ifS_.iconEmail);
             else
-                ifS_.Draw(new Rect((float)440, (float)(num3 + 1), (float)16, (float)16), ifS_.iconEmailUngelesen);
+                ifS_.Draw(new Rect(440, num3 + 1, 16, 16), ifS_.iconEmailUngelesen);
 
 
             num3 += 20;
@@ -550,24 +550,24 @@ public class emailsScript : MonoBehaviour
         {
             // The selected ID still exists: deleting it above clears the selection.
             array = dbScript_.GetDatabase("emails", "WHERE ID = " + selEmail);
-            GUI.BeginGroup(new Rect((float)570, (float)235, (float)1024, (float)768));
+            GUI.BeginGroup(new Rect(570, 235, 1024, 768));
             ifS_.SetWrite(2, "UL", Color.white);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect((float)25, (float)13, (float)300, (float)30), array[ifS_.eBetreff] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 13, 300, 30), array[ifS_.eBetreff] }, typeof(MonoBehaviour));
             
             ifS_.SetWrite(0, "UL", Color.white);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect((float)25, (float)0, (float)300, (float)20), array[ifS_.eAbsender] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 0, 300, 20), array[ifS_.eAbsender] }, typeof(MonoBehaviour));
             
             ifS_.SetWrite(0, "UR", Color.yellow);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect((float)25, (float)0, (float)365, (float)20), array[ifS_.eEingangsdatum] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 0, 365, 20), array[ifS_.eEingangsdatum] }, typeof(MonoBehaviour));
 
             ifS_.SetWrite(1, "UL", Color.white);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect((float)25, (float)50, (float)350, (float)350), array[ifS_.eInhalt] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 50, 350, 350), array[ifS_.eInhalt] }, typeof(MonoBehaviour));
 
             // Email wiederherstellen
             GUI.skin = ifS_.guiSkinButton;
             // The position is relative to the detail group at (570, 235), so the button sits below
             // the message body.
-            rect = new Rect((float)135, (float)255, (float)140, (float)20);
+            rect = new Rect(135, 255, 140, 20);
             ifS_.SetColor(Color.red);
             if (GUI.Button(rect, string.Empty))
             {

@@ -113,7 +113,7 @@ public partial class fahrermenueScript : MonoBehaviour
 		this.ifS_.SetWrite(1, "UL", Color.white);
 		// The scroll content is 320 pixels plus 20 per row, which matches the 20-pixel row step
 		// used below.
-		this.scrollDriver = GUI.BeginScrollView(new Rect(0f, 0f, 480f, 310f), this.scrollDriver, new Rect(0f, 0f, 460f, (float)(320 + database2.length / this.ifS_.fSize * 20)));
+		this.scrollDriver = GUI.BeginScrollView(new Rect(0f, 0f, 480f, 310f), this.scrollDriver, new Rect(0f, 0f, 460f, 320 + database2.length / this.ifS_.fSize * 20));
 		int num3 = 0;
 		int i = 0;
 		// Rows are packed one after another in the flat array, fSize entries each. i points at the
@@ -131,15 +131,15 @@ public partial class fahrermenueScript : MonoBehaviour
 			{
 				this.ifS_.SetColor(this.ifS_.colorGrey);
 			}
-			this.ifS_.Draw(new Rect(0f, (float)num3, 900f, 19f), this.ifS_.liste_balken);
-			if (GUI.Button(new Rect(0f, (float)num3, 900f, 19f), string.Empty))
+			this.ifS_.Draw(new Rect(0f, num3, 900f, 19f), this.ifS_.liste_balken);
+			if (GUI.Button(new Rect(0f, num3, 900f, 19f), string.Empty))
 			{
 				this.selDriver = RuntimeServices.UnboxInt32(database2[i + this.ifS_.fID]);
 				this.ifS_.sS_.PlaySound(8, 1f);
 			}
 			this.ifS_.SetColor(this.ifS_.colorGrey);
-			GUI.Label(new Rect(29f, (float)num3, 500f, 20f), database2[i + this.ifS_.fVorname] + " " + database2[i + this.ifS_.fName]);
-			GUI.Label(new Rect(330f, (float)num3, 500f, 20f), this.ifS_.GetKlasse(RuntimeServices.UnboxInt32(database2[i + this.ifS_.fKlasse])));
+			GUI.Label(new Rect(29f, num3, 500f, 20f), database2[i + this.ifS_.fVorname] + " " + database2[i + this.ifS_.fName]);
+			GUI.Label(new Rect(330f, num3, 500f, 20f), this.ifS_.GetKlasse(RuntimeServices.UnboxInt32(database2[i + this.ifS_.fKlasse])));
 			// Drivers under 18 show their age in red, matching the rule that blocks offers to
 			// them. The colour is reset to white right after the age, so only the age label turns
 			// red.
@@ -147,7 +147,7 @@ public partial class fahrermenueScript : MonoBehaviour
 			{
 				this.ifS_.SetColor(Color.red);
 			}
-			GUI.Label(new Rect(430f, (float)num3, 500f, 20f), database2[i + this.ifS_.fAge].ToString());
+			GUI.Label(new Rect(430f, num3, 500f, 20f), database2[i + this.ifS_.fAge].ToString());
 			this.ifS_.SetColor(Color.white);
 			this.ifS_.RenderNation(RuntimeServices.UnboxInt32(database2[i + this.ifS_.fNation]), 5, num3 + 2);
 			this.ifS_.Sterne(200, num3, RuntimeServices.UnboxSingle(database2[i + this.ifS_.fTalent]));
@@ -217,7 +217,7 @@ public partial class fahrermenueScript : MonoBehaviour
 			this.ifS_.SetColor(Color.white);
 			// The slider appears only for a founded team. Its rect overlaps the funding row at y
 			// 20.
-			this.sliderKart = (int)GUI.HorizontalSlider(new Rect(130f, 23f, 180f, 20f), (float)this.sliderKart, 0f, 20f);
+			this.sliderKart = (int)GUI.HorizontalSlider(new Rect(130f, 23f, 180f, 20f), this.sliderKart, 0f, 20f);
 			// Funding is rewritten every frame while the kart team exists. The slider returns a
 			// float that is truncated to a whole step from 0 to 20, so funding moves in steps of
 			// 1000, from 0 to 20000. A slider value of 7 gives 7000.
@@ -283,7 +283,7 @@ public partial class fahrermenueScript : MonoBehaviour
 		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", this.ifS_.myTeam[this.ifS_.tFormel3000Team], 0)))
 		{
 			this.ifS_.SetColor(Color.white);
-			this.sliderFormel3000 = (int)GUI.HorizontalSlider(new Rect(130f, 23f, 180f, 20f), (float)this.sliderFormel3000, 0f, 100f);
+			this.sliderFormel3000 = (int)GUI.HorizontalSlider(new Rect(130f, 23f, 180f, 20f), this.sliderFormel3000, 0f, 100f);
 			// The same rule applies here with a wider range: steps 0 to 100 give funding from 0 to
 			// 100000. A slider value of 35 gives 35000.
 			this.ifS_.myTeam[this.ifS_.tFormel3000Foerderung] = this.sliderFormel3000 * 1000;

@@ -20,32 +20,32 @@ public partial class interfaceScript : MonoBehaviour
 					// The 2048x2048 backdrop is centred on screen. On screens smaller than 2048
 					// the offset goes negative and the texture is cropped evenly on both sides.
 					// Any selectedBackground outside 0..5 draws no backdrop.
-					GUI.DrawTexture(new Rect((float)((Screen.width - 2048) / 2), (float)((Screen.height - 2048) / 2), (float)2048, (float)2048), bg[0]);
+					GUI.DrawTexture(new Rect((Screen.width - 2048) / 2, (Screen.height - 2048) / 2, 2048, 2048), bg[0]);
 					break;
 				}
 				case 1:
 				{
-					GUI.DrawTexture(new Rect((float)((Screen.width - 2048) / 2), (float)((Screen.height - 2048) / 2), (float)2048, (float)2048), bg[1]);
+					GUI.DrawTexture(new Rect((Screen.width - 2048) / 2, (Screen.height - 2048) / 2, 2048, 2048), bg[1]);
 					break;
 				}
 				case 2:
 				{
-					GUI.DrawTexture(new Rect((float)((Screen.width - 2048) / 2), (float)((Screen.height - 2048) / 2), (float)2048, (float)2048), bg[2]);
+					GUI.DrawTexture(new Rect((Screen.width - 2048) / 2, (Screen.height - 2048) / 2, 2048, 2048), bg[2]);
 					break;
 				}
 				case 3:
 				{
-					GUI.DrawTexture(new Rect((float)((Screen.width - 2048) / 2), (float)((Screen.height - 2048) / 2), (float)2048, (float)2048), bg[3]);
+					GUI.DrawTexture(new Rect((Screen.width - 2048) / 2, (Screen.height - 2048) / 2, 2048, 2048), bg[3]);
 					break;
 				}
 				case 4:
 				{
-					GUI.DrawTexture(new Rect((float)((Screen.width - 2048) / 2), (float)((Screen.height - 2048) / 2), (float)2048, (float)2048), bg[4]);
+					GUI.DrawTexture(new Rect((Screen.width - 2048) / 2, (Screen.height - 2048) / 2, 2048, 2048), bg[4]);
 					break;
 				}
 				case 5:
 				{
-					GUI.DrawTexture(new Rect((float)((Screen.width - 2048) / 2), (float)((Screen.height - 2048) / 2), (float)2048, (float)2048), bg[5]);
+					GUI.DrawTexture(new Rect((Screen.width - 2048) / 2, (Screen.height - 2048) / 2, 2048, 2048), bg[5]);
 					break;
 				}
 			}
@@ -53,11 +53,11 @@ public partial class interfaceScript : MonoBehaviour
 			// normal one while raceOn is set.
 			if (!(bool)raceOn)
 			{
-				GUI.DrawTexture(new Rect((float)((Screen.width - 2048) / 2), (float)((Screen.height - 1024) / 2), (float)2048, (float)1024), menue_bg);
+				GUI.DrawTexture(new Rect((Screen.width - 2048) / 2, (Screen.height - 1024) / 2, 2048, 1024), menue_bg);
 			}
 			else
 			{
-				GUI.DrawTexture(new Rect((float)((Screen.width - 2048) / 2), (float)((Screen.height - 1024) / 2), (float)2048, (float)1024), menueRace_bg);
+				GUI.DrawTexture(new Rect((Screen.width - 2048) / 2, (Screen.height - 1024) / 2, 2048, 1024), menueRace_bg);
 			}
 		}
 		if (inGame == true)
@@ -333,7 +333,7 @@ public partial class interfaceScript : MonoBehaviour
 		GUI.BeginGroup(new Rect(70f, 83f, 1024f, 768f));
 		for (int i = 0; i < t.length; i++)
 		{
-			Rect position = new Rect((float)(i * 140), 0f, 130f, 24f);
+			Rect position = new Rect(i * 140, 0f, 130f, 24f);
 			// The button has an empty caption and is only a click area. The visible text is the
 			// label drawn afterwards, so its colour can reflect state and hover.
 			if ((bool)GUI.Button(position, string.Empty) && !RuntimeServices.EqualityOperator(m[i], "null"))
@@ -373,7 +373,7 @@ public partial class interfaceScript : MonoBehaviour
 		GUI.BeginGroup(new Rect(100f, 115f, 1024f, 768f));
 		for (int i = 0; i < t.length; i++)
 		{
-			Rect position = new Rect((float)(i * 140), 0f, 130f, 24f);
+			Rect position = new Rect(i * 140, 0f, 130f, 24f);
 			if ((bool)GUI.Button(position, string.Empty) && !RuntimeServices.EqualityOperator(m[i], "null"))
 			{
 				menue = (string)Boo.Lang.Runtime.RuntimeServices.Coerce(m[i], typeof(string));
@@ -407,7 +407,7 @@ public partial class interfaceScript : MonoBehaviour
 		GUI.BeginGroup(new Rect(160f, 102f, 1024f, 768f));
 		for (int i = 0; i < t.length; i++)
 		{
-			Rect position = new Rect((float)(i * 140), 0f, 130f, 28f);
+			Rect position = new Rect(i * 140, 0f, 130f, 28f);
 			if ((bool)GUI.Button(position, string.Empty) && !RuntimeServices.EqualityOperator(m[i], "null"))
 			{
 				menue = (string)Boo.Lang.Runtime.RuntimeServices.Coerce(m[i], typeof(string));

@@ -238,12 +238,12 @@ public partial class interfaceScript : MonoBehaviour
     {
         // This is a fixed 1024x600 panel placed around the screen centre, slightly off centre: 500
         // left of centre and 290 above it. On a 1280x720 screen it starts at (140, 70).
-        return new Rect((float)(global::UnityEngine.Screen.width / 2 - 500), (float)(global::UnityEngine.Screen.height / 2 - 290), (float)1024, (float)600);
+        return new Rect(global::UnityEngine.Screen.width / 2 - 500, global::UnityEngine.Screen.height / 2 - 290, 1024, 600);
     }
 
     public virtual Rect StandardRect1024x768()
     {
-        return new Rect((float)(global::UnityEngine.Screen.width / 2 - 497), (float)(global::UnityEngine.Screen.height / 2 - 384), (float)1024, (float)768);
+        return new Rect(global::UnityEngine.Screen.width / 2 - 497, global::UnityEngine.Screen.height / 2 - 384, 1024, 768);
     }
 
     /// <summary>

@@ -44,7 +44,7 @@ public partial class mainmenueScript : MonoBehaviour
 		this.ifS_.RenderNation(this.teamNation, 100, 90);
 		// The cast truncates, so nation 39 is only reached at the slider's far right end. The
 		// range 0..39 matches the nations InitGame gives generated drivers.
-		this.teamNation = (int)GUI.HorizontalSlider(new Rect(140f, 92f, 150f, 20f), (float)this.teamNation, 0f, 39f);
+		this.teamNation = (int)GUI.HorizontalSlider(new Rect(140f, 92f, 150f, 20f), this.teamNation, 0f, 39f);
 		this.ifS_.SetWrite(0, "UL", this.ifS_.colorWhite);
 		GUI.EndGroup();
 		GUI.BeginGroup(new Rect(50f, 290f, 1024f, 768f));
@@ -52,7 +52,7 @@ public partial class mainmenueScript : MonoBehaviour
 		GUI.Box(new Rect(17f, 0f, 66f, 66f), string.Empty);
 		this.ifS_.RenderLogo(this.teamLogo, 17, 0, 64, 64);
 		// Logo index runs 0..19; the same truncation applies.
-		this.teamLogo = (int)GUI.HorizontalSlider(new Rect(0f, 70f, 100f, 20f), (float)this.teamLogo, 0f, 19f);
+		this.teamLogo = (int)GUI.HorizontalSlider(new Rect(0f, 70f, 100f, 20f), this.teamLogo, 0f, 19f);
 		GUI.EndGroup();
 		GUI.BeginGroup(new Rect(30f, 550f, 1024f, 768f));
 		this.ifS_.SetColor(Color.white);
@@ -77,16 +77,16 @@ public partial class mainmenueScript : MonoBehaviour
 		for (int i = 0; i < 50; i++)
 		{
 			this.ifS_.SetColor(this.ifS_.car1CarColorScript.colors[i]);
-			this.ifS_.Draw(new Rect((float)(5 + i * 34), 5f, 32f, 32f), this.bmpColor);
+			this.ifS_.Draw(new Rect(5 + i * 34, 5f, 32f, 32f), this.bmpColor);
 			this.ifS_.SetColor(Color.white);
 			if (this.teamFarbe == i)
 			{
 				// The marker is inset 4 pixels on each side, centred on the 32-pixel swatch.
-				this.ifS_.Draw(new Rect((float)(9 + i * 34), 9f, 24f, 24f), this.bmpSelect);
+				this.ifS_.Draw(new Rect(9 + i * 34, 9f, 24f, 24f), this.bmpSelect);
 			}
 			// An invisible button over each swatch picks the colour; the swatch image is drawn
 			// first so it shows beneath.
-			if (GUI.Button(new Rect((float)(5 + i * 34), 5f, 32f, 32f), string.Empty))
+			if (GUI.Button(new Rect(5 + i * 34, 5f, 32f, 32f), string.Empty))
 			{
 				this.teamFarbe = i;
 				this.ifS_.sS_.PlaySound(8, 1f);

@@ -7,63 +7,63 @@ public partial class raceScript : MonoBehaviour
 	public virtual void RenderWetter()
 	{
 		bool flag = true;
-		GUI.BeginGroup(new Rect((float)400, (float)0, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(400, 0, 1024, 768));
 		ifS_.SetColor(Color.black);
-		ifS_.Draw(new Rect((float)61, (float)6, (float)160, (float)69), ifS_.liste_balken);
+		ifS_.Draw(new Rect(61, 6, 160, 69), ifS_.liste_balken);
 		ifS_.SetColor(Color.white);
 		// The icon thresholds split at 50, 70 and 80; together they cover every humidity value, so
 		// exactly one weather icon is drawn each frame.
 		if (wetterLuftfeuchtigkeit < 50)
 		{
-			ifS_.Draw(new Rect((float)0, (float)10, (float)64, (float)64), bmpWetterSonnig);
+			ifS_.Draw(new Rect(0, 10, 64, 64), bmpWetterSonnig);
 		}
 		if (wetterLuftfeuchtigkeit >= 50 && wetterLuftfeuchtigkeit < 70)
 		{
-			ifS_.Draw(new Rect((float)0, (float)10, (float)64, (float)64), bmpWetterBewoelkt);
+			ifS_.Draw(new Rect(0, 10, 64, 64), bmpWetterBewoelkt);
 		}
 		if (wetterLuftfeuchtigkeit >= 70 && wetterLuftfeuchtigkeit < 80)
 		{
-			ifS_.Draw(new Rect((float)0, (float)10, (float)64, (float)64), bmpWetterNiesel);
+			ifS_.Draw(new Rect(0, 10, 64, 64), bmpWetterNiesel);
 		}
 		if (wetterLuftfeuchtigkeit >= 80)
 		{
-			ifS_.Draw(new Rect((float)0, (float)10, (float)64, (float)64), bmpWetterRegen);
+			ifS_.Draw(new Rect(0, 10, 64, 64), bmpWetterRegen);
 		}
 		int num2 = wetterTendenz;
 		switch (num2)
 		{
 		case 0:
-			ifS_.Draw(new Rect((float)0, (float)10, (float)18, (float)18), bmpTendenzUnveraendert);
+			ifS_.Draw(new Rect(0, 10, 18, 18), bmpTendenzUnveraendert);
 			break;
 		case 1:
-			ifS_.Draw(new Rect((float)0, (float)10, (float)18, (float)18), bmpTendenzSteigend);
+			ifS_.Draw(new Rect(0, 10, 18, 18), bmpTendenzSteigend);
 			break;
 		case 2:
-			ifS_.Draw(new Rect((float)0, (float)10, (float)18, (float)18), bmpTendenzSinkend);
+			ifS_.Draw(new Rect(0, 10, 18, 18), bmpTendenzSinkend);
 			break;
 		}
 		ifS_.SetWrite(5, "UL", Color.white);
-		GUI.Label(new Rect((float)64, (float)8, (float)300, (float)20), ifS_.textScript_.textD[1620]);
-		GUI.Label(new Rect((float)64, (float)21, (float)300, (float)20), ifS_.textScript_.textD[1621]);
-		GUI.Label(new Rect((float)64, (float)34, (float)300, (float)20), ifS_.textScript_.textD[1622]);
-		GUI.Label(new Rect((float)64, (float)47, (float)300, (float)20), ifS_.textScript_.textD[1623]);
-		GUI.Label(new Rect((float)64, (float)60, (float)300, (float)20), ifS_.textScript_.textD[1625]);
+		GUI.Label(new Rect(64, 8, 300, 20), ifS_.textScript_.textD[1620]);
+		GUI.Label(new Rect(64, 21, 300, 20), ifS_.textScript_.textD[1621]);
+		GUI.Label(new Rect(64, 34, 300, 20), ifS_.textScript_.textD[1622]);
+		GUI.Label(new Rect(64, 47, 300, 20), ifS_.textScript_.textD[1623]);
+		GUI.Label(new Rect(64, 60, 300, 20), ifS_.textScript_.textD[1625]);
 		ifS_.SetWrite(5, "UR", Color.yellow);
-		GUI.Label(new Rect((float)64, (float)8, (float)150, (float)20), RuntimeServices.op_Addition(wetterTemperaturLuft, "°"));
-		GUI.Label(new Rect((float)64, (float)21, (float)150, (float)20), RuntimeServices.op_Addition(wetterTemperaturStrecke, "°"));
-		GUI.Label(new Rect((float)64, (float)34, (float)150, (float)20), RuntimeServices.op_Addition(wetterLuftfeuchtigkeit, "%"));
-		GUI.Label(new Rect((float)64, (float)47, (float)150, (float)20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(wetterWindgeschwindigkeit, " "), ifS_.textScript_.textD[1624]));
+		GUI.Label(new Rect(64, 8, 150, 20), RuntimeServices.op_Addition(wetterTemperaturLuft, "°"));
+		GUI.Label(new Rect(64, 21, 150, 20), RuntimeServices.op_Addition(wetterTemperaturStrecke, "°"));
+		GUI.Label(new Rect(64, 34, 150, 20), RuntimeServices.op_Addition(wetterLuftfeuchtigkeit, "%"));
+		GUI.Label(new Rect(64, 47, 150, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(wetterWindgeschwindigkeit, " "), ifS_.textScript_.textD[1624]));
 		int num3 = wetterTendenz;
 		switch (num3)
 		{
 		case 0:
-			GUI.Label(new Rect((float)64, (float)60, (float)150, (float)20), ifS_.textScript_.textD[1704]);
+			GUI.Label(new Rect(64, 60, 150, 20), ifS_.textScript_.textD[1704]);
 			break;
 		case 1:
-			GUI.Label(new Rect((float)64, (float)60, (float)150, (float)20), ifS_.textScript_.textD[1705]);
+			GUI.Label(new Rect(64, 60, 150, 20), ifS_.textScript_.textD[1705]);
 			break;
 		case 2:
-			GUI.Label(new Rect((float)64, (float)60, (float)150, (float)20), ifS_.textScript_.textD[1706]);
+			GUI.Label(new Rect(64, 60, 150, 20), ifS_.textScript_.textD[1706]);
 			break;
 		}
 		GUI.EndGroup();
@@ -227,7 +227,7 @@ public partial class raceScript : MonoBehaviour
 				// to drizzle; the check on rain_ makes sure only one instance is ever created.
 				if (wetterLuftfeuchtigkeit >= 70 && (!rain_))
 				{
-					rain_ = (GameObject)UnityEngine.Object.Instantiate(rain, new Vector3((float)0, (float)10, (float)0), Quaternion.Euler((float)(-90), (float)0, (float)0));
+					rain_ = (GameObject)UnityEngine.Object.Instantiate(rain, new Vector3(0, 10, 0), Quaternion.Euler(-90, 0, 0));
 				}
 				// Unity's bool check on rain_ reports false once the object is destroyed, so the
 				// next rise above 70 makes a new instance.
@@ -438,7 +438,7 @@ public partial class raceScript : MonoBehaviour
 		ifS_.startFunction = true;
 		fsS_.SF_MenueSetup1();
 		ifS_.startFunction = false;
-		ifS_.car1_.transform.position = new Vector3((float)0, (float)0, (float)0);
+		ifS_.car1_.transform.position = new Vector3(0, 0, 0);
 		trackModel_.SetActiveRecursively(false);
 		raceLights_.SetActiveRecursively(false);
 		iconStart_.SetActiveRecursively(false);
@@ -448,32 +448,32 @@ public partial class raceScript : MonoBehaviour
 		for (int num2 = ((Array)array3).Length; i < num2; i++)
 		{
 			GameObject gameObject2 = array2[i];
-			gameObject2.transform.localScale = new Vector3((float)0, (float)0, (float)0);
+			gameObject2.transform.localScale = new Vector3(0, 0, 0);
 		}
 		raceSpeed = 0;
-		GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 512), (float)(Screen.height / 2 - 384), (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(Screen.width / 2 - 512, Screen.height / 2 - 384, 1024, 768));
 		GUI.skin = ifS_.guiSkinMessageBox;
 		ifS_.SetColor(Color.white);
-		GUI.Box(new Rect((float)0, (float)0, (float)1024, (float)768), string.Empty);
+		GUI.Box(new Rect(0, 0, 1024, 768), string.Empty);
 		ifS_.SetWrite(4, "UL", ifS_.colorGrey);
 		ifS_.SetColor(ifS_.colorGrey);
-		GUI.Label(new Rect((float)40, (float)45, (float)1024, (float)50), ifS_.textScript_.textD[499]);
+		GUI.Label(new Rect(40, 45, 1024, 50), ifS_.textScript_.textD[499]);
 		ifS_.SetWrite(3, "UL", ifS_.colorGrey);
 		ifS_.Absatz(ifS_.textScript_.textD[1631], 90, 540);
 		ifS_.SetWrite(3, "UL", ifS_.colorGrey);
 		ifS_.Absatz(ifS_.textScript_.textD[1632], 550, 540);
-		GUI.BeginGroup(new Rect((float)20, (float)(-50), (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(20, -50, 1024, 768));
 		fsS_.MenueSetup(num, selectedDriver);
 		GUI.skin = ifS_.guiSkinCloseButton;
 		ifS_.SetColor(Color.white);
-		if (GUI.Button(new Rect((float)925, (float)100, (float)48, (float)48), string.Empty))
+		if (GUI.Button(new Rect(925, 100, 48, 48), string.Empty))
 		{
 			mindestBenzin = -1;
 			ifS_.messageBox = string.Empty;
 			ifS_.sS_.PlaySound(8, 1f);
 			// Moving car1_ far away takes it out of view when the setup screen closes, rather than
 			// deactivating it.
-			ifS_.car1_.transform.position = new Vector3((float)9999999, (float)9999999, (float)9999999);
+			ifS_.car1_.transform.position = new Vector3(9999999, 9999999, 9999999);
 			trackModel_.SetActiveRecursively(true);
 			raceLights_.SetActiveRecursively(true);
 			iconStart_.SetActiveRecursively(true);
@@ -483,36 +483,36 @@ public partial class raceScript : MonoBehaviour
 			for (int num3 = ((Array)array5).Length; j < num3; j++)
 			{
 				GameObject gameObject3 = array4[j];
-				gameObject3.transform.localScale = new Vector3((float)1, (float)1, (float)1);
+				gameObject3.transform.localScale = new Vector3(1, 1, 1);
 			}
 		}
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)160, (float)540, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(160, 540, 1024, 768));
 		ifS_.SetColor(Color.blue);
-		ifS_.Draw(new Rect((float)0, (float)128, (float)162, (float)19), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 128, 162, 19), ifS_.liste_balken);
 		ifS_.SetColor(Color.grey);
-		ifS_.Draw(new Rect((float)0, (float)148, (float)162, (float)24), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 148, 162, 24), ifS_.liste_balken);
 		ifS_.SetColor(Color.white);
-		ifS_.Draw(new Rect((float)45, (float)30, (float)69, (float)90), bmpReifen[carIconScript.aktReifen]);
+		ifS_.Draw(new Rect(45, 30, 69, 90), bmpReifen[carIconScript.aktReifen]);
 		// The slider and the buttons both work on aktReifen; the clamp below keeps it in 0..11,
 		// which must match the sizes of bmpReifen, reifenZustand_1/_2 and text ids 1633..1644.
-		carIconScript.aktReifen = (int)GUI.HorizontalSlider(new Rect((float)5, (float)155, (float)100, (float)20), (float)carIconScript.aktReifen, (float)0, (float)11);
+		carIconScript.aktReifen = (int)GUI.HorizontalSlider(new Rect(5, 155, 100, 20), carIconScript.aktReifen, 0, 11);
 		ifS_.SetWrite(1, "MC", Color.black);
-		GUI.Label(new Rect((float)0, (float)128, (float)162, (float)19), ifS_.textScript_.textD[1633 + carIconScript.aktReifen]);
+		GUI.Label(new Rect(0, 128, 162, 19), ifS_.textScript_.textD[1633 + carIconScript.aktReifen]);
 		ifS_.SetColor(Color.white);
 		GUI.skin = ifS_.guiSkinButton;
-		if (GUI.Button(new Rect((float)115, (float)150, (float)20, (float)20), string.Empty))
+		if (GUI.Button(new Rect(115, 150, 20, 20), string.Empty))
 		{
 			carIconScript.aktReifen = carIconScript.aktReifen - 1;
 			ifS_.sS_.PlaySound(8, 1f);
 		}
-		ifS_.Draw(new Rect((float)115, (float)152, (float)16, (float)16), mmS_.bmpMinus);
-		if (GUI.Button(new Rect((float)138, (float)150, (float)20, (float)20), string.Empty))
+		ifS_.Draw(new Rect(115, 152, 16, 16), mmS_.bmpMinus);
+		if (GUI.Button(new Rect(138, 150, 20, 20), string.Empty))
 		{
 			carIconScript.aktReifen = carIconScript.aktReifen + 1;
 			ifS_.sS_.PlaySound(8, 1f);
 		}
-		ifS_.Draw(new Rect((float)138, (float)152, (float)16, (float)16), mmS_.bmpPlus);
+		ifS_.Draw(new Rect(138, 152, 16, 16), mmS_.bmpPlus);
 		if (carIconScript.aktReifen < 0)
 		{
 			carIconScript.aktReifen = 0;
@@ -534,29 +534,29 @@ public partial class raceScript : MonoBehaviour
 			break;
 		}
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)640, (float)540, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(640, 540, 1024, 768));
 		ifS_.SetColor(Color.blue);
-		ifS_.Draw(new Rect((float)0, (float)128, (float)162, (float)19), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 128, 162, 19), ifS_.liste_balken);
 		ifS_.SetColor(Color.grey);
-		ifS_.Draw(new Rect((float)0, (float)148, (float)162, (float)24), ifS_.liste_balken);
+		ifS_.Draw(new Rect(0, 148, 162, 24), ifS_.liste_balken);
 		ifS_.SetColor(Color.white);
-		carIconScript.benzin = GUI.HorizontalSlider(new Rect((float)5, (float)155, (float)100, (float)20), carIconScript.benzin, (float)mindestBenzin, (float)350);
+		carIconScript.benzin = GUI.HorizontalSlider(new Rect(5, 155, 100, 20), carIconScript.benzin, mindestBenzin, 350);
 		ifS_.SetWrite(1, "MC", Color.black);
-		GUI.Label(new Rect((float)0, (float)128, (float)162, (float)19), RuntimeServices.op_Addition(GetBenzin(carIconScript.benzin), " l"));
+		GUI.Label(new Rect(0, 128, 162, 19), RuntimeServices.op_Addition(GetBenzin(carIconScript.benzin), " l"));
 		ifS_.SetColor(Color.white);
 		GUI.skin = ifS_.guiSkinButton;
-		if (GUI.Button(new Rect((float)115, (float)150, (float)20, (float)20), string.Empty))
+		if (GUI.Button(new Rect(115, 150, 20, 20), string.Empty))
 		{
 			carIconScript.benzin = carIconScript.benzin - 1;
 			ifS_.sS_.PlaySound(8, 1f);
 		}
-		ifS_.Draw(new Rect((float)115, (float)152, (float)16, (float)16), mmS_.bmpMinus);
-		if (GUI.Button(new Rect((float)138, (float)150, (float)20, (float)20), string.Empty))
+		ifS_.Draw(new Rect(115, 152, 16, 16), mmS_.bmpMinus);
+		if (GUI.Button(new Rect(138, 150, 20, 20), string.Empty))
 		{
 			carIconScript.benzin = carIconScript.benzin + 1;
 			ifS_.sS_.PlaySound(8, 1f);
 		}
-		ifS_.Draw(new Rect((float)138, (float)152, (float)16, (float)16), mmS_.bmpPlus);
+		ifS_.Draw(new Rect(138, 152, 16, 16), mmS_.bmpPlus);
 		// Both the slider and the buttons can push fuel past its limits, so it is clamped to
 		// mindestBenzin..350 after all input has been read.
 		if (!(carIconScript.benzin >= (float)mindestBenzin))

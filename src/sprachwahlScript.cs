@@ -40,37 +40,37 @@ public class sprachwahlScript : MonoBehaviour
 		this.Mouse.y = (float)Screen.height - Input.mousePosition.y;
 		GUI.skin = this.guiSkinNull;
 		this.guiSkinNull.font = this.font;
-		GUI.DrawTexture(new Rect((float)0, (float)0, (float)800, (float)700), this.bmpBackground, ScaleMode.StretchToFill, true, (float)0);
+		GUI.DrawTexture(new Rect(0, 0, 800, 700), this.bmpBackground, ScaleMode.StretchToFill, true, 0);
 		// The black label is drawn first and the white one 2 pixels lower-right, which gives the
 		// text a drop shadow.
 		this.SetColor(Color.black);
-		GUI.Label(new Rect((float)0, (float)120, (float)800, (float)40), "Please choose your language");
+		GUI.Label(new Rect(0, 120, 800, 40), "Please choose your language");
 		this.SetColor(Color.white);
-		GUI.Label(new Rect((float)2, (float)122, (float)800, (float)40), "Please choose your language");
-		GUI.BeginGroup(new Rect((float)30, (float)160, (float)800, (float)600));
-		if (GUI.Button(new Rect((float)140, (float)20, (float)230, (float)150), this.flagEnglish))
+		GUI.Label(new Rect(2, 122, 800, 40), "Please choose your language");
+		GUI.BeginGroup(new Rect(30, 160, 800, 600));
+		if (GUI.Button(new Rect(140, 20, 230, 150), this.flagEnglish))
 		{
 			// Stored language codes are German 0, English 1, Italian 2, Spanish 3, French 4. These
 			// do not follow the button order on screen.
 			PlayerPrefs.SetInt("sprache", 1);
 			this.SetResolution();
 		}
-		if (GUI.Button(new Rect((float)370, (float)20, (float)230, (float)150), this.flagFrench))
+		if (GUI.Button(new Rect(370, 20, 230, 150), this.flagFrench))
 		{
 			PlayerPrefs.SetInt("sprache", 4);
 			this.SetResolution();
 		}
-		if (GUI.Button(new Rect((float)20, (float)200, (float)230, (float)150), this.flagGerman))
+		if (GUI.Button(new Rect(20, 200, 230, 150), this.flagGerman))
 		{
 			PlayerPrefs.SetInt("sprache", 0);
 			this.SetResolution();
 		}
-		if (GUI.Button(new Rect((float)250, (float)200, (float)230, (float)150), this.flagItalian))
+		if (GUI.Button(new Rect(250, 200, 230, 150), this.flagItalian))
 		{
 			PlayerPrefs.SetInt("sprache", 2);
 			this.SetResolution();
 		}
-		if (GUI.Button(new Rect((float)480, (float)200, (float)230, (float)150), this.flagSpanish))
+		if (GUI.Button(new Rect(480, 200, 230, 150), this.flagSpanish))
 		{
 			PlayerPrefs.SetInt("sprache", 3);
 			this.SetResolution();
@@ -82,28 +82,28 @@ public class sprachwahlScript : MonoBehaviour
 		{
 			// The tinted copy of the flag is drawn over the button. Its colour stays set for later
 			// GUI calls in this pass, and the next OnGUI resets it at the label.
-			this.SetColor(new Color((float)0.5, (float)1, (float)0.5, (float)1));
-			GUI.DrawTexture(new Rect((float)140, (float)20, (float)230, (float)150), this.flagEnglish, ScaleMode.StretchToFill, true, (float)0);
+			this.SetColor(new Color(0.5f, 1, 0.5f, 1));
+			GUI.DrawTexture(new Rect(140, 20, 230, 150), this.flagEnglish, ScaleMode.StretchToFill, true, 0);
 		}
 		if (!(this.Mouse.x <= (float)400) && !(this.Mouse.x >= (float)630) && !(this.Mouse.y <= (float)180) && !(this.Mouse.y >= (float)330))
 		{
-			this.SetColor(new Color((float)0.5, (float)1, (float)0.5, (float)1));
-			GUI.DrawTexture(new Rect((float)370, (float)20, (float)230, (float)150), this.flagFrench, ScaleMode.StretchToFill, true, (float)0);
+			this.SetColor(new Color(0.5f, 1, 0.5f, 1));
+			GUI.DrawTexture(new Rect(370, 20, 230, 150), this.flagFrench, ScaleMode.StretchToFill, true, 0);
 		}
 		if (!(this.Mouse.x <= (float)50) && !(this.Mouse.x >= (float)280) && !(this.Mouse.y <= (float)360) && !(this.Mouse.y >= (float)510))
 		{
-			this.SetColor(new Color((float)0.5, (float)1, (float)0.5, (float)1));
-			GUI.DrawTexture(new Rect((float)20, (float)200, (float)230, (float)150), this.flagGerman, ScaleMode.StretchToFill, true, (float)0);
+			this.SetColor(new Color(0.5f, 1, 0.5f, 1));
+			GUI.DrawTexture(new Rect(20, 200, 230, 150), this.flagGerman, ScaleMode.StretchToFill, true, 0);
 		}
 		if (!(this.Mouse.x <= (float)280) && !(this.Mouse.x >= (float)510) && !(this.Mouse.y <= (float)360) && !(this.Mouse.y >= (float)510))
 		{
-			this.SetColor(new Color((float)0.5, (float)1, (float)0.5, (float)1));
-			GUI.DrawTexture(new Rect((float)250, (float)200, (float)230, (float)150), this.flagItalian, ScaleMode.StretchToFill, true, (float)0);
+			this.SetColor(new Color(0.5f, 1, 0.5f, 1));
+			GUI.DrawTexture(new Rect(250, 200, 230, 150), this.flagItalian, ScaleMode.StretchToFill, true, 0);
 		}
 		if (!(this.Mouse.x <= (float)510) && !(this.Mouse.x >= (float)740) && !(this.Mouse.y <= (float)360) && !(this.Mouse.y >= (float)510))
 		{
-			this.SetColor(new Color((float)0.5, (float)1, (float)0.5, (float)1));
-			GUI.DrawTexture(new Rect((float)480, (float)200, (float)230, (float)150), this.flagSpanish, ScaleMode.StretchToFill, true, (float)0);
+			this.SetColor(new Color(0.5f, 1, 0.5f, 1));
+			GUI.DrawTexture(new Rect(480, 200, 230, 150), this.flagSpanish, ScaleMode.StretchToFill, true, 0);
 		}
 		GUI.EndGroup();
 	}

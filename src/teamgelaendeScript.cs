@@ -29,13 +29,13 @@ public class teamgelaendeScript : MonoBehaviour
 		this.ifS_ = (interfaceScript)this.gameObject.transform.GetComponent(typeof(interfaceScript));
 		this.dbScript_ = (dbScript)this.gameObject.transform.GetComponent(typeof(dbScript));
 		this.windows[0] = this.ifS_.StandardRect();
-		this.windows[1] = new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height);
+		this.windows[1] = new Rect(0, 0, Screen.width, Screen.height);
 	}
 
 	public void Update()
 	{
 		this.windows[0] = this.ifS_.StandardRect();
-		this.windows[1] = new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height);
+		this.windows[1] = new Rect(0, 0, Screen.width, Screen.height);
 	}
 
 	public void OnGUI()
@@ -62,18 +62,18 @@ public class teamgelaendeScript : MonoBehaviour
 	public void MB_WirklichGebaeudeBauen()
 	{
 		// This value is only a placeholder; it is replaced before each button is drawn.
-		Rect rect = new Rect((float)0, (float)0, (float)1, (float)1);
-		this.ifS_.SetColor(new Color((float)0.1, (float)0.1, (float)0.1, (float)1));
-		this.ifS_.Draw(new Rect((float)0, (float)0, (float)Screen.width, (float)Screen.height), this.ifS_.liste_balken);
+		Rect rect = new Rect(0, 0, 1, 1);
+		this.ifS_.SetColor(new Color(0.1f, 0.1f, 0.1f, 1));
+		this.ifS_.Draw(new Rect(0, 0, Screen.width, Screen.height), this.ifS_.liste_balken);
 		// The 500x300 dialog is centred. For a 1024x768 screen its origin is (262,234).
-		GUI.BeginGroup(new Rect((float)(Screen.width / 2 - 250), (float)(Screen.height / 2 - 150), (float)500, (float)300));
+		GUI.BeginGroup(new Rect(Screen.width / 2 - 250, Screen.height / 2 - 150, 500, 300));
 		GUI.skin = this.ifS_.guiSkinMessageBox;
 		this.ifS_.SetColor(Color.white);
-		GUI.Box(new Rect((float)0, (float)0, (float)500, (float)300), string.Empty);
+		GUI.Box(new Rect(0, 0, 500, 300), string.Empty);
 		this.ifS_.SetWrite(3, "UC", this.ifS_.colorGrey);
-		GUI.Label(new Rect((float)0, (float)40, (float)500, (float)300), this.ifS_.textScript_.textD[433]);
+		GUI.Label(new Rect(0, 40, 500, 300), this.ifS_.textScript_.textD[433]);
 		this.ifS_.SetWrite(1, "UC", this.ifS_.colorGrey);
-		GUI.Label(new Rect((float)0, (float)83, (float)500, (float)300), this.ifS_.textScript_.textD[434]);
+		GUI.Label(new Rect(0, 83, 500, 300), this.ifS_.textScript_.textD[434]);
 		this.ifS_.SetColor(Color.white);
 		// The building index and the texture index differ. This mapping must match the one in
 		// Menue_Teamgelaende so the dialog shows the same picture. An index outside 0 to 7 draws
@@ -82,50 +82,50 @@ public class teamgelaendeScript : MonoBehaviour
 		{
 		case 0:
 		{
-			GUI.DrawTexture(new Rect((float)90, (float)110, (float)100, (float)100), this.ifS_.bmpGebaeude[3], ScaleMode.StretchToFill, true, (float)0);
+			GUI.DrawTexture(new Rect(90, 110, 100, 100), this.ifS_.bmpGebaeude[3], ScaleMode.StretchToFill, true, 0);
 			break;
 		}
 		case 1:
 		{
-			GUI.DrawTexture(new Rect((float)90, (float)110, (float)100, (float)100), this.ifS_.bmpGebaeude[7], ScaleMode.StretchToFill, true, (float)0);
+			GUI.DrawTexture(new Rect(90, 110, 100, 100), this.ifS_.bmpGebaeude[7], ScaleMode.StretchToFill, true, 0);
 			break;
 		}
 		case 2:
 		{
-			GUI.DrawTexture(new Rect((float)90, (float)110, (float)100, (float)100), this.ifS_.bmpGebaeude[5], ScaleMode.StretchToFill, true, (float)0);
+			GUI.DrawTexture(new Rect(90, 110, 100, 100), this.ifS_.bmpGebaeude[5], ScaleMode.StretchToFill, true, 0);
 			break;
 		}
 		case 3:
 		{
-			GUI.DrawTexture(new Rect((float)90, (float)110, (float)100, (float)100), this.ifS_.bmpGebaeude[6], ScaleMode.StretchToFill, true, (float)0);
+			GUI.DrawTexture(new Rect(90, 110, 100, 100), this.ifS_.bmpGebaeude[6], ScaleMode.StretchToFill, true, 0);
 			break;
 		}
 		case 4:
 		{
-			GUI.DrawTexture(new Rect((float)90, (float)110, (float)100, (float)100), this.ifS_.bmpGebaeude[4], ScaleMode.StretchToFill, true, (float)0);
+			GUI.DrawTexture(new Rect(90, 110, 100, 100), this.ifS_.bmpGebaeude[4], ScaleMode.StretchToFill, true, 0);
 			break;
 		}
 		case 5:
 		{
-			GUI.DrawTexture(new Rect((float)90, (float)110, (float)100, (float)100), this.ifS_.bmpGebaeude[1], ScaleMode.StretchToFill, true, (float)0);
+			GUI.DrawTexture(new Rect(90, 110, 100, 100), this.ifS_.bmpGebaeude[1], ScaleMode.StretchToFill, true, 0);
 			break;
 		}
 		case 6:
 		{
-			GUI.DrawTexture(new Rect((float)90, (float)110, (float)100, (float)100), this.ifS_.bmpGebaeude[0], ScaleMode.StretchToFill, true, (float)0);
+			GUI.DrawTexture(new Rect(90, 110, 100, 100), this.ifS_.bmpGebaeude[0], ScaleMode.StretchToFill, true, 0);
 			break;
 		}
 		case 7:
 		{
-			GUI.DrawTexture(new Rect((float)90, (float)110, (float)100, (float)100), this.ifS_.bmpGebaeude[2], ScaleMode.StretchToFill, true, (float)0);
+			GUI.DrawTexture(new Rect(90, 110, 100, 100), this.ifS_.bmpGebaeude[2], ScaleMode.StretchToFill, true, 0);
 			break;
 		}
 		}
-		GUI.BeginGroup(new Rect((float)200, (float)10, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(200, 10, 1024, 768));
 		this.RenderGebaeudeBlock(this.selGebaeude, false);
 		GUI.EndGroup();
 		GUI.skin = this.ifS_.guiSkinButton;
-		rect = new Rect((float)80, (float)230, (float)150, (float)25);
+		rect = new Rect(80, 230, 150, 25);
 		this.ifS_.SetColor(Color.white);
 		if (GUI.Button(rect, string.Empty))
 		{
@@ -146,7 +146,7 @@ public class teamgelaendeScript : MonoBehaviour
 		this.ifS_.SetWrite(1, "MC", Color.black);
 		GUI.Label(rect, this.ifS_.textScript_.textD[61]);
 		GUI.skin = this.ifS_.guiSkinButton;
-		rect = new Rect((float)280, (float)230, (float)150, (float)25);
+		rect = new Rect(280, 230, 150, 25);
 		this.ifS_.SetColor(Color.white);
 		if (GUI.Button(rect, string.Empty))
 		{
@@ -177,106 +177,106 @@ public class teamgelaendeScript : MonoBehaviour
 		int windowId = 0;
 		this.ifS_.SetWrite(4, "UL", this.ifS_.colorGrey);
 		this.ifS_.SetColor(this.ifS_.colorGrey);
-		GUI.Label(new Rect((float)30, (float)45, (float)1024, (float)50), this.ifS_.textScript_.textD[419]);
+		GUI.Label(new Rect(30, 45, 1024, 50), this.ifS_.textScript_.textD[419]);
 		this.ifS_.Tab1(new UnityScript.Lang.Array(this.ifS_.textScript_.textD[1550]), new UnityScript.Lang.Array("null"), this.windows[windowId]);
 		this.ifS_.Tab2(new UnityScript.Lang.Array(this.ifS_.textScript_.textD[1550]), new UnityScript.Lang.Array("null"), this.windows[windowId]);
 		this.ifS_.Absatz(this.ifS_.textScript_.textD[420], 46, 155);
-		GUI.BeginGroup(new Rect((float)46, (float)160, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(46, 160, 1024, 768));
 		// A building is drawn at full colour only when it is finished (progress == Bauzeit+1).
 		// Both unbuilt and under-construction buildings are drawn at 30% opacity.
 		if (this.ifS_.gebaeudeFortschritt[0] != this.GetGebaeudeBauzeit(0) + 1)
 		{
-			this.ifS_.SetColor(new Color((float)1, (float)1, (float)1, (float)0.3));
+			this.ifS_.SetColor(new Color(1, 1, 1, 0.3f));
 		}
 		else
 		{
 			this.ifS_.SetColor(Color.white);
 		}
-		GUI.DrawTexture(new Rect((float)50, (float)20, (float)100, (float)100), this.ifS_.bmpGebaeude[3], ScaleMode.StretchToFill, true, (float)0);
+		GUI.DrawTexture(new Rect(50, 20, 100, 100), this.ifS_.bmpGebaeude[3], ScaleMode.StretchToFill, true, 0);
 		this.RenderGebaeudeBlock(0, true);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)281, (float)160, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(281, 160, 1024, 768));
 		if (this.ifS_.gebaeudeFortschritt[1] != this.GetGebaeudeBauzeit(1) + 1)
 		{
-			this.ifS_.SetColor(new Color((float)1, (float)1, (float)1, (float)0.3));
+			this.ifS_.SetColor(new Color(1, 1, 1, 0.3f));
 		}
 		else
 		{
 			this.ifS_.SetColor(Color.white);
 		}
-		GUI.DrawTexture(new Rect((float)50, (float)20, (float)100, (float)100), this.ifS_.bmpGebaeude[7], ScaleMode.StretchToFill, true, (float)0);
+		GUI.DrawTexture(new Rect(50, 20, 100, 100), this.ifS_.bmpGebaeude[7], ScaleMode.StretchToFill, true, 0);
 		this.RenderGebaeudeBlock(1, true);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)516, (float)160, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(516, 160, 1024, 768));
 		if (this.ifS_.gebaeudeFortschritt[2] != this.GetGebaeudeBauzeit(2) + 1)
 		{
-			this.ifS_.SetColor(new Color((float)1, (float)1, (float)1, (float)0.3));
+			this.ifS_.SetColor(new Color(1, 1, 1, 0.3f));
 		}
 		else
 		{
 			this.ifS_.SetColor(Color.white);
 		}
-		GUI.DrawTexture(new Rect((float)50, (float)20, (float)100, (float)100), this.ifS_.bmpGebaeude[5], ScaleMode.StretchToFill, true, (float)0);
+		GUI.DrawTexture(new Rect(50, 20, 100, 100), this.ifS_.bmpGebaeude[5], ScaleMode.StretchToFill, true, 0);
 		this.RenderGebaeudeBlock(2, true);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)751, (float)160, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(751, 160, 1024, 768));
 		if (this.ifS_.gebaeudeFortschritt[3] != this.GetGebaeudeBauzeit(3) + 1)
 		{
-			this.ifS_.SetColor(new Color((float)1, (float)1, (float)1, (float)0.3));
+			this.ifS_.SetColor(new Color(1, 1, 1, 0.3f));
 		}
 		else
 		{
 			this.ifS_.SetColor(Color.white);
 		}
-		GUI.DrawTexture(new Rect((float)50, (float)20, (float)100, (float)100), this.ifS_.bmpGebaeude[6], ScaleMode.StretchToFill, true, (float)0);
+		GUI.DrawTexture(new Rect(50, 20, 100, 100), this.ifS_.bmpGebaeude[6], ScaleMode.StretchToFill, true, 0);
 		this.RenderGebaeudeBlock(3, true);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)46, (float)380, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(46, 380, 1024, 768));
 		if (this.ifS_.gebaeudeFortschritt[4] != this.GetGebaeudeBauzeit(4) + 1)
 		{
-			this.ifS_.SetColor(new Color((float)1, (float)1, (float)1, (float)0.3));
+			this.ifS_.SetColor(new Color(1, 1, 1, 0.3f));
 		}
 		else
 		{
 			this.ifS_.SetColor(Color.white);
 		}
-		GUI.DrawTexture(new Rect((float)50, (float)20, (float)100, (float)100), this.ifS_.bmpGebaeude[4], ScaleMode.StretchToFill, true, (float)0);
+		GUI.DrawTexture(new Rect(50, 20, 100, 100), this.ifS_.bmpGebaeude[4], ScaleMode.StretchToFill, true, 0);
 		this.RenderGebaeudeBlock(4, true);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)281, (float)380, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(281, 380, 1024, 768));
 		if (this.ifS_.gebaeudeFortschritt[5] != this.GetGebaeudeBauzeit(5) + 1)
 		{
-			this.ifS_.SetColor(new Color((float)1, (float)1, (float)1, (float)0.3));
+			this.ifS_.SetColor(new Color(1, 1, 1, 0.3f));
 		}
 		else
 		{
 			this.ifS_.SetColor(Color.white);
 		}
-		GUI.DrawTexture(new Rect((float)50, (float)20, (float)100, (float)100), this.ifS_.bmpGebaeude[1], ScaleMode.StretchToFill, true, (float)0);
+		GUI.DrawTexture(new Rect(50, 20, 100, 100), this.ifS_.bmpGebaeude[1], ScaleMode.StretchToFill, true, 0);
 		this.RenderGebaeudeBlock(5, true);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)516, (float)380, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(516, 380, 1024, 768));
 		if (this.ifS_.gebaeudeFortschritt[6] != this.GetGebaeudeBauzeit(6) + 1)
 		{
-			this.ifS_.SetColor(new Color((float)1, (float)1, (float)1, (float)0.3));
+			this.ifS_.SetColor(new Color(1, 1, 1, 0.3f));
 		}
 		else
 		{
 			this.ifS_.SetColor(Color.white);
 		}
-		GUI.DrawTexture(new Rect((float)50, (float)20, (float)100, (float)100), this.ifS_.bmpGebaeude[0], ScaleMode.StretchToFill, true, (float)0);
+		GUI.DrawTexture(new Rect(50, 20, 100, 100), this.ifS_.bmpGebaeude[0], ScaleMode.StretchToFill, true, 0);
 		this.RenderGebaeudeBlock(6, true);
 		GUI.EndGroup();
-		GUI.BeginGroup(new Rect((float)751, (float)380, (float)1024, (float)768));
+		GUI.BeginGroup(new Rect(751, 380, 1024, 768));
 		if (this.ifS_.gebaeudeFortschritt[7] != this.GetGebaeudeBauzeit(7) + 1)
 		{
-			this.ifS_.SetColor(new Color((float)1, (float)1, (float)1, (float)0.3));
+			this.ifS_.SetColor(new Color(1, 1, 1, 0.3f));
 		}
 		else
 		{
 			this.ifS_.SetColor(Color.white);
 		}
-		GUI.DrawTexture(new Rect((float)50, (float)20, (float)100, (float)100), this.ifS_.bmpGebaeude[2], ScaleMode.StretchToFill, true, (float)0);
+		GUI.DrawTexture(new Rect(50, 20, 100, 100), this.ifS_.bmpGebaeude[2], ScaleMode.StretchToFill, true, 0);
 		this.RenderGebaeudeBlock(7, true);
 		GUI.EndGroup();
 	}
@@ -290,86 +290,86 @@ public class teamgelaendeScript : MonoBehaviour
 	{
 		bool isTrue = true;
 		this.ifS_.SetWrite(1, "UC", this.ifS_.colorGrey);
-		this.ifS_.Draw(new Rect((float)0, (float)110, (float)200, (float)19), this.ifS_.liste_balken);
+		this.ifS_.Draw(new Rect(0, 110, 200, 19), this.ifS_.liste_balken);
 		// Building names take the text indices 421 to 428, one per building index.
-		GUI.Label(new Rect((float)0, (float)110, (float)200, (float)19), this.ifS_.textScript_.textD[421 + i]);
+		GUI.Label(new Rect(0, 110, 200, 19), this.ifS_.textScript_.textD[421 + i]);
 		this.ifS_.SetColor(Color.grey);
-		this.ifS_.Draw(new Rect((float)0, (float)130, (float)200, (float)19), this.ifS_.liste_balken);
-		this.ifS_.Draw(new Rect((float)0, (float)150, (float)200, (float)19), this.ifS_.liste_balken);
-		this.ifS_.Draw(new Rect((float)0, (float)170, (float)200, (float)19), this.ifS_.liste_balken);
+		this.ifS_.Draw(new Rect(0, 130, 200, 19), this.ifS_.liste_balken);
+		this.ifS_.Draw(new Rect(0, 150, 200, 19), this.ifS_.liste_balken);
+		this.ifS_.Draw(new Rect(0, 170, 200, 19), this.ifS_.liste_balken);
 		this.ifS_.SetWrite(0, "UL", this.ifS_.colorGrey);
-		GUI.Label(new Rect((float)5, (float)170, (float)200, (float)19), this.ifS_.textScript_.textD[431]);
+		GUI.Label(new Rect(5, 170, 200, 19), this.ifS_.textScript_.textD[431]);
 		if (this.ifS_.gebaeudeFortschritt[i] == 0)
 		{
-			GUI.Label(new Rect((float)5, (float)130, (float)200, (float)19), this.ifS_.textScript_.textD[429]);
-			GUI.Label(new Rect((float)5, (float)150, (float)200, (float)19), this.ifS_.textScript_.textD[430]);
+			GUI.Label(new Rect(5, 130, 200, 19), this.ifS_.textScript_.textD[429]);
+			GUI.Label(new Rect(5, 150, 200, 19), this.ifS_.textScript_.textD[430]);
 		}
 		if (this.ifS_.gebaeudeFortschritt[i] > 0 && this.ifS_.gebaeudeFortschritt[i] != this.GetGebaeudeBauzeit(i) + 1)
 		{
 			this.ifS_.SetWrite(1, "UC", this.ifS_.colorGrey);
-			GUI.Label(new Rect((float)5, (float)130, (float)190, (float)19), this.ifS_.textScript_.textD[435]);
+			GUI.Label(new Rect(5, 130, 190, 19), this.ifS_.textScript_.textD[435]);
 			this.ifS_.SetWrite(0, "UL", this.ifS_.colorGrey);
-			GUI.Label(new Rect((float)5, (float)150, (float)200, (float)19), this.ifS_.textScript_.textD[436]);
+			GUI.Label(new Rect(5, 150, 200, 19), this.ifS_.textScript_.textD[436]);
 		}
 		if (this.ifS_.gebaeudeFortschritt[i] > 0 && this.ifS_.gebaeudeFortschritt[i] == this.GetGebaeudeBauzeit(i) + 1)
 		{
 			this.ifS_.SetWrite(1, "UC", this.ifS_.colorGrey);
-			GUI.Label(new Rect((float)5, (float)130, (float)190, (float)19), this.ifS_.textScript_.textD[437]);
+			GUI.Label(new Rect(5, 130, 190, 19), this.ifS_.textScript_.textD[437]);
 		}
 		this.ifS_.SetWrite(1, "UR", this.ifS_.colorGrey);
-		GUI.Label(new Rect((float)5, (float)170, (float)166, (float)19), "+" + this.GetGebaeudeAuswirkung(i));
+		GUI.Label(new Rect(5, 170, 166, 19), "+" + this.GetGebaeudeAuswirkung(i));
 		if (this.ifS_.gebaeudeFortschritt[i] == 0)
 		{
-			GUI.Label(new Rect((float)5, (float)130, (float)190, (float)19), this.ifS_.GetMoney(this.GetGebaeudeKosten(i)));
-			GUI.Label(new Rect((float)5, (float)150, (float)190, (float)19), this.GetGebaeudeBauzeit(i) + " " + this.ifS_.textScript_.textD[297]);
+			GUI.Label(new Rect(5, 130, 190, 19), this.ifS_.GetMoney(this.GetGebaeudeKosten(i)));
+			GUI.Label(new Rect(5, 150, 190, 19), this.GetGebaeudeBauzeit(i) + " " + this.ifS_.textScript_.textD[297]);
 		}
 		if (this.ifS_.gebaeudeFortschritt[i] > 0 && this.ifS_.gebaeudeFortschritt[i] != this.GetGebaeudeBauzeit(i) + 1)
 		{
 			// Remaining time. For Bauzeit 150 and progress 1 this shows 150, and at progress 150
 			// it shows 1.
-			GUI.Label(new Rect((float)5, (float)150, (float)190, (float)19), this.GetGebaeudeBauzeit(i) - this.ifS_.gebaeudeFortschritt[i] + 1 + " " + this.ifS_.textScript_.textD[297]);
+			GUI.Label(new Rect(5, 150, 190, 19), this.GetGebaeudeBauzeit(i) - this.ifS_.gebaeudeFortschritt[i] + 1 + " " + this.ifS_.textScript_.textD[297]);
 		}
 		this.ifS_.SetColor(Color.white);
 		switch (i)
 		{
 		case 0:
 		{
-			this.ifS_.Draw(new Rect((float)175, (float)170, (float)19, (float)19), this.ifS_.iconDesigner);
+			this.ifS_.Draw(new Rect(175, 170, 19, 19), this.ifS_.iconDesigner);
 			break;
 		}
 		case 1:
 		{
-			this.ifS_.Draw(new Rect((float)175, (float)170, (float)19, (float)19), this.ifS_.iconDesigner);
+			this.ifS_.Draw(new Rect(175, 170, 19, 19), this.ifS_.iconDesigner);
 			break;
 		}
 		case 2:
 		{
-			this.ifS_.Draw(new Rect((float)175, (float)170, (float)19, (float)19), this.ifS_.iconTrainer);
+			this.ifS_.Draw(new Rect(175, 170, 19, 19), this.ifS_.iconTrainer);
 			break;
 		}
 		case 3:
 		{
-			this.ifS_.Draw(new Rect((float)175, (float)170, (float)19, (float)19), this.ifS_.iconTrainer);
+			this.ifS_.Draw(new Rect(175, 170, 19, 19), this.ifS_.iconTrainer);
 			break;
 		}
 		case 4:
 		{
-			this.ifS_.Draw(new Rect((float)175, (float)170, (float)19, (float)19), this.ifS_.iconMechaniker);
+			this.ifS_.Draw(new Rect(175, 170, 19, 19), this.ifS_.iconMechaniker);
 			break;
 		}
 		case 5:
 		{
-			this.ifS_.Draw(new Rect((float)175, (float)170, (float)19, (float)19), this.ifS_.iconMechaniker);
+			this.ifS_.Draw(new Rect(175, 170, 19, 19), this.ifS_.iconMechaniker);
 			break;
 		}
 		case 6:
 		{
-			this.ifS_.Draw(new Rect((float)175, (float)170, (float)19, (float)19), this.ifS_.iconMarketing);
+			this.ifS_.Draw(new Rect(175, 170, 19, 19), this.ifS_.iconMarketing);
 			break;
 		}
 		case 7:
 		{
-			this.ifS_.Draw(new Rect((float)175, (float)170, (float)19, (float)19), this.ifS_.iconFanbetreuer);
+			this.ifS_.Draw(new Rect(175, 170, 19, 19), this.ifS_.iconFanbetreuer);
 			break;
 		}
 		}
@@ -378,7 +378,7 @@ public class teamgelaendeScript : MonoBehaviour
 		if (button == isTrue && this.ifS_.gebaeudeFortschritt[i] == 0)
 		{
 			GUI.skin = this.ifS_.guiSkinButton;
-			Rect rect = new Rect((float)25, (float)195, (float)150, (float)20);
+			Rect rect = new Rect(25, 195, 150, 20);
 			this.ifS_.SetColor(Color.white);
 			if (GUI.Button(rect, string.Empty))
 			{
