@@ -6,7 +6,6 @@ public partial class raceScript : MonoBehaviour
 {
 	public virtual void RenderWetter()
 	{
-		bool flag = true;
 		GUI.BeginGroup(new Rect(400, 0, 1024, 768));
 		ifS_.SetColor(Color.black);
 		ifS_.Draw(new Rect(61, 6, 160, 69), ifS_.liste_balken);
@@ -29,8 +28,7 @@ public partial class raceScript : MonoBehaviour
 		{
 			ifS_.Draw(new Rect(0, 10, 64, 64), bmpWetterRegen);
 		}
-		int num2 = wetterTendenz;
-		switch (num2)
+		switch (wetterTendenz)
 		{
 		case 0:
 			ifS_.Draw(new Rect(0, 10, 18, 18), bmpTendenzUnveraendert);
@@ -53,8 +51,7 @@ public partial class raceScript : MonoBehaviour
 		GUI.Label(new Rect(64, 21, 150, 20), RuntimeServices.op_Addition(wetterTemperaturStrecke, "°"));
 		GUI.Label(new Rect(64, 34, 150, 20), RuntimeServices.op_Addition(wetterLuftfeuchtigkeit, "%"));
 		GUI.Label(new Rect(64, 47, 150, 20), RuntimeServices.op_Addition(RuntimeServices.op_Addition(wetterWindgeschwindigkeit, " "), ifS_.textScript_.textD[1624]));
-		int num3 = wetterTendenz;
-		switch (num3)
+		switch (wetterTendenz)
 		{
 		case 0:
 			GUI.Label(new Rect(64, 60, 150, 20), ifS_.textScript_.textD[1704]);
@@ -82,23 +79,19 @@ public partial class raceScript : MonoBehaviour
 				{
 					raceTime = 0;
 					raceOver = true;
-					bool flag2 = true;
-					GameObject[] array = cars;
-					int j = 0;
-					GameObject[] array2 = array;
-					for (int num4 = ((Array)array2).Length; j < num4; j++)
+					bool alleImZiel = true;
+					for (int j = 0; j < cars.Length; j++)
 					{
-						GameObject gameObject = array[j];
-						carIconScript carIconScript = (carIconScript)gameObject.transform.GetComponent(typeof(carIconScript));
+						carIconScript carIconScript = (carIconScript)cars[j].transform.GetComponent(typeof(carIconScript));
 						carIconScript.raceOver = true;
 						if (!carIconScript.ziel)
 						{
-							flag2 = false;
+							alleImZiel = false;
 						}
 					}
 					// The end-of-event message box opens only when all cars report ziel; with an
-					// empty cars array flag2 stays true and the box opens at once.
-					if (flag2 == flag)
+					// empty cars array alleImZiel stays true and the box opens at once.
+					if (alleImZiel)
 					{
 						ifS_.messageBox = "MB_EventEnde";
 					}
@@ -111,39 +104,31 @@ public partial class raceScript : MonoBehaviour
 			{
 				if (raceOver)
 				{
-					bool flag3 = true;
-					GameObject[] array3 = cars;
-					int k = 0;
-					GameObject[] array4 = array3;
-					for (int num5 = ((Array)array4).Length; k < num5; k++)
+					bool alleImZiel = true;
+					for (int k = 0; k < cars.Length; k++)
 					{
-						GameObject gameObject2 = array3[k];
-						carIconScript carIconScript2 = (carIconScript)gameObject2.transform.GetComponent(typeof(carIconScript));
-						carIconScript2.raceOver = true;
-						if (!carIconScript2.ziel)
+						carIconScript carIconScript = (carIconScript)cars[k].transform.GetComponent(typeof(carIconScript));
+						carIconScript.raceOver = true;
+						if (!carIconScript.ziel)
 						{
-							flag3 = false;
+							alleImZiel = false;
 						}
 					}
-					if (flag3 == flag)
+					if (alleImZiel)
 					{
 						ifS_.messageBox = "MB_EventEnde";
 					}
 				}
 				else
 				{
-					GameObject[] array5 = cars;
-					int l = 0;
-					GameObject[] array6 = array5;
-					for (int num6 = ((Array)array6).Length; l < num6; l++)
+					for (int l = 0; l < cars.Length; l++)
 					{
-						GameObject gameObject3 = array5[l];
-						carIconScript carIconScript3 = (carIconScript)gameObject3.transform.GetComponent(typeof(carIconScript));
+						carIconScript carIconScript = (carIconScript)cars[l].transform.GetComponent(typeof(carIconScript));
 						// A car needs one lap more than GetRunden returns before it is marked
 						// finished, e.g. GetRunden 50 means runden must reach 51.
-						if (carIconScript3.runden >= GetRunden(ifS_.streckenkalender[ifS_.nextRace]) + 1)
+						if (carIconScript.runden >= GetRunden(ifS_.streckenkalender[ifS_.nextRace]) + 1)
 						{
-							carIconScript3.ziel = true;
+							carIconScript.ziel = true;
 							raceOver = true;
 						}
 					}
@@ -165,8 +150,7 @@ public partial class raceScript : MonoBehaviour
 			// wetterStartTemperatur, so it never wanders more than 2 degrees from the race start.
 			if (UnityEngine.Random.Range(0, 300) == 1)
 			{
-				int num7 = wetterTendenz;
-				switch (num7)
+				switch (wetterTendenz)
 				{
 				case 0:
 					// Trend 0 gives start -1..+1, trend 1 gives -1..+2 and trend 2 gives -2..+1,
@@ -182,8 +166,7 @@ public partial class raceScript : MonoBehaviour
 				}
 				// Track temperature is always air temperature plus 3 or 4.
 				wetterTemperaturStrecke = wetterTemperaturLuft + UnityEngine.Random.Range(3, 5);
-				int num8 = wetterTendenz;
-				switch (num8)
+				switch (wetterTendenz)
 				{
 				case 0:
 					// Unlike temperature, humidity accumulates: trend 0 moves it -1..+1, trend 1
@@ -212,16 +195,12 @@ public partial class raceScript : MonoBehaviour
 				{
 					wetterWindgeschwindigkeit = 0;
 				}
-				GameObject[] array7 = cars;
-				int m = 0;
-				GameObject[] array8 = array7;
-				for (int num9 = ((Array)array8).Length; m < num9; m++)
+				for (int m = 0; m < cars.Length; m++)
 				{
-					GameObject gameObject4 = array7[m];
-					carIconScript carIconScript4 = (carIconScript)gameObject4.transform.GetComponent(typeof(carIconScript));
+					carIconScript carIconScript = (carIconScript)cars[m].transform.GetComponent(typeof(carIconScript));
 					// Each car keeps its own copy of the humidity, so it must be pushed to every
 					// car after every change.
-					carIconScript4.luftfeuchtigkeit = wetterLuftfeuchtigkeit;
+					carIconScript.luftfeuchtigkeit = wetterLuftfeuchtigkeit;
 				}
 				// Rain particles start at 70% humidity, the same threshold where the icon changes
 				// to drizzle; the check on rain_ makes sure only one instance is ever created.
@@ -246,134 +225,134 @@ public partial class raceScript : MonoBehaviour
 	/// </summary>
 	public virtual void InitWetter()
 	{
-		int num = ifS_.streckenkalender[ifS_.nextRace];
-		if (num == 0)
+		int strecke = ifS_.streckenkalender[ifS_.nextRace];
+		if (strecke == 0)
 		{
 			wetterTemperaturLuft = UnityEngine.Random.Range(25, 35);
 			wetterLuftfeuchtigkeit = UnityEngine.Random.Range(10, 20);
 		}
 		else
 		{
-			if (num == 1)
+			if (strecke == 1)
 			{
 				wetterTemperaturLuft = UnityEngine.Random.Range(15, 25);
 				wetterLuftfeuchtigkeit = UnityEngine.Random.Range(10, 90);
 			}
 			else
 			{
-				if (num == 2)
+				if (strecke == 2)
 				{
 					wetterTemperaturLuft = UnityEngine.Random.Range(25, 30);
 					wetterLuftfeuchtigkeit = UnityEngine.Random.Range(50, 90);
 				}
 				else
 				{
-					if (num == 3)
+					if (strecke == 3)
 					{
 						wetterTemperaturLuft = UnityEngine.Random.Range(15, 25);
 						wetterLuftfeuchtigkeit = UnityEngine.Random.Range(10, 90);
 					}
 					else
 					{
-						if (num == 4)
+						if (strecke == 4)
 						{
 							wetterTemperaturLuft = UnityEngine.Random.Range(15, 30);
 							wetterLuftfeuchtigkeit = UnityEngine.Random.Range(10, 90);
 						}
 						else
 						{
-							if (num == 5)
+							if (strecke == 5)
 							{
 								wetterTemperaturLuft = UnityEngine.Random.Range(15, 30);
 								wetterLuftfeuchtigkeit = UnityEngine.Random.Range(10, 90);
 							}
 							else
 							{
-								if (num == 6)
+								if (strecke == 6)
 								{
 									wetterTemperaturLuft = UnityEngine.Random.Range(15, 30);
 									wetterLuftfeuchtigkeit = UnityEngine.Random.Range(10, 90);
 								}
 								else
 								{
-									if (num == 7)
+									if (strecke == 7)
 									{
 										wetterTemperaturLuft = UnityEngine.Random.Range(15, 25);
 										wetterLuftfeuchtigkeit = UnityEngine.Random.Range(10, 90);
 									}
 									else
 									{
-										if (num == 8)
+										if (strecke == 8)
 										{
 											wetterTemperaturLuft = UnityEngine.Random.Range(15, 25);
 											wetterLuftfeuchtigkeit = UnityEngine.Random.Range(10, 90);
 										}
 										else
 										{
-											if (num == 9)
+											if (strecke == 9)
 											{
 												wetterTemperaturLuft = UnityEngine.Random.Range(15, 25);
 												wetterLuftfeuchtigkeit = UnityEngine.Random.Range(40, 90);
 											}
 											else
 											{
-												if (num == 10)
+												if (strecke == 10)
 												{
 													wetterTemperaturLuft = UnityEngine.Random.Range(15, 25);
 													wetterLuftfeuchtigkeit = UnityEngine.Random.Range(30, 90);
 												}
 												else
 												{
-													if (num == 11)
+													if (strecke == 11)
 													{
 														wetterTemperaturLuft = UnityEngine.Random.Range(15, 25);
 														wetterLuftfeuchtigkeit = UnityEngine.Random.Range(30, 90);
 													}
 													else
 													{
-														if (num == 12)
+														if (strecke == 12)
 														{
 															wetterTemperaturLuft = UnityEngine.Random.Range(15, 25);
 															wetterLuftfeuchtigkeit = UnityEngine.Random.Range(30, 90);
 														}
 														else
 														{
-															if (num == 13)
+															if (strecke == 13)
 															{
 																wetterTemperaturLuft = UnityEngine.Random.Range(15, 30);
 																wetterLuftfeuchtigkeit = UnityEngine.Random.Range(10, 90);
 															}
 															else
 															{
-																if (num == 14)
+																if (strecke == 14)
 																{
 																	wetterTemperaturLuft = UnityEngine.Random.Range(15, 25);
 																	wetterLuftfeuchtigkeit = UnityEngine.Random.Range(40, 90);
 																}
 																else
 																{
-																	if (num == 15)
+																	if (strecke == 15)
 																	{
 																		wetterTemperaturLuft = UnityEngine.Random.Range(15, 25);
 																		wetterLuftfeuchtigkeit = UnityEngine.Random.Range(30, 90);
 																	}
 																	else
 																	{
-																		if (num == 16)
+																		if (strecke == 16)
 																		{
 																			wetterTemperaturLuft = UnityEngine.Random.Range(15, 25);
 																			wetterLuftfeuchtigkeit = UnityEngine.Random.Range(30, 90);
 																		}
 																		else
 																		{
-																			if (num == 17)
+																			if (strecke == 17)
 																			{
 																				wetterTemperaturLuft = UnityEngine.Random.Range(20, 35);
 																				wetterLuftfeuchtigkeit = UnityEngine.Random.Range(10, 50);
 																			}
 																			else
 																			{
-																				if (num == 18)
+																				if (strecke == 18)
 																				{
 																					wetterTemperaturLuft = UnityEngine.Random.Range(20, 35);
 																					wetterLuftfeuchtigkeit = UnityEngine.Random.Range(10, 30);
@@ -414,8 +393,6 @@ public partial class raceScript : MonoBehaviour
 	/// </summary>
 	public virtual void MB_RaceSetup()
 	{
-		int num = 2;
-		dbScript dbScript_ = this.dbScript_;
 		string table = "driver";
 		string teamName = Convert.ToString(ifS_.myTeam[ifS_.tName]).Replace("'", "''");
 		string whereClause = "WHERE Fahrerposition = " + selectedDriver + " AND AktTeam = '" + teamName + "'";
@@ -442,13 +419,9 @@ public partial class raceScript : MonoBehaviour
 		trackModel_.SetActiveRecursively(false);
 		raceLights_.SetActiveRecursively(false);
 		iconStart_.SetActiveRecursively(false);
-		GameObject[] array2 = cars;
-		int i = 0;
-		GameObject[] array3 = array2;
-		for (int num2 = ((Array)array3).Length; i < num2; i++)
+		for (int i = 0; i < cars.Length; i++)
 		{
-			GameObject gameObject2 = array2[i];
-			gameObject2.transform.localScale = new Vector3(0, 0, 0);
+			cars[i].transform.localScale = new Vector3(0, 0, 0);
 		}
 		raceSpeed = 0;
 		GUI.BeginGroup(new Rect(Screen.width / 2 - 512, Screen.height / 2 - 384, 1024, 768));
@@ -463,7 +436,7 @@ public partial class raceScript : MonoBehaviour
 		ifS_.SetWrite(3, "UL", ifS_.colorGrey);
 		ifS_.Absatz(ifS_.textScript_.textD[1632], 550, 540);
 		GUI.BeginGroup(new Rect(20, -50, 1024, 768));
-		fsS_.MenueSetup(num, selectedDriver);
+		fsS_.MenueSetup(2, selectedDriver);
 		GUI.skin = ifS_.guiSkinCloseButton;
 		ifS_.SetColor(Color.white);
 		if (GUI.Button(new Rect(925, 100, 48, 48), string.Empty))
@@ -477,13 +450,9 @@ public partial class raceScript : MonoBehaviour
 			trackModel_.SetActiveRecursively(true);
 			raceLights_.SetActiveRecursively(true);
 			iconStart_.SetActiveRecursively(true);
-			GameObject[] array4 = cars;
-			int j = 0;
-			GameObject[] array5 = array4;
-			for (int num3 = ((Array)array5).Length; j < num3; j++)
+			for (int j = 0; j < cars.Length; j++)
 			{
-				GameObject gameObject3 = array4[j];
-				gameObject3.transform.localScale = new Vector3(1, 1, 1);
+				cars[j].transform.localScale = new Vector3(1, 1, 1);
 			}
 		}
 		GUI.EndGroup();
@@ -521,10 +490,9 @@ public partial class raceScript : MonoBehaviour
 		{
 			carIconScript.aktReifen = 11;
 		}
-		int num4 = selectedDriver;
 		// Tyre state is only shown for driver positions 1 and 2; any other selectedDriver shows no
 		// temperature.
-		switch (num4)
+		switch (selectedDriver)
 		{
 		case 1:
 			ShowTemperatur((int)ifS_.reifenZustand_1[carIconScript.aktReifen], 45, 120);
