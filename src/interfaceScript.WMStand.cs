@@ -24,50 +24,49 @@ public partial class interfaceScript : MonoBehaviour
     /// Values 0..10 map to text entries. Every other value returns null, so callers must handle
     /// null.
     /// </summary>
-    public virtual string GetKlasse(int i)
+    public virtual string GetKlasse(int klasse)
     {
-        int num = i;
-        if (num == 0)
+        if (klasse == 0)
         {
             return textScript_.textD[610];
         }
-        if (num == 1)
+        if (klasse == 1)
         {
             return textScript_.textD[600];
         }
-        if (num == 2)
+        if (klasse == 2)
         {
             return textScript_.textD[601];
         }
-        if (num == 3)
+        if (klasse == 3)
         {
             return textScript_.textD[602];
         }
-        if (num == 4)
+        if (klasse == 4)
         {
             return textScript_.textD[603];
         }
-        if (num == 5)
+        if (klasse == 5)
         {
             return textScript_.textD[604];
         }
-        if (num == 6)
+        if (klasse == 6)
         {
             return textScript_.textD[605];
         }
-        if (num == 7)
+        if (klasse == 7)
         {
             return textScript_.textD[606];
         }
-        if (num == 8)
+        if (klasse == 8)
         {
             return textScript_.textD[607];
         }
-        if (num == 9)
+        if (klasse == 9)
         {
             return textScript_.textD[608];
         }
-        if (num != 10)
+        if (klasse != 10)
         {
             return null;
         }
@@ -80,15 +79,15 @@ public partial class interfaceScript : MonoBehaviour
     /// </summary>
     public virtual int GetFahrerWMPos(int ID)
     {
-        int num = 0;
+        int pos = 0;
         int i = 0;
         // Call FahrerWMStand first. An empty list always gives 0.
         while (i < fahrerWMStand.length)
         {
-            num++;
+            pos++;
             if (RuntimeServices.EqualityOperator(fahrerWMStand[i + fID], ID))
             {
-                return num;
+                return pos;
             }
             i += fSize;
         }
@@ -101,14 +100,14 @@ public partial class interfaceScript : MonoBehaviour
     /// </summary>
     public virtual int GetTeamWMPos(int ID)
     {
-        int num = 0;
+        int pos = 0;
         int i = 0;
         while (i < teamWMStand.length)
         {
-            num++;
+            pos++;
             if (RuntimeServices.EqualityOperator(teamWMStand[i + tID], ID))
             {
-                return num;
+                return pos;
             }
             i += tSize;
         }
@@ -122,90 +121,90 @@ public partial class interfaceScript : MonoBehaviour
     /// </summary>
     public virtual void CalcPersonalLeistung()
     {
-        int num = 0;
-        int num2 = 0;
-        int num3 = 0;
-        int num4 = 0;
-        int num5 = 0;
-        int num6 = 0;
-        int num7 = 0;
+        int designer = 0;
+        int mechaniker = 0;
+        int marketing = 0;
+        int trainer = 0;
+        int renningenieur = 0;
+        int fanbetreuer = 0;
+        int boxencrew = 0;
         UnityScript.Lang.Array database = dbScript_.GetDatabase("mitarbeiter", "WHERE AktTeam = '" + SqlText(myTeam[tName]) + "'");
-        int num8 = 0;
-        while (num8 < database.length)
+        int i = 0;
+        while (i < database.length)
         {
-            object obj = database[num8 + pJob];
-            if (RuntimeServices.EqualityOperator(obj, 1))
+            object job = database[i + pJob];
+            if (RuntimeServices.EqualityOperator(job, 1))
             {
-                num = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", num, database[num8 + pTalent]));
+                designer = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", designer, database[i + pTalent]));
             }
-            else if (RuntimeServices.EqualityOperator(obj, 2))
+            else if (RuntimeServices.EqualityOperator(job, 2))
             {
-                num2 = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", num2, database[num8 + pTalent]));
+                mechaniker = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", mechaniker, database[i + pTalent]));
             }
-            else if (RuntimeServices.EqualityOperator(obj, 3))
+            else if (RuntimeServices.EqualityOperator(job, 3))
             {
-                num3 = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", num3, database[num8 + pTalent]));
+                marketing = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", marketing, database[i + pTalent]));
             }
-            else if (RuntimeServices.EqualityOperator(obj, 4))
+            else if (RuntimeServices.EqualityOperator(job, 4))
             {
-                num4 = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", num4, database[num8 + pTalent]));
+                trainer = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", trainer, database[i + pTalent]));
             }
-            else if (RuntimeServices.EqualityOperator(obj, 5))
+            else if (RuntimeServices.EqualityOperator(job, 5))
             {
-                num5 = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", num5, database[num8 + pTalent]));
+                renningenieur = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", renningenieur, database[i + pTalent]));
             }
-            else if (RuntimeServices.EqualityOperator(obj, 6))
+            else if (RuntimeServices.EqualityOperator(job, 6))
             {
-                num6 = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", num6, database[num8 + pTalent]));
+                fanbetreuer = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", fanbetreuer, database[i + pTalent]));
             }
-            else if (RuntimeServices.EqualityOperator(obj, 7))
+            else if (RuntimeServices.EqualityOperator(job, 7))
             {
-                num7 = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", num7, database[num8 + pTalent]));
+                boxencrew = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", boxencrew, database[i + pTalent]));
             }
-            num8 += pSize;
+            i += pSize;
         }
         // A building counts as finished only when its progress is exactly build time + 1.
         // Buildings 0 and 1 raise the designer total, 2 and 3 the trainer total, 4 and 5 the
         // mechanic total, 6 marketing and 7 fan care.
         if (gebaeudeFortschritt[0] == tgS_.GetGebaeudeBauzeit(0) + 1)
         {
-            num += tgS_.GetGebaeudeAuswirkung(0);
+            designer += tgS_.GetGebaeudeAuswirkung(0);
         }
         if (gebaeudeFortschritt[1] == tgS_.GetGebaeudeBauzeit(1) + 1)
         {
-            num += tgS_.GetGebaeudeAuswirkung(1);
+            designer += tgS_.GetGebaeudeAuswirkung(1);
         }
         if (gebaeudeFortschritt[2] == tgS_.GetGebaeudeBauzeit(2) + 1)
         {
-            num4 += tgS_.GetGebaeudeAuswirkung(2);
+            trainer += tgS_.GetGebaeudeAuswirkung(2);
         }
         if (gebaeudeFortschritt[3] == tgS_.GetGebaeudeBauzeit(3) + 1)
         {
-            num4 += tgS_.GetGebaeudeAuswirkung(3);
+            trainer += tgS_.GetGebaeudeAuswirkung(3);
         }
         if (gebaeudeFortschritt[4] == tgS_.GetGebaeudeBauzeit(4) + 1)
         {
-            num2 += tgS_.GetGebaeudeAuswirkung(4);
+            mechaniker += tgS_.GetGebaeudeAuswirkung(4);
         }
         if (gebaeudeFortschritt[5] == tgS_.GetGebaeudeBauzeit(5) + 1)
         {
-            num2 += tgS_.GetGebaeudeAuswirkung(5);
+            mechaniker += tgS_.GetGebaeudeAuswirkung(5);
         }
         if (gebaeudeFortschritt[6] == tgS_.GetGebaeudeBauzeit(6) + 1)
         {
-            num3 += tgS_.GetGebaeudeAuswirkung(6);
+            marketing += tgS_.GetGebaeudeAuswirkung(6);
         }
         if (gebaeudeFortschritt[7] == tgS_.GetGebaeudeBauzeit(7) + 1)
         {
-            num6 += tgS_.GetGebaeudeAuswirkung(7);
+            fanbetreuer += tgS_.GetGebaeudeAuswirkung(7);
         }
-        myTeam[tLeistungDesigner] = num;
-        myTeam[tLeistungMechaniker] = num2;
-        myTeam[tLeistungMarketing] = num3;
-        myTeam[tLeistungTrainer] = num4;
-        myTeam[tLeistungRenningenieur] = num5;
-        myTeam[tLeistungFanbetreuer] = num6;
-        myTeam[tLeistungBoxencrew] = num7;
+        myTeam[tLeistungDesigner] = designer;
+        myTeam[tLeistungMechaniker] = mechaniker;
+        myTeam[tLeistungMarketing] = marketing;
+        myTeam[tLeistungTrainer] = trainer;
+        myTeam[tLeistungRenningenieur] = renningenieur;
+        myTeam[tLeistungFanbetreuer] = fanbetreuer;
+        myTeam[tLeistungBoxencrew] = boxencrew;
         // With no designer output, research is stopped by setting aktForschung to -1.
         if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThanOrEqual", myTeam[tLeistungDesigner], 0)))
         {
@@ -298,38 +297,34 @@ public partial class interfaceScript : MonoBehaviour
 
     public virtual void InitNewSaison()
     {
-        int num = 0;
         int i = 0;
-        int i2 = 0;
-        int num2 = 0;
-        int num3 = 0;
         aktTag = 1;
         aktJahr++;
         // Both calendar arrays must be cleared to -1 and empty before the shuffle below, since the
         // shuffle treats -1 as "slot still free". Keep the bound 19 in both loops and in the Range
         // call the same.
-        for (int i4 = 0; i4 < 19; i4++)
+        for (int t = 0; t < 19; t++)
         {
-            streckenkalender[i4] = -1;
-            streckensieger[i4] = string.Empty;
+            streckenkalender[t] = -1;
+            streckensieger[t] = string.Empty;
         }
-        for (int i4 = 0; i4 < 19; i4++)
+        for (int t = 0; t < 19; t++)
         {
-            int i5 = -1;
-            while (i5 == -1)
+            int slot = -1;
+            while (slot == -1)
             {
                 // Random.Range with int arguments excludes the upper bound, so slots 0..18 are
                 // drawn. The loop retries until it hits a free slot, which always ends because
                 // each pass fills one of the 19 slots and 19 races need 19 slots. The result is a
                 // random permutation: streckenkalender[slot] holds the track index raced in that
                 // slot.
-                int num4 = UnityEngine.Random.Range(0, 19);
-                if (streckenkalender[num4] == -1)
+                int zufall = UnityEngine.Random.Range(0, 19);
+                if (streckenkalender[zufall] == -1)
                 {
-                    i5 = num4;
+                    slot = zufall;
                 }
             }
-            streckenkalender[i5] = i4;
+            streckenkalender[slot] = t;
         }
         SetNewRegeln();
         // Each new season starts with 8 test drives.
@@ -351,12 +346,7 @@ public partial class interfaceScript : MonoBehaviour
             if (RuntimeServices.EqualityOperator(database[i + fVertragsende], aktJahr - 1))
             {
                 dbScript_.OpenDatabase("driver");
-                object obj = " WHERE ID = " + database[i + fID];
-                if (!(obj is string))
-                {
-                    obj = RuntimeServices.Coerce(obj, typeof(string));
-                }
-                str = (string)obj;
+                str = " WHERE ID = " + database[i + fID];
                 dbScript_.UpdateDB("driver", "AktTeam = ''" + str);
                 dbScript_.UpdateDB("driver", "Vertragsende = 0" + str);
                 dbScript_.UpdateDB("driver", "WMPraemie = 0" + str);
@@ -390,12 +380,7 @@ public partial class interfaceScript : MonoBehaviour
             if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", UnityRuntimeServices.GetProperty(database[i + fAktTeamNext], "length"), 0)))
             {
                 dbScript_.OpenDatabase("driver");
-                object obj = " WHERE ID = " + database[i + fID];
-                if (!(obj is string))
-                {
-                    obj = RuntimeServices.Coerce(obj, typeof(string));
-                }
-                str = (string)obj;
+                str = " WHERE ID = " + database[i + fID];
                 // The next-season columns are copied into the live ones before being cleared
                 // below. Reversing the order would copy zeros.
                 dbScript_.UpdateDB("driver", "AktTeam = AktTeam_next" + str);
@@ -440,14 +425,14 @@ public partial class interfaceScript : MonoBehaviour
         dbScript_.UpdateDB("teams", "Formel3000Leistung = 25" + str);
         dbScript_.CloseDatabase();
         database = dbScript_.GetDatabase("teams", "WHERE ID > 0");
-        for (int i4 = 0; i4 < database.length; i4 += tSize)
+        for (int t = 0; t < database.length; t += tSize)
         {
             // Only rows with tSpieler equal to 0 get random sponsors, an engine supplier and
             // filler drivers. The player's own team is left alone.
-            if (RuntimeServices.EqualityOperator(database[i4 + tSpieler], 0))
+            if (RuntimeServices.EqualityOperator(database[t + tSpieler], 0))
             {
                 dbScript_.OpenDatabase("teams");
-                str = " WHERE ID = " + database[i4 + tID].ToString();
+                str = " WHERE ID = " + database[t + tID].ToString();
                 // The upper bound is exclusive, so sponsors are 1..29 and the engine supplier
                 // below is 1..7. Motorlieferant was set to 0 for every team just above, so a team
                 // outside this branch keeps 0.
@@ -458,12 +443,12 @@ public partial class interfaceScript : MonoBehaviour
                 dbScript_.UpdateDB("teams", "Sponsor5 = " + UnityEngine.Random.Range(1, 30) + str);
                 dbScript_.UpdateDB("teams", "Motorlieferant = " + UnityEngine.Random.Range(1, 8) + str);
                 dbScript_.CloseDatabase();
-                UnityScript.Lang.Array database2 = dbScript_.GetDatabase("driver", "WHERE AktTeam = '" + SqlText(database[i4 + tName]) + "'");
+                UnityScript.Lang.Array database2 = dbScript_.GetDatabase("driver", "WHERE AktTeam = '" + SqlText(database[t + tName]) + "'");
                 // This is the number of drivers now under contract with the team, counted after
                 // the release and transfer passes above. A team with 0 gets two new drivers and a
                 // team with 1 gets one, so every computer team ends with at least two.
-                num2 = database2.length / fSize;
-                if (num2 == 0)
+                int anzahl = database2.length / fSize;
+                if (anzahl == 0)
                 {
                     for (int j = 0; j < 2; j += 1)
                     {
@@ -473,75 +458,70 @@ public partial class interfaceScript : MonoBehaviour
                         // The ID is drawn at random from 1..1999999999, and nothing here checks it
                         // against existing IDs.
                         int id = UnityEngine.Random.Range(1, 2000000000);
-                        num3 = UnityEngine.Random.Range(30, 50);
+                        int talent = UnityEngine.Random.Range(30, 50);
                         dbScript_.AddDriver(id, forename, surname, "driver");
                         str = " WHERE ID = " + id;
                         dbScript_.UpdateDB("driver", "Age = " + UnityEngine.Random.Range(18, 24) + str);
-                        dbScript_.UpdateDB("driver", "AktTeam = '" + SqlText(database[i4 + tName]) + "'" + str);
+                        dbScript_.UpdateDB("driver", "AktTeam = '" + SqlText(database[t + tName]) + "'" + str);
                         dbScript_.UpdateDB("driver", "Klasse = 1" + str);
                         dbScript_.UpdateDB("driver", "Geburtstag = " + UnityEngine.Random.Range(1, 350) + str);
-                        dbScript_.UpdateDB("driver", "Talent = " + num3 + str);
+                        dbScript_.UpdateDB("driver", "Talent = " + talent + str);
                         dbScript_.UpdateDB("driver", "Pic = " + UnityEngine.Random.Range(0, 199) + str);
                         dbScript_.UpdateDB("driver", "Nation = " + UnityEngine.Random.Range(0, 40) + str);
                         dbScript_.UpdateDB("driver", "Vertragsende = " + aktJahr + str);
                         // Salary grows with talent: talent 30..49 gives 65500..100650, for example
                         // talent 40 gives 10000 + 40*1850 = 84000.
-                        i2 = 10000 + num3 * 1850;
-                        dbScript_.UpdateDB("driver", "Gehalt = " + i2 + str);
+                        int gehalt = 10000 + talent * 1850;
+                        dbScript_.UpdateDB("driver", "Gehalt = " + gehalt + str);
                         dbScript_.CloseDatabase();
                     }
                 }
-                if (num2 == 1)
+                if (anzahl == 1)
                 {
                     dbScript_.OpenDatabase("driver");
                     string surname = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
                     string forename = textScript_.textVorname[UnityEngine.Random.Range(0, 1007)];
                     int id = UnityEngine.Random.Range(1, 2000000000);
-                    num3 = UnityEngine.Random.Range(30, 50);
+                    int talent = UnityEngine.Random.Range(30, 50);
                     dbScript_.AddDriver(id, forename, surname, "driver");
                     str = " WHERE ID = " + id;
                     dbScript_.UpdateDB("driver", "Age = " + UnityEngine.Random.Range(18, 24) + str);
-                    dbScript_.UpdateDB("driver", "AktTeam = '" + SqlText(database[i4 + tName]) + "'" + str);
+                    dbScript_.UpdateDB("driver", "AktTeam = '" + SqlText(database[t + tName]) + "'" + str);
                     dbScript_.UpdateDB("driver", "Klasse = 1" + str);
                     dbScript_.UpdateDB("driver", "Geburtstag = " + UnityEngine.Random.Range(1, 350) + str);
-                    dbScript_.UpdateDB("driver", "Talent = " + num3 + str);
+                    dbScript_.UpdateDB("driver", "Talent = " + talent + str);
                     dbScript_.UpdateDB("driver", "Pic = " + UnityEngine.Random.Range(0, 199) + str);
                     dbScript_.UpdateDB("driver", "Nation = " + UnityEngine.Random.Range(0, 40) + str);
                     dbScript_.UpdateDB("driver", "Vertragsende = " + aktJahr + str);
-                    i2 = 10000 + num3 * 1850;
-                    dbScript_.UpdateDB("driver", "Gehalt = " + i2 + str);
+                    int gehalt = 10000 + talent * 1850;
+                    dbScript_.UpdateDB("driver", "Gehalt = " + gehalt + str);
                     dbScript_.CloseDatabase();
                 }
-                num = 0;
+                int platz = 0;
                 // The drivers are re-read so the ones just added are included. The first row gets
                 // seat 1, the second seat 2, the third seat 0, and any row after the third is not
                 // updated, so it keeps the Fahrerposition value it had.
-                database2 = dbScript_.GetDatabase("driver", "WHERE AktTeam = '" + SqlText(database[i4 + tName]) + "'");
-                int num4 = 0;
-                while (num4 < database2.length)
+                database2 = dbScript_.GetDatabase("driver", "WHERE AktTeam = '" + SqlText(database[t + tName]) + "'");
+                int k = 0;
+                while (k < database2.length)
                 {
                     dbScript_.OpenDatabase("driver");
-                    object obj5 = " WHERE ID = " + database2[num4 + fID];
-                    if (!(obj5 is string))
-                    {
-                        obj5 = RuntimeServices.Coerce(obj5, typeof(string));
-                    }
-                    str = (string)obj5;
-                    if (num == 0)
+                    str = " WHERE ID = " + database2[k + fID];
+                    if (platz == 0)
                     {
                         dbScript_.UpdateDB("driver", "Fahrerposition = 1" + str);
                     }
-                    if (num == 1)
+                    if (platz == 1)
                     {
                         dbScript_.UpdateDB("driver", "Fahrerposition = 2" + str);
                     }
-                    if (num == 2)
+                    if (platz == 2)
                     {
                         dbScript_.UpdateDB("driver", "Fahrerposition = 0" + str);
                     }
                     dbScript_.CloseDatabase();
-                    num++;
-                    num4 += fSize;
+                    platz++;
+                    k += fSize;
                 }
             }
         }
