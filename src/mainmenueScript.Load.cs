@@ -63,92 +63,88 @@ public partial class mainmenueScript : UnityEngine.MonoBehaviour
 		ifS_.widgetNotizen = UnityEngine.PlayerPrefs.GetInt("widgetNotizen_" + slot.ToString());
 		ifS_.widgetForschung = UnityEngine.PlayerPrefs.GetInt("widgetForschung_" + slot.ToString());
 		ifS_.aktForschung = UnityEngine.PlayerPrefs.GetInt("aktForschung_" + slot.ToString());
-		int num = 0;
-		for ( ; num < 50; num++)
+		for (int i = 0; i < 50; i++)
 		{
 			// Example: index 7 in slot 2 reads "tutorials7_2". The index comes before the
 			// underscore and the slot after it, so "tutorials12_3" and "tutorials1" index 2 in
 			// slot 3 ("tutorials12_3"?) differ only if the save side uses the same pattern; keep
 			// both sides identical.
-			ifS_.tutorials[num] = UnityEngine.PlayerPrefs.GetString("tutorials" + num.ToString() + "_" + slot.ToString());
+			ifS_.tutorials[i] = UnityEngine.PlayerPrefs.GetString("tutorials" + i.ToString() + "_" + slot.ToString());
 		}
-		// num is reused from the tutorials loop and has to be reset here, or this loop would start
-		// at 50 and read nothing.
-		num = 0;
 		// The 19 calendar entries, their session dates and the per-entry finance totals share one
 		// index, so all eight arrays need at least 19 elements.
-		for ( ; num < 19; num++)
+		for (int i = 0; i < 19; i++)
 		{
-			ifS_.streckenkalender[num] = UnityEngine.PlayerPrefs.GetInt("streckenkalender" + num.ToString() + "_" + slot.ToString());
-			ifS_.streckensieger[num] = UnityEngine.PlayerPrefs.GetString("streckensieger" + num.ToString() + "_" + slot.ToString());
-			ifS_.dateTraining[num] = UnityEngine.PlayerPrefs.GetInt("dateTraining" + num.ToString() + "_" + slot.ToString());
-			ifS_.dateQuali[num] = UnityEngine.PlayerPrefs.GetInt("dateQuali" + num.ToString() + "_" + slot.ToString());
-			ifS_.dateRace[num] = UnityEngine.PlayerPrefs.GetInt("dateRace" + num.ToString() + "_" + slot.ToString());
-			ifS_.finanzenAusgabenJahr[num] = UnityEngine.PlayerPrefs.GetInt("finanzenAusgabenJahr" + num.ToString() + "_" + slot.ToString());
-			ifS_.finanzenEinnahmenJahr[num] = UnityEngine.PlayerPrefs.GetInt("finanzenEinnahmenJahr" + num.ToString() + "_" + slot.ToString());
-			ifS_.finanzenVermoegenJahr[num] = UnityEngine.PlayerPrefs.GetInt("finanzenVermoegenJahr" + num.ToString() + "_" + slot.ToString());
+			ifS_.streckenkalender[i] = UnityEngine.PlayerPrefs.GetInt("streckenkalender" + i.ToString() + "_" + slot.ToString());
+			ifS_.streckensieger[i] = UnityEngine.PlayerPrefs.GetString("streckensieger" + i.ToString() + "_" + slot.ToString());
+			ifS_.dateTraining[i] = UnityEngine.PlayerPrefs.GetInt("dateTraining" + i.ToString() + "_" + slot.ToString());
+			ifS_.dateQuali[i] = UnityEngine.PlayerPrefs.GetInt("dateQuali" + i.ToString() + "_" + slot.ToString());
+			ifS_.dateRace[i] = UnityEngine.PlayerPrefs.GetInt("dateRace" + i.ToString() + "_" + slot.ToString());
+			ifS_.finanzenAusgabenJahr[i] = UnityEngine.PlayerPrefs.GetInt("finanzenAusgabenJahr" + i.ToString() + "_" + slot.ToString());
+			ifS_.finanzenEinnahmenJahr[i] = UnityEngine.PlayerPrefs.GetInt("finanzenEinnahmenJahr" + i.ToString() + "_" + slot.ToString());
+			ifS_.finanzenVermoegenJahr[i] = UnityEngine.PlayerPrefs.GetInt("finanzenVermoegenJahr" + i.ToString() + "_" + slot.ToString());
 		}
 		// Each bound below must match the count used when the slot was saved and must not exceed
 		// the array length in ifS_. An array that is too short throws IndexOutOfRangeException
 		// partway through, leaving earlier fields loaded and later ones stale.
-		for (int num2 = 0; num2 < 5; num2++)
+		for (int i = 0; i < 5; i++)
 		{
-			ifS_.sponsorGrundbetrag[num2] = UnityEngine.PlayerPrefs.GetInt("sponsorGrundbetrag" + num2.ToString() + "_" + slot.ToString());
-			ifS_.sponsorRennantritt[num2] = UnityEngine.PlayerPrefs.GetInt("sponsorRennantritt" + num2.ToString() + "_" + slot.ToString());
-			ifS_.sponsorSiegpraemie[num2] = UnityEngine.PlayerPrefs.GetInt("sponsorSiegpraemie" + num2.ToString() + "_" + slot.ToString());
-			ifS_.sponsorLaufzeit[num2] = UnityEngine.PlayerPrefs.GetInt("sponsorLaufzeit" + num2.ToString() + "_" + slot.ToString());
+			ifS_.sponsorGrundbetrag[i] = UnityEngine.PlayerPrefs.GetInt("sponsorGrundbetrag" + i.ToString() + "_" + slot.ToString());
+			ifS_.sponsorRennantritt[i] = UnityEngine.PlayerPrefs.GetInt("sponsorRennantritt" + i.ToString() + "_" + slot.ToString());
+			ifS_.sponsorSiegpraemie[i] = UnityEngine.PlayerPrefs.GetInt("sponsorSiegpraemie" + i.ToString() + "_" + slot.ToString());
+			ifS_.sponsorLaufzeit[i] = UnityEngine.PlayerPrefs.GetInt("sponsorLaufzeit" + i.ToString() + "_" + slot.ToString());
 		}
 		// Two setups are read, one per index 0 and 1, with the same eighteen settings for each.
-		for (int num3 = 0; num3 < 2; num3++)
+		for (int i = 0; i < 2; i++)
 		{
-			ifS_.setupFrontfluegel[num3] = UnityEngine.PlayerPrefs.GetInt("setupFrontfluegel" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupHeckfluegel[num3] = UnityEngine.PlayerPrefs.GetInt("setupHeckfluegel" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupDeflektor[num3] = UnityEngine.PlayerPrefs.GetInt("setupDeflektor" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupFlipup[num3] = UnityEngine.PlayerPrefs.GetInt("setupFlipup" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupKuehloeffnung[num3] = UnityEngine.PlayerPrefs.GetInt("setupKuehloeffnung" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupBodenfreiheit[num3] = UnityEngine.PlayerPrefs.GetInt("setupBodenfreiheit" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupReifendruckVorne[num3] = UnityEngine.PlayerPrefs.GetInt("setupReifendruckVorne" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupReifendruckHinten[num3] = UnityEngine.PlayerPrefs.GetInt("setupReifendruckHinten" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupRadsturzVorne[num3] = UnityEngine.PlayerPrefs.GetInt("setupRadsturzVorne" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupRadsturzHinten[num3] = UnityEngine.PlayerPrefs.GetInt("setupRadsturzHinten" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupFederungVorne[num3] = UnityEngine.PlayerPrefs.GetInt("setupFederungVorne" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupFederungHinten[num3] = UnityEngine.PlayerPrefs.GetInt("setupFederungHinten" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupBremsenVorne[num3] = UnityEngine.PlayerPrefs.GetInt("setupBremsenVorne" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupBremsenHinten[num3] = UnityEngine.PlayerPrefs.GetInt("setupBremsenHinten" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupAchsuebersetzung[num3] = UnityEngine.PlayerPrefs.GetInt("setupAchsuebersetzung" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupUmdrehungen[num3] = UnityEngine.PlayerPrefs.GetInt("setupUmdrehungen" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupKers[num3] = UnityEngine.PlayerPrefs.GetInt("setupKers" + num3.ToString() + "_" + slot.ToString());
-			ifS_.setupMotoreinstellung[num3] = UnityEngine.PlayerPrefs.GetInt("setupMotoreinstellung" + num3.ToString() + "_" + slot.ToString());
+			ifS_.setupFrontfluegel[i] = UnityEngine.PlayerPrefs.GetInt("setupFrontfluegel" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupHeckfluegel[i] = UnityEngine.PlayerPrefs.GetInt("setupHeckfluegel" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupDeflektor[i] = UnityEngine.PlayerPrefs.GetInt("setupDeflektor" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupFlipup[i] = UnityEngine.PlayerPrefs.GetInt("setupFlipup" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupKuehloeffnung[i] = UnityEngine.PlayerPrefs.GetInt("setupKuehloeffnung" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupBodenfreiheit[i] = UnityEngine.PlayerPrefs.GetInt("setupBodenfreiheit" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupReifendruckVorne[i] = UnityEngine.PlayerPrefs.GetInt("setupReifendruckVorne" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupReifendruckHinten[i] = UnityEngine.PlayerPrefs.GetInt("setupReifendruckHinten" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupRadsturzVorne[i] = UnityEngine.PlayerPrefs.GetInt("setupRadsturzVorne" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupRadsturzHinten[i] = UnityEngine.PlayerPrefs.GetInt("setupRadsturzHinten" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupFederungVorne[i] = UnityEngine.PlayerPrefs.GetInt("setupFederungVorne" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupFederungHinten[i] = UnityEngine.PlayerPrefs.GetInt("setupFederungHinten" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupBremsenVorne[i] = UnityEngine.PlayerPrefs.GetInt("setupBremsenVorne" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupBremsenHinten[i] = UnityEngine.PlayerPrefs.GetInt("setupBremsenHinten" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupAchsuebersetzung[i] = UnityEngine.PlayerPrefs.GetInt("setupAchsuebersetzung" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupUmdrehungen[i] = UnityEngine.PlayerPrefs.GetInt("setupUmdrehungen" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupKers[i] = UnityEngine.PlayerPrefs.GetInt("setupKers" + i.ToString() + "_" + slot.ToString());
+			ifS_.setupMotoreinstellung[i] = UnityEngine.PlayerPrefs.GetInt("setupMotoreinstellung" + i.ToString() + "_" + slot.ToString());
 		}
-		for (int num4 = 0; num4 < 12; num4++)
+		for (int i = 0; i < 12; i++)
 		{
-			ifS_.fanartikelUmsatz[num4] = UnityEngine.PlayerPrefs.GetInt("fanartikelUmsatz" + num4.ToString() + "_" + slot.ToString());
-			ifS_.fanartikelVerkauf[num4] = UnityEngine.PlayerPrefs.GetInt("fanartikelVerkauf" + num4.ToString() + "_" + slot.ToString());
+			ifS_.fanartikelUmsatz[i] = UnityEngine.PlayerPrefs.GetInt("fanartikelUmsatz" + i.ToString() + "_" + slot.ToString());
+			ifS_.fanartikelVerkauf[i] = UnityEngine.PlayerPrefs.GetInt("fanartikelVerkauf" + i.ToString() + "_" + slot.ToString());
 			// The base name already ends in "_1", so element 10 of slot 2 reads
 			// "reifenZustand_110_2"; only the last underscore separates the slot.
-			ifS_.reifenZustand_1[num4] = UnityEngine.PlayerPrefs.GetFloat("reifenZustand_1" + num4.ToString() + "_" + slot.ToString());
-			ifS_.reifenZustand_2[num4] = UnityEngine.PlayerPrefs.GetFloat("reifenZustand_2" + num4.ToString() + "_" + slot.ToString());
+			ifS_.reifenZustand_1[i] = UnityEngine.PlayerPrefs.GetFloat("reifenZustand_1" + i.ToString() + "_" + slot.ToString());
+			ifS_.reifenZustand_2[i] = UnityEngine.PlayerPrefs.GetFloat("reifenZustand_2" + i.ToString() + "_" + slot.ToString());
 		}
-		for (int num5 = 0; num5 < 30; num5++)
+		for (int i = 0; i < 30; i++)
 		{
-			ifS_.sponsorPflege[num5] = UnityEngine.PlayerPrefs.GetInt("sponsorPflege" + num5.ToString() + "_" + slot.ToString());
-			ifS_.sponsorBonus[num5] = UnityEngine.PlayerPrefs.GetInt("sponsorBonus" + num5.ToString() + "_" + slot.ToString());
-			ifS_.sponsorInteresse[num5] = UnityEngine.PlayerPrefs.GetFloat("sponsorInteresse" + num5.ToString() + "_" + slot.ToString());
+			ifS_.sponsorPflege[i] = UnityEngine.PlayerPrefs.GetInt("sponsorPflege" + i.ToString() + "_" + slot.ToString());
+			ifS_.sponsorBonus[i] = UnityEngine.PlayerPrefs.GetInt("sponsorBonus" + i.ToString() + "_" + slot.ToString());
+			ifS_.sponsorInteresse[i] = UnityEngine.PlayerPrefs.GetFloat("sponsorInteresse" + i.ToString() + "_" + slot.ToString());
 		}
-		for (int num6 = 0; num6 < 14; num6++)
+		for (int i = 0; i < 14; i++)
 		{
-			ifS_.boxenaufstellung[num6] = UnityEngine.PlayerPrefs.GetInt("boxenaufstellung" + num6.ToString() + "_" + slot.ToString());
+			ifS_.boxenaufstellung[i] = UnityEngine.PlayerPrefs.GetInt("boxenaufstellung" + i.ToString() + "_" + slot.ToString());
 		}
-		for (int num7 = 0; num7 < 8; num7++)
+		for (int i = 0; i < 8; i++)
 		{
-			ifS_.gebaeudeFortschritt[num7] = UnityEngine.PlayerPrefs.GetInt("gebaeudeFortschritt" + num7.ToString() + "_" + slot.ToString());
+			ifS_.gebaeudeFortschritt[i] = UnityEngine.PlayerPrefs.GetInt("gebaeudeFortschritt" + i.ToString() + "_" + slot.ToString());
 		}
 		// Research and rules share one index range, so forschung and regeln both need at least 107
 		// elements.
-		for (int num8 = 0; num8 < 107; num8++)
+		for (int i = 0; i < 107; i++)
 		{
-			ifS_.forschung[num8] = UnityEngine.PlayerPrefs.GetInt("forschung" + num8.ToString() + "_" + slot.ToString());
-			ifS_.regeln[num8] = UnityEngine.PlayerPrefs.GetInt("regeln" + num8.ToString() + "_" + slot.ToString());
+			ifS_.forschung[i] = UnityEngine.PlayerPrefs.GetInt("forschung" + i.ToString() + "_" + slot.ToString());
+			ifS_.regeln[i] = UnityEngine.PlayerPrefs.GetInt("regeln" + i.ToString() + "_" + slot.ToString());
 		}
 		// The database files are restored only after all PlayerPrefs values are in ifS_. Each copy
 		// overwrites the live file under Database (overwrite is true). A missing slot file throws,
