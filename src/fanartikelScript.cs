@@ -96,14 +96,14 @@ public class fanartikelScript : MonoBehaviour
 	{
 		SF_MenueFanartikel();
 		ifS_.Tutorial(ifS_.textScript_.textD[1415]);
-		int num = 0;
+		int w = 0;
 		ifS_.SetWrite(4, "UL", ifS_.colorGrey);
 		ifS_.SetColor(ifS_.colorGrey);
 		GUI.Label(new Rect(30f, 45f, 1024f, 50f), ifS_.textScript_.textD[186]);
 		// On this screen the first tab is the active one ("null") and the second switches to the
 		// yearly view.
-		ifS_.Tab1(new Array(ifS_.textScript_.textD[1520], ifS_.textScript_.textD[1521]), new Array("null", "Menue_FanartikelJahr"), windows[num]);
-		ifS_.Tab2(new Array(ifS_.textScript_.textD[1520]), new Array("null"), windows[num]);
+		ifS_.Tab1(new Array(ifS_.textScript_.textD[1520], ifS_.textScript_.textD[1521]), new Array("null", "Menue_FanartikelJahr"), windows[w]);
+		ifS_.Tab2(new Array(ifS_.textScript_.textD[1520]), new Array("null"), windows[w]);
 		ifS_.Absatz(ifS_.textScript_.textD[186], 46, 155);
 		ifS_.Absatz(ifS_.textScript_.textD[191], 570, 155);
 		ifS_.Absatz(ifS_.textScript_.textD[414], 46, 450);
@@ -123,12 +123,12 @@ public class fanartikelScript : MonoBehaviour
 		// The scroll content is 500 px high, which holds the 18 rows at 20 px (360 px) inside a
 		// 220 px view.
 		scrollFanartikel = GUI.BeginScrollView(new Rect(0f, 0f, 500f, 220f), scrollFanartikel, new Rect(0f, 0f, 480f, 500f));
-		int num2 = 0;
+		int artikel = 0;
 		// Each of the 18 rows is one invisible button over its bar. The selected row is tinted
 		// differently so it stands out.
-		while (num2 < 18)
+		while (artikel < 18)
 		{
-			if (selArtikel != num2)
+			if (selArtikel != artikel)
 			{
 				ifS_.SetColor(Color.grey);
 			}
@@ -136,13 +136,13 @@ public class fanartikelScript : MonoBehaviour
 			{
 				ifS_.SetColor(ifS_.colorGrey);
 			}
-			ifS_.Draw(new Rect(0f, num2 * 20, 940f, 19f), ifS_.liste_balken);
+			ifS_.Draw(new Rect(0f, artikel * 20, 940f, 19f), ifS_.liste_balken);
 			// The row button spans 940 px while the view is 500 px wide, so a click anywhere along
 			// the bar selects the row.
-			if (GUI.Button(new Rect(0f, num2 * 20, 940f, 19f), string.Empty))
+			if (GUI.Button(new Rect(0f, artikel * 20, 940f, 19f), string.Empty))
 			{
 				ifS_.sS_.PlaySound(8, 1f);
-				selArtikel = num2;
+				selArtikel = artikel;
 				// This loads the clicked item's stored price into `preis` so the slider at 453
 				// starts from it. Without the reload, the previous item's price would be written
 				// onto the new item at 454. Each case maps a row index 0..17 to one product slot,
@@ -205,7 +205,7 @@ public class fanartikelScript : MonoBehaviour
 					break;
 				}
 			}
-			num2++;
+			artikel++;
 		}
 		ifS_.SetColor(ifS_.colorGrey);
 		// The name labels 168..185 follow the same row order as the price and texture switches.
@@ -674,68 +674,68 @@ public class fanartikelScript : MonoBehaviour
 		// label, the cost and the stock increase.
 		sliderBestellmenge = (int)GUI.HorizontalSlider(new Rect(190f, 363f, 120f, 20f), sliderBestellmenge, 1f, 100f);
 		GUI.Label(new Rect(0f, 360f, 395f, 19f), (sliderBestellmenge * 10).ToString());
-		int num3 = 0;
+		int kosten = 0;
 		// Order cost is the unit cost times the ordered units. For example, a cost of 3 with the
-		// slider at 5 gives 50 units and a cost of 150. This `num3` is both shown at 685 and
+		// slider at 5 gives 50 units and a cost of 150. This `kosten` is both shown at 685 and
 		// charged at 808, so the displayed figure and the booked figure cannot differ.
 		switch (selArtikel)
 		{
 		case 0:
-			num3 = ifS_.einkaufAufkleber * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufAufkleber * (sliderBestellmenge * 10);
 			break;
 		case 1:
-			num3 = ifS_.einkaufMuetzen * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufMuetzen * (sliderBestellmenge * 10);
 			break;
 		case 2:
-			num3 = ifS_.einkaufBettwaesche * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufBettwaesche * (sliderBestellmenge * 10);
 			break;
 		case 3:
-			num3 = ifS_.einkaufFahnen * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufFahnen * (sliderBestellmenge * 10);
 			break;
 		case 4:
-			num3 = ifS_.einkaufGlaeser * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufGlaeser * (sliderBestellmenge * 10);
 			break;
 		case 5:
-			num3 = ifS_.einkaufHandtuecher * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufHandtuecher * (sliderBestellmenge * 10);
 			break;
 		case 6:
-			num3 = ifS_.einkaufKalender * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufKalender * (sliderBestellmenge * 10);
 			break;
 		case 7:
-			num3 = ifS_.einkaufKaffeetassen * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufKaffeetassen * (sliderBestellmenge * 10);
 			break;
 		case 8:
-			num3 = ifS_.einkaufKugelschreiber * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufKugelschreiber * (sliderBestellmenge * 10);
 			break;
 		case 9:
-			num3 = ifS_.einkaufMausmatten * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufMausmatten * (sliderBestellmenge * 10);
 			break;
 		case 10:
-			num3 = ifS_.einkaufPoster * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufPoster * (sliderBestellmenge * 10);
 			break;
 		case 11:
-			num3 = ifS_.einkaufRegenschirme * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufRegenschirme * (sliderBestellmenge * 10);
 			break;
 		case 12:
-			num3 = ifS_.einkaufSchals * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufSchals * (sliderBestellmenge * 10);
 			break;
 		case 13:
-			num3 = ifS_.einkaufSocken * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufSocken * (sliderBestellmenge * 10);
 			break;
 		case 14:
-			num3 = ifS_.einkaufSparschweine * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufSparschweine * (sliderBestellmenge * 10);
 			break;
 		case 15:
-			num3 = ifS_.einkaufSpielzeugautos * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufSpielzeugautos * (sliderBestellmenge * 10);
 			break;
 		case 16:
-			num3 = ifS_.einkaufTShirts * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufTShirts * (sliderBestellmenge * 10);
 			break;
 		case 17:
-			num3 = ifS_.einkaufWimpel * (sliderBestellmenge * 10);
+			kosten = ifS_.einkaufWimpel * (sliderBestellmenge * 10);
 			break;
 		}
-		GUI.Label(new Rect(0f, 380f, 395f, 19f), ifS_.GetMoney(num3));
+		GUI.Label(new Rect(0f, 380f, 395f, 19f), ifS_.GetMoney(kosten));
 		// This shows the selected item's sales counter.
 		switch (selArtikel)
 		{
@@ -859,7 +859,7 @@ public class fanartikelScript : MonoBehaviour
 		GUI.skin = ifS_.guiSkinButton;
 		Rect position = new Rect(130f, 410f, 170f, 25f);
 		ifS_.SetColor(Color.white);
-		// Pressing the order button books the purchase in three places. It subtracts `num3` from
+		// Pressing the order button books the purchase in three places. It subtracts `kosten` from
 		// club money, adds it to the merchandise expenses, and adds the ordered units to the
 		// selected item's stock. Money and expenses change by the same amount, so the two totals
 		// stay consistent.
@@ -868,9 +868,9 @@ public class fanartikelScript : MonoBehaviour
 			ifS_.sS_.PlaySound(7, 1f);
 			// The `myTeam` entries are boxed objects, so the arithmetic runs through
 			// `RuntimeServices` instead of plain integer operators.
-			ifS_.myTeam[ifS_.tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tGeld], num3);
-			ifS_.myTeam[ifS_.tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", ifS_.myTeam[ifS_.tAusgabenFanartikel], num3);
-			// Stock grows by `sliderBestellmenge * 10`, the same quantity that `num3` was priced
+			ifS_.myTeam[ifS_.tGeld] = RuntimeServices.InvokeBinaryOperator("op_Subtraction", ifS_.myTeam[ifS_.tGeld], kosten);
+			ifS_.myTeam[ifS_.tAusgabenFanartikel] = RuntimeServices.InvokeBinaryOperator("op_Addition", ifS_.myTeam[ifS_.tAusgabenFanartikel], kosten);
+			// Stock grows by `sliderBestellmenge * 10`, the same quantity that `kosten` was priced
 			// on at 628.
 			switch (selArtikel)
 			{
@@ -963,37 +963,37 @@ public class fanartikelScript : MonoBehaviour
 		// This spreads the fan-club-need icons across about 200 px, with at most 30 px between
 		// icons. For example, a need of 4 gives 50, capped to 30, and a need of 10 gives 20 px
 		// steps.
-		float num4 = 200f / (float)ifS_.fanclubNeed;
-		if (30f < num4)
+		float abstand = 200f / (float)ifS_.fanclubNeed;
+		if (30f < abstand)
 		{
-			num4 = 30f;
+			abstand = 30f;
 		}
-		for (num = 0; num < ifS_.fanclubNeed; num++)
+		for (int i = 0; i < ifS_.fanclubNeed; i++)
 		{
-			ifS_.Draw(new Rect(240f + (float)num * num4, 40f, 19f, 19f), ifS_.iconFanbetreuer);
+			ifS_.Draw(new Rect(240f + (float)i * abstand, 40f, 19f, 19f), ifS_.iconFanbetreuer);
 		}
 		ifS_.SetWrite(1, "UR", ifS_.colorGrey);
 		GUI.Label(new Rect(0f, 60f, 485f, 19f), ifS_.myTeam[ifS_.tLeistungFanbetreuer].ToString());
 		ifS_.SetColor(Color.white);
 		// This uses the same 200 px spread with a 30 px cap as above, applied to the boxed
 		// fan-service value through runtime division.
-		num4 = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", 200f, ifS_.myTeam[ifS_.tLeistungFanbetreuer]));
-		if (30f < num4)
+		abstand = RuntimeServices.UnboxSingle(RuntimeServices.InvokeBinaryOperator("op_Division", 200f, ifS_.myTeam[ifS_.tLeistungFanbetreuer]));
+		if (30f < abstand)
 		{
-			num4 = 30f;
+			abstand = 30f;
 		}
-		num = 0;
+		int k = 0;
 		// The loop bound is a boxed value, so the comparison goes through the runtime operator.
 		// One icon is drawn per unit of that value.
-		while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", num, ifS_.myTeam[ifS_.tLeistungFanbetreuer])))
+		while (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", k, ifS_.myTeam[ifS_.tLeistungFanbetreuer])))
 		{
-			ifS_.Draw(new Rect(240f + (float)num * num4, 60f, 19f, 19f), ifS_.iconFanbetreuer);
-			num++;
+			ifS_.Draw(new Rect(240f + (float)k * abstand, 60f, 19f, 19f), ifS_.iconFanbetreuer);
+			k++;
 		}
 		ifS_.SetWrite(1, "UR", ifS_.colorGrey);
 		// The fan-club bonus shown is 0.2 percent per fan club. For example, 15 clubs show 3%.
-		float num5 = (float)ifS_.fanclubs * 0.2f;
-		GUI.Label(new Rect(0f, 85f, 485f, 19f), RuntimeServices.op_Addition((object)num5, (string)"%"));
+		float bonus = (float)ifS_.fanclubs * 0.2f;
+		GUI.Label(new Rect(0f, 85f, 485f, 19f), RuntimeServices.op_Addition((object)bonus, (string)"%"));
 		GUI.EndGroup();
 	}
 
@@ -1015,14 +1015,14 @@ public class fanartikelScript : MonoBehaviour
 	{
 		SF_MenueFanartikel();
 		ifS_.Tutorial(ifS_.textScript_.textD[1416]);
-		int num = 0;
+		int w = 0;
 		ifS_.SetWrite(4, "UL", ifS_.colorGrey);
 		ifS_.SetColor(ifS_.colorGrey);
 		GUI.Label(new Rect(30f, 45f, 1024f, 50f), ifS_.textScript_.textD[186]);
 		// The tab targets are mirrored from the other screen. "null" marks the active tab, and the
 		// other entry names the menu to switch to.
-		ifS_.Tab1(new Array(ifS_.textScript_.textD[1520], ifS_.textScript_.textD[1521]), new Array("Menue_Fanartikel", "null"), windows[num]);
-		ifS_.Tab2(new Array(ifS_.textScript_.textD[1521]), new Array("null"), windows[num]);
+		ifS_.Tab1(new Array(ifS_.textScript_.textD[1520], ifS_.textScript_.textD[1521]), new Array("Menue_Fanartikel", "null"), windows[w]);
+		ifS_.Tab2(new Array(ifS_.textScript_.textD[1521]), new Array("null"), windows[w]);
 		ifS_.Absatz(ifS_.textScript_.textD[209], 46, 155);
 		GUI.skin = ifS_.guiSkinMessageBox;
 		ifS_.SetColor(Color.white);
