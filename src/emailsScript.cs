@@ -66,12 +66,12 @@ public class emailsScript : MonoBehaviour
         scrollEmails = new Vector2((float)0, (float)0);
         selEmail = -1;
 
-        Array array = dbScript_.GetDatabase("emails", "WHERE Geloescht = 0 ORDER BY ID DESC");
-        if (0 < array.length)
+        Array emails = dbScript_.GetDatabase("emails", "WHERE Geloescht = 0 ORDER BY ID DESC");
+        if (0 < emails.length)
         {
             // The list is sorted by ID descending, so the first record is the newest message, and
             // that one is selected and marked read.
-            selEmail = RuntimeServices.UnboxInt32(array[ifS_.eID]);
+            selEmail = RuntimeServices.UnboxInt32(emails[ifS_.eID]);
 
             // Email als gelesen markieren
             dbScript_.OpenDatabase("emails");
@@ -199,48 +199,48 @@ public class emailsScript : MonoBehaviour
         ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
         ifS_.Draw(new Rect(0, 0, 500, 330), ifS_.liste_bg);
 
-        Array array;
+        Array emails;
         // The filter flag is shared with the trash view, so its state carries over between the two
         // windows.
         if (!toggleNurUngelesenAnzeigen)
         {
-            array = dbScript_.GetDatabase("emails", "WHERE Geloescht = 0 ORDER BY ID DESC");
+            emails = dbScript_.GetDatabase("emails", "WHERE Geloescht = 0 ORDER BY ID DESC");
         }
         else
         {
-            array = dbScript_.GetDatabase("emails", "WHERE Geloescht = 0 AND Ungelesen = 1 ORDER BY ID DESC");
+            emails = dbScript_.GetDatabase("emails", "WHERE Geloescht = 0 AND Ungelesen = 1 ORDER BY ID DESC");
         }
         ifS_.SetWrite(1, "UL", Color.white);
         // The result is a flat array, eSize cells per message, so length / eSize is the row count.
         // Each row takes 20 pixels, plus 350 of slack; e.g. 60 cells with an eSize of 6 give 10
         // rows and a height of 550.
-        scrollEmails = GUI.BeginScrollView(new Rect(0, 0, 500, 330), scrollEmails, new Rect(0, 0, 480, 350 + array.length / ifS_.eSize * 20));
-        int num3 = 0;
+        scrollEmails = GUI.BeginScrollView(new Rect(0, 0, 500, 330), scrollEmails, new Rect(0, 0, 480, 350 + emails.length / ifS_.eSize * 20));
+        int y = 0;
         // Steps a whole record at a time; eID, eBetreff and the other offsets pick a field inside
         // the record that starts at i.
-        for (int i = 0; i < array.length; i += ifS_.eSize)
+        for (int i = 0; i < emails.length; i += ifS_.eSize)
         {
             ifS_.SetWrite(1, "UL", Color.white);
 
             // The selected row gets colorGrey, the others plain grey; an unread row is then drawn
             // magenta, whatever its selection.
-            if (!RuntimeServices.EqualityOperator(selEmail, array[i + ifS_.eID]))
+            if (!RuntimeServices.EqualityOperator(selEmail, emails[i + ifS_.eID]))
                 ifS_.SetColor(Color.grey);
             else
                 ifS_.SetColor(ifS_.colorGrey);
 
-            if (RuntimeServices.EqualityOperator(array[i + ifS_.eUngelesen], 1))
+            if (RuntimeServices.EqualityOperator(emails[i + ifS_.eUngelesen], 1))
                 ifS_.SetColor(Color.magenta);
 
             // The bar is 940 wide, but the view and the row button cut it at about 500 and 457.
-            ifS_.Draw(new Rect(0, num3, 940, 19), ifS_.liste_balken);
+            ifS_.Draw(new Rect(0, y, 940, 19), ifS_.liste_balken);
 
             // Raustaste
-            if (GUI.Button(new Rect(0, num3, 457, 19), string.Empty))
+            if (GUI.Button(new Rect(0, y, 457, 19), string.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
 
-                selEmail = RuntimeServices.UnboxInt32(array[i + ifS_.eID]);
+                selEmail = RuntimeServices.UnboxInt32(emails[i + ifS_.eID]);
 
                 // Email als gelesen markieren
                 dbScript_.OpenDatabase("emails");
@@ -255,19 +255,19 @@ public class emailsScript : MonoBehaviour
             }
 
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(5, num3, 500, 20), array[i + ifS_.eBetreff] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(5, y, 500, 20), emails[i + ifS_.eBetreff] }, typeof(MonoBehaviour));
 
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(200, num3, 500, 20), array[i + ifS_.eAbsender] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(200, y, 500, 20), emails[i + ifS_.eAbsender] }, typeof(MonoBehaviour));
 
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(340, num3, 500, 20), array[i + ifS_.eEingangsdatum] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(340, y, 500, 20), emails[i + ifS_.eEingangsdatum] }, typeof(MonoBehaviour));
 
 
             // Deletetaste
             GUI.skin = ifS_.guiSkinCloseButton;
             ifS_.SetColor(Color.white);
             // Moved up 7 pixels so the 32-pixel button sits centred on the 19-pixel row.
-            if (GUI.Button(new Rect(458, num3 - 7, 32, 32), string.Empty))
+            if (GUI.Button(new Rect(458, y - 7, 32, 32), string.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
 
@@ -275,7 +275,7 @@ public class emailsScript : MonoBehaviour
                 dbScript_.OpenDatabase("emails");
                 // Soft delete: the row only gets Geloescht = 1 and shows up in the trash view. No
                 // unread recount follows, so a trashed unread message may stay in the counter.
-                text = " WHERE ID = " + array[i + ifS_.eID];
+                text = " WHERE ID = " + emails[i + ifS_.eID];
                 dbScript_.UpdateDB("emails", "Geloescht = 1" + text);
                 dbScript_.CloseDatabase();
 
@@ -287,14 +287,14 @@ public class emailsScript : MonoBehaviour
             
             // Note the swap: iconEmail is drawn for unread rows and iconEmailUngelesen for read
             // ones.
-            if (RuntimeServices.EqualityOperator(array[i + ifS_.eUngelesen], 1))
-                ifS_.Draw(new Rect(440, num3 + 1, 16, 16), ifS_.iconEmail);
+            if (RuntimeServices.EqualityOperator(emails[i + ifS_.eUngelesen], 1))
+                ifS_.Draw(new Rect(440, y + 1, 16, 16), ifS_.iconEmail);
             else
-                ifS_.Draw(new Rect(440, num3 + 1, 16, 16), ifS_.iconEmailUngelesen);
+                ifS_.Draw(new Rect(440, y + 1, 16, 16), ifS_.iconEmailUngelesen);
 
 
 
-            num3 += 20;
+            y += 20;
         }
         GUI.EndScrollView();
         GUI.EndGroup();
@@ -305,18 +305,18 @@ public class emailsScript : MonoBehaviour
         // Email anzeigen
         if (selEmail > -1)
         {
-            array = dbScript_.GetDatabase("emails", "WHERE ID = " + selEmail);
+            emails = dbScript_.GetDatabase("emails", "WHERE ID = " + selEmail);
             GUI.BeginGroup(new Rect(570, 235, 1024, 768));
             ifS_.SetWrite(2, "UL", Color.white);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 13, 300, 30), array[ifS_.eBetreff] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 13, 300, 30), emails[ifS_.eBetreff] }, typeof(MonoBehaviour));
             ifS_.SetWrite(0, "UL", Color.white);
             // Sender, on the left, and date, on the right, share the same 20-pixel line; the
             // subject sits below them at y 13.
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 0, 300, 20), array[ifS_.eAbsender] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 0, 300, 20), emails[ifS_.eAbsender] }, typeof(MonoBehaviour));
             ifS_.SetWrite(0, "UR", Color.yellow);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 0, 365, 20), array[ifS_.eEingangsdatum] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 0, 365, 20), emails[ifS_.eEingangsdatum] }, typeof(MonoBehaviour));
             ifS_.SetWrite(1, "UL", Color.white);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 50, 350, 350), array[ifS_.eInhalt] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 50, 350, 350), emails[ifS_.eInhalt] }, typeof(MonoBehaviour));
 
 
 
@@ -342,10 +342,10 @@ public class emailsScript : MonoBehaviour
         scrollEmails = new Vector2((float)0, (float)0);
         selEmail = -1;
 
-        Array array = dbScript_.GetDatabase("emails", "WHERE Geloescht = 1 ORDER BY ID DESC");
-        if (0 < array.length)
+        Array emails = dbScript_.GetDatabase("emails", "WHERE Geloescht = 1 ORDER BY ID DESC");
+        if (0 < emails.length)
         {
-            selEmail = RuntimeServices.UnboxInt32(array[ifS_.eID]);
+            selEmail = RuntimeServices.UnboxInt32(emails[ifS_.eID]);
 
             // Email als gelesen markieren
             dbScript_.OpenDatabase("emails");
@@ -460,38 +460,38 @@ public class emailsScript : MonoBehaviour
         ifS_.Draw(new Rect(0, 0, 500, 330), ifS_.liste_bg);
 
 
-        Array array;
+        Array emails;
         if (!toggleNurUngelesenAnzeigen)
         {
-            array = dbScript_.GetDatabase("emails", "WHERE Geloescht = 1 ORDER BY ID DESC");
+            emails = dbScript_.GetDatabase("emails", "WHERE Geloescht = 1 ORDER BY ID DESC");
         }
         else
         {
-            array = dbScript_.GetDatabase("emails", "WHERE Geloescht = 1 AND Ungelesen = 1 ORDER BY ID DESC");
+            emails = dbScript_.GetDatabase("emails", "WHERE Geloescht = 1 AND Ungelesen = 1 ORDER BY ID DESC");
         }
         ifS_.SetWrite(1, "UL", Color.white);
-        scrollEmails = GUI.BeginScrollView(new Rect(0, 0, 500, 330), scrollEmails, new Rect(0, 0, 480, 350 + array.length / ifS_.eSize * 20));
-        int num3 = 0;
-        for (int i = 0; i < array.length; i += ifS_.eSize)
+        scrollEmails = GUI.BeginScrollView(new Rect(0, 0, 500, 330), scrollEmails, new Rect(0, 0, 480, 350 + emails.length / ifS_.eSize * 20));
+        int y = 0;
+        for (int i = 0; i < emails.length; i += ifS_.eSize)
         {
             ifS_.SetWrite(1, "UL", Color.white);
 
-            if (!RuntimeServices.EqualityOperator(selEmail, array[i + ifS_.eID]))
+            if (!RuntimeServices.EqualityOperator(selEmail, emails[i + ifS_.eID]))
                 ifS_.SetColor(Color.grey);
             else
                 ifS_.SetColor(ifS_.colorGrey);
 
-            if (RuntimeServices.EqualityOperator(array[i + ifS_.eUngelesen], 1))
+            if (RuntimeServices.EqualityOperator(emails[i + ifS_.eUngelesen], 1))
                 ifS_.SetColor(Color.magenta);
 
-            ifS_.Draw(new Rect(0, num3, 940, 19), ifS_.liste_balken);
+            ifS_.Draw(new Rect(0, y, 940, 19), ifS_.liste_balken);
 
             // Raustaste
-            if (GUI.Button(new Rect(0, num3, 457, 19), string.Empty))
+            if (GUI.Button(new Rect(0, y, 457, 19), string.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
 
-                selEmail = RuntimeServices.UnboxInt32(array[i + ifS_.eID]);
+                selEmail = RuntimeServices.UnboxInt32(emails[i + ifS_.eID]);
 
                 // Email als gelesen markieren
                 dbScript_.OpenDatabase("emails");
@@ -503,17 +503,17 @@ public class emailsScript : MonoBehaviour
             }
 
             ifS_.SetWrite(1, "UL", ifS_.colorGrey);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(5, num3, 500, 20), array[i + ifS_.eBetreff] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(5, y, 500, 20), emails[i + ifS_.eBetreff] }, typeof(MonoBehaviour));
 
             ifS_.SetWrite(0, "UL", ifS_.colorGrey);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(200, num3, 500, 20), array[i + ifS_.eAbsender] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(200, y, 500, 20), emails[i + ifS_.eAbsender] }, typeof(MonoBehaviour));
 
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(340, num3, 500, 20), array[i + ifS_.eEingangsdatum] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(340, y, 500, 20), emails[i + ifS_.eEingangsdatum] }, typeof(MonoBehaviour));
 
             // Deletetaste
             GUI.skin = ifS_.guiSkinCloseButton;
             ifS_.SetColor(Color.white);
-            if (GUI.Button(new Rect(458, num3 - 7, 32, 32), string.Empty))
+            if (GUI.Button(new Rect(458, y - 7, 32, 32), string.Empty))
             {
                 ifS_.sS_.PlaySound(8, 1f);
 
@@ -521,20 +521,20 @@ public class emailsScript : MonoBehaviour
                 dbScript_.OpenDatabase("emails");
                 // Hard delete of this one row. A selected message that is deleted here is no
                 // longer selected, so the view below finds no stale selection.
-                dbScript_.DeleteDB("emails", "WHERE ID = " + array[i + ifS_.eID]);
+                dbScript_.DeleteDB("emails", "WHERE ID = " + emails[i + ifS_.eID]);
                 dbScript_.CloseDatabase();
-                if (RuntimeServices.EqualityOperator(selEmail, array[i + ifS_.eID])) selEmail = -1;
+                if (RuntimeServices.EqualityOperator(selEmail, emails[i + ifS_.eID])) selEmail = -1;
             }
 
             ifS_.SetColor(Color.white);
            
-            if (RuntimeServices.EqualityOperator(array[i + ifS_.eUngelesen], 1))
-                ifS_.Draw(new Rect(440, num3 + 1, 16, 16), ifS_.iconEmail);
+            if (RuntimeServices.EqualityOperator(emails[i + ifS_.eUngelesen], 1))
+                ifS_.Draw(new Rect(440, y + 1, 16, 16), ifS_.iconEmail);
             else
-                ifS_.Draw(new Rect(440, num3 + 1, 16, 16), ifS_.iconEmailUngelesen);
+                ifS_.Draw(new Rect(440, y + 1, 16, 16), ifS_.iconEmailUngelesen);
 
 
-            num3 += 20;
+            y += 20;
         }
         GUI.EndScrollView();
         GUI.EndGroup();
@@ -549,19 +549,19 @@ public class emailsScript : MonoBehaviour
         if (selEmail > -1)
         {
             // The selected ID still exists: deleting it above clears the selection.
-            array = dbScript_.GetDatabase("emails", "WHERE ID = " + selEmail);
+            emails = dbScript_.GetDatabase("emails", "WHERE ID = " + selEmail);
             GUI.BeginGroup(new Rect(570, 235, 1024, 768));
             ifS_.SetWrite(2, "UL", Color.white);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 13, 300, 30), array[ifS_.eBetreff] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 13, 300, 30), emails[ifS_.eBetreff] }, typeof(MonoBehaviour));
             
             ifS_.SetWrite(0, "UL", Color.white);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 0, 300, 20), array[ifS_.eAbsender] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 0, 300, 20), emails[ifS_.eAbsender] }, typeof(MonoBehaviour));
             
             ifS_.SetWrite(0, "UR", Color.yellow);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 0, 365, 20), array[ifS_.eEingangsdatum] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 0, 365, 20), emails[ifS_.eEingangsdatum] }, typeof(MonoBehaviour));
 
             ifS_.SetWrite(1, "UL", Color.white);
-            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 50, 350, 350), array[ifS_.eInhalt] }, typeof(MonoBehaviour));
+            UnityRuntimeServices.Invoke(typeof(GUI), "Label", new object[] { new Rect(25, 50, 350, 350), emails[ifS_.eInhalt] }, typeof(MonoBehaviour));
 
             // Email wiederherstellen
             GUI.skin = ifS_.guiSkinButton;
@@ -575,7 +575,7 @@ public class emailsScript : MonoBehaviour
 
                 dbScript_.OpenDatabase("emails");
                 // Takes the ID from the loaded record, not from selEmail; both name the same row.
-                text = " WHERE ID =" + array[ifS_.eID];
+                text = " WHERE ID =" + emails[ifS_.eID];
                 // Moves the message back to the inbox; its read flag is kept.
                 dbScript_.UpdateDB("emails", "Geloescht = 0" + text);
                 dbScript_.CloseDatabase();
