@@ -9,55 +9,55 @@ public partial class fahrermenueScript : MonoBehaviour
 	public virtual void Menue_Amateurteams(int windowID)
 	{
 		this.SF_Amateurteams();
-		this.ifS_.Tutorial(this.ifS_.textScript_.textD[0x580]);
-		int num = 0;
+		this.ifS_.Tutorial(this.ifS_.textScript_.textD[1408]);
+		int w = 0;
 		Rect position = new Rect(0f, 0f, 1f, 1f);
 		this.ifS_.SetWrite(4, "UL", this.ifS_.colorGrey);
 		this.ifS_.SetColor(this.ifS_.colorGrey);
 		GUI.Label(new Rect(30f, 45f, 1024f, 50f), this.ifS_.textScript_.textD[0]);
 		this.ifS_.Tab1(new Array(new object[]
 		{
-			this.ifS_.textScript_.textD[0x5e1],
-			this.ifS_.textScript_.textD[0x5e2],
-			this.ifS_.textScript_.textD[0x5e3]
+			this.ifS_.textScript_.textD[1505],
+			this.ifS_.textScript_.textD[1506],
+			this.ifS_.textScript_.textD[1507]
 		}), new Array(new object[]
 		{
 			"Menue_ErsterFahrer",
 			"null",
 			"Menue_AndereTeams"
-		}), this.windows[num]);
+		}), this.windows[w]);
 		this.ifS_.Tab2(new Array(new object[]
 		{
-			this.ifS_.textScript_.textD[0x5e8],
-			this.ifS_.textScript_.textD[0x5e9]
+			this.ifS_.textScript_.textD[1512],
+			this.ifS_.textScript_.textD[1513]
 		}), new Array(new object[]
 		{
 			"Menue_Fahrersuche",
 			"null"
-		}), this.windows[num]);
-		this.ifS_.Absatz(this.ifS_.textScript_.textD[0x68], 0x2a, 155);
-		this.ifS_.Absatz(this.ifS_.textScript_.textD[0x69], 550, 155);
-		this.ifS_.Absatz(this.ifS_.textScript_.textD[0x6a], 550, 355);
+		}), this.windows[w]);
+		this.ifS_.Absatz(this.ifS_.textScript_.textD[104], 0x2a, 155);
+		this.ifS_.Absatz(this.ifS_.textScript_.textD[105], 550, 155);
+		this.ifS_.Absatz(this.ifS_.textScript_.textD[106], 550, 355);
 		this.ifS_.SetColor(Color.white);
 		this.ifS_.Draw(new Rect(539f, 517f, 24f, 24f), this.ifS_.bmpGeld);
 		this.ifS_.SetWrite(1, "UL", this.ifS_.colorGrey);
 		this.ifS_.Draw(new Rect(536f, 520f, 425f, 19f), this.ifS_.liste_balken);
-		GUI.Label(new Rect(568f, 520f, 420f, 19f), this.ifS_.textScript_.textD[0x70]);
+		GUI.Label(new Rect(568f, 520f, 420f, 19f), this.ifS_.textScript_.textD[112]);
 		this.ifS_.SetWrite(1, "UR", this.ifS_.colorGrey);
-		int num2 = 0;
+		int foerderung = 0;
 		// The total counts a team's funding only while that team exists (value above 0), so a
 		// dissolved team's leftover funding is not added.
 		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", this.ifS_.myTeam[this.ifS_.tKartTeam], 0)))
 		{
-			num2 = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", num2, this.ifS_.myTeam[this.ifS_.tKartFoerderung]));
+			foerderung = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", foerderung, this.ifS_.myTeam[this.ifS_.tKartFoerderung]));
 		}
 		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", this.ifS_.myTeam[this.ifS_.tFormel3000Team], 0)))
 		{
-			num2 = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", num2, this.ifS_.myTeam[this.ifS_.tFormel3000Foerderung]));
+			foerderung = RuntimeServices.UnboxInt32(RuntimeServices.InvokeBinaryOperator("op_Addition", foerderung, this.ifS_.myTeam[this.ifS_.tFormel3000Foerderung]));
 		}
 		// The label is right-aligned by the UR write mode set above, so the total sits at the
 		// right end of the bar.
-		GUI.Label(new Rect(538f, 520f, 420f, 19f), this.ifS_.GetMoney(num2));
+		GUI.Label(new Rect(538f, 520f, 420f, 19f), this.ifS_.GetMoney(foerderung));
 		GUI.skin = this.ifS_.guiSkinButton;
 		position = new Rect(100f, 520f, 150f, 25f);
 		this.ifS_.SetColor(Color.white);
@@ -109,21 +109,21 @@ public partial class fahrermenueScript : MonoBehaviour
 		this.ifS_.SetColor(new Color(0.5f, 0.5f, 0.5f, 0.5f));
 		this.ifS_.Draw(new Rect(0f, 0f, 480f, 310f), this.ifS_.liste_balken);
 		// The list is re-queried on every GUI pass and sorted oldest first.
-		Array database2 = this.dbScript_.GetDatabase("driver", "WHERE Nachwuchs = 1 ORDER BY Age DESC");
+		Array nachwuchs = this.dbScript_.GetDatabase("driver", "WHERE Nachwuchs = 1 ORDER BY Age DESC");
 		this.ifS_.SetWrite(1, "UL", Color.white);
 		// The scroll content is 320 pixels plus 20 per row, which matches the 20-pixel row step
 		// used below.
-		this.scrollDriver = GUI.BeginScrollView(new Rect(0f, 0f, 480f, 310f), this.scrollDriver, new Rect(0f, 0f, 460f, 320 + database2.length / this.ifS_.fSize * 20));
-		int num3 = 0;
+		this.scrollDriver = GUI.BeginScrollView(new Rect(0f, 0f, 480f, 310f), this.scrollDriver, new Rect(0f, 0f, 460f, 320 + nachwuchs.length / this.ifS_.fSize * 20));
+		int y = 0;
 		int i = 0;
 		// Rows are packed one after another in the flat array, fSize entries each. i points at the
 		// start of a row, and every field is read as i plus its field offset.
-		while (i < database2.length)
+		while (i < nachwuchs.length)
 		{
 			// The selected driver's row is drawn in colorGrey and all other rows in grey. The
 			// selection is compared with the row's ID, not its position, so it survives a
 			// reordering of the list.
-			if (!RuntimeServices.EqualityOperator(this.selDriver, database2[i + this.ifS_.fID]))
+			if (!RuntimeServices.EqualityOperator(this.selDriver, nachwuchs[i + this.ifS_.fID]))
 			{
 				this.ifS_.SetColor(Color.grey);
 			}
@@ -131,27 +131,27 @@ public partial class fahrermenueScript : MonoBehaviour
 			{
 				this.ifS_.SetColor(this.ifS_.colorGrey);
 			}
-			this.ifS_.Draw(new Rect(0f, num3, 900f, 19f), this.ifS_.liste_balken);
-			if (GUI.Button(new Rect(0f, num3, 900f, 19f), string.Empty))
+			this.ifS_.Draw(new Rect(0f, y, 900f, 19f), this.ifS_.liste_balken);
+			if (GUI.Button(new Rect(0f, y, 900f, 19f), string.Empty))
 			{
-				this.selDriver = RuntimeServices.UnboxInt32(database2[i + this.ifS_.fID]);
+				this.selDriver = RuntimeServices.UnboxInt32(nachwuchs[i + this.ifS_.fID]);
 				this.ifS_.sS_.PlaySound(8, 1f);
 			}
 			this.ifS_.SetColor(this.ifS_.colorGrey);
-			GUI.Label(new Rect(29f, num3, 500f, 20f), database2[i + this.ifS_.fVorname] + " " + database2[i + this.ifS_.fName]);
-			GUI.Label(new Rect(330f, num3, 500f, 20f), this.ifS_.GetKlasse(RuntimeServices.UnboxInt32(database2[i + this.ifS_.fKlasse])));
+			GUI.Label(new Rect(29f, y, 500f, 20f), nachwuchs[i + this.ifS_.fVorname] + " " + nachwuchs[i + this.ifS_.fName]);
+			GUI.Label(new Rect(330f, y, 500f, 20f), this.ifS_.GetKlasse(RuntimeServices.UnboxInt32(nachwuchs[i + this.ifS_.fKlasse])));
 			// Drivers under 18 show their age in red, matching the rule that blocks offers to
 			// them. The colour is reset to white right after the age, so only the age label turns
 			// red.
-			if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", database2[i + this.ifS_.fAge], 18)))
+			if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", nachwuchs[i + this.ifS_.fAge], 18)))
 			{
 				this.ifS_.SetColor(Color.red);
 			}
-			GUI.Label(new Rect(430f, num3, 500f, 20f), database2[i + this.ifS_.fAge].ToString());
+			GUI.Label(new Rect(430f, y, 500f, 20f), nachwuchs[i + this.ifS_.fAge].ToString());
 			this.ifS_.SetColor(Color.white);
-			this.ifS_.RenderNation(RuntimeServices.UnboxInt32(database2[i + this.ifS_.fNation]), 5, num3 + 2);
-			this.ifS_.Sterne(200, num3, RuntimeServices.UnboxSingle(database2[i + this.ifS_.fTalent]));
-			num3 += 20;
+			this.ifS_.RenderNation(RuntimeServices.UnboxInt32(nachwuchs[i + this.ifS_.fNation]), 5, y + 2);
+			this.ifS_.Sterne(200, y, RuntimeServices.UnboxSingle(nachwuchs[i + this.ifS_.fTalent]));
+			y += 20;
 			i += this.ifS_.fSize;
 		}
 		GUI.EndScrollView();
@@ -171,9 +171,9 @@ public partial class fahrermenueScript : MonoBehaviour
 		GUI.Label(new Rect(2f, 0f, 420f, 19f), "Ferrari Team - Kart");
 		this.ifS_.SetWrite(0, "UL", this.ifS_.colorGrey);
 		this.ifS_.Draw(new Rect(0f, 20f, 425f, 19f), this.ifS_.liste_balken);
-		GUI.Label(new Rect(2f, 20f, 420f, 19f), this.ifS_.textScript_.textD[0x6b]);
+		GUI.Label(new Rect(2f, 20f, 420f, 19f), this.ifS_.textScript_.textD[107]);
 		this.ifS_.Draw(new Rect(0f, 40f, 425f, 19f), this.ifS_.liste_balken);
-		GUI.Label(new Rect(2f, 40f, 420f, 19f), this.ifS_.textScript_.textD[0x6c]);
+		GUI.Label(new Rect(2f, 40f, 420f, 19f), this.ifS_.textScript_.textD[108]);
 		GUI.skin = this.ifS_.guiSkinButton;
 		position = new Rect(140f, 65f, 150f, 25f);
 		this.ifS_.SetColor(Color.white);
@@ -195,17 +195,17 @@ public partial class fahrermenueScript : MonoBehaviour
 		this.ifS_.SetWrite(1, "MC", Color.black);
 		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", this.ifS_.myTeam[this.ifS_.tKartTeam], 0)))
 		{
-			GUI.Label(position, this.ifS_.textScript_.textD[0x6e]);
+			GUI.Label(position, this.ifS_.textScript_.textD[110]);
 		}
 		else
 		{
-			GUI.Label(position, this.ifS_.textScript_.textD[0x6f]);
+			GUI.Label(position, this.ifS_.textScript_.textD[111]);
 		}
 		this.ifS_.SetWrite(1, "UR", this.ifS_.colorGrey);
 		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", this.ifS_.myTeam[this.ifS_.tKartTeam], 0)))
 		{
 			GUI.Label(new Rect(2f, 20f, 420f, 19f), this.ifS_.GetMoney(RuntimeServices.UnboxInt32(this.ifS_.myTeam[this.ifS_.tKartFoerderung])));
-			GUI.Label(new Rect(2f, 40f, 420f, 19f), this.ifS_.myTeam[this.ifS_.tKartLeistung].ToString() + ". " + this.ifS_.textScript_.textD[0x6d]);
+			GUI.Label(new Rect(2f, 40f, 420f, 19f), this.ifS_.myTeam[this.ifS_.tKartLeistung].ToString() + ". " + this.ifS_.textScript_.textD[109]);
 		}
 		else
 		{
@@ -239,9 +239,9 @@ public partial class fahrermenueScript : MonoBehaviour
 		GUI.Label(new Rect(2f, 0f, 420f, 19f), "Ferrari Team - Formel 3000");
 		this.ifS_.SetWrite(0, "UL", this.ifS_.colorGrey);
 		this.ifS_.Draw(new Rect(0f, 20f, 425f, 19f), this.ifS_.liste_balken);
-		GUI.Label(new Rect(2f, 20f, 420f, 19f), this.ifS_.textScript_.textD[0x6b]);
+		GUI.Label(new Rect(2f, 20f, 420f, 19f), this.ifS_.textScript_.textD[107]);
 		this.ifS_.Draw(new Rect(0f, 40f, 425f, 19f), this.ifS_.liste_balken);
-		GUI.Label(new Rect(2f, 40f, 420f, 19f), this.ifS_.textScript_.textD[0x6c]);
+		GUI.Label(new Rect(2f, 40f, 420f, 19f), this.ifS_.textScript_.textD[108]);
 		GUI.skin = this.ifS_.guiSkinButton;
 		position = new Rect(140f, 65f, 150f, 25f);
 		this.ifS_.SetColor(Color.white);
@@ -263,17 +263,17 @@ public partial class fahrermenueScript : MonoBehaviour
 		this.ifS_.SetWrite(1, "MC", Color.black);
 		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", this.ifS_.myTeam[this.ifS_.tFormel3000Team], 0)))
 		{
-			GUI.Label(position, this.ifS_.textScript_.textD[0x6e]);
+			GUI.Label(position, this.ifS_.textScript_.textD[110]);
 		}
 		else
 		{
-			GUI.Label(position, this.ifS_.textScript_.textD[0x6f]);
+			GUI.Label(position, this.ifS_.textScript_.textD[111]);
 		}
 		this.ifS_.SetWrite(1, "UR", this.ifS_.colorGrey);
 		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_GreaterThan", this.ifS_.myTeam[this.ifS_.tFormel3000Team], 0)))
 		{
 			GUI.Label(new Rect(2f, 20f, 420f, 19f), this.ifS_.GetMoney(RuntimeServices.UnboxInt32(this.ifS_.myTeam[this.ifS_.tFormel3000Foerderung])));
-			GUI.Label(new Rect(2f, 40f, 420f, 19f), this.ifS_.myTeam[this.ifS_.tFormel3000Leistung].ToString() + ". " + this.ifS_.textScript_.textD[0x6d]);
+			GUI.Label(new Rect(2f, 40f, 420f, 19f), this.ifS_.myTeam[this.ifS_.tFormel3000Leistung].ToString() + ". " + this.ifS_.textScript_.textD[109]);
 		}
 		else
 		{
