@@ -168,7 +168,7 @@ public class boxencrewScript : MonoBehaviour
         ifS_.SetWrite(5, "UL", ifS_.colorGrey);
         // Names and talents are found by matching employee IDs against the slots. A slot whose ID
         // is not among this team's current crew shows nothing here and adds no talent.
-        for (i = 0; ((float)i) < mitarbeiter.length; i += ifS_.pSize)
+        for (i = 0; i < mitarbeiter.length; i += ifS_.pSize)
         {
             if (RuntimeServices.EqualityOperator(mitarbeiter[i + ifS_.pID], ifS_.boxenaufstellung[0]))
             {
@@ -245,7 +245,7 @@ public class boxencrewScript : MonoBehaviour
         }
 
         ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-        for(i=0; ((float)i) < mitarbeiter.length; i+=ifS_.pSize)
+        for(i=0; i < mitarbeiter.length; i+=ifS_.pSize)
         {
             if(RuntimeServices.EqualityOperator(mitarbeiter[i + ifS_.pID], ifS_.boxenaufstellung[3]))
             {
@@ -320,7 +320,7 @@ public class boxencrewScript : MonoBehaviour
         }
 
         ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-        for(i=0; ((float)i) < mitarbeiter.length; i+=ifS_.pSize)
+        for(i=0; i < mitarbeiter.length; i+=ifS_.pSize)
         {
             if(RuntimeServices.EqualityOperator(mitarbeiter[i + ifS_.pID], ifS_.boxenaufstellung[6]))
             {
@@ -395,7 +395,7 @@ public class boxencrewScript : MonoBehaviour
         }
 
         ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-        for(i=0; ((float)i) < mitarbeiter.length; i+=ifS_.pSize)
+        for(i=0; i < mitarbeiter.length; i+=ifS_.pSize)
         {
             if(RuntimeServices.EqualityOperator(mitarbeiter[i + ifS_.pID], ifS_.boxenaufstellung[9]))
             {
@@ -456,7 +456,7 @@ public class boxencrewScript : MonoBehaviour
         }
 
         ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-        for(i=0; ((float)i) < mitarbeiter.length; i+=ifS_.pSize)
+        for(i=0; i < mitarbeiter.length; i+=ifS_.pSize)
         {
             if(RuntimeServices.EqualityOperator(mitarbeiter[i + ifS_.pID], ifS_.boxenaufstellung[12]))
             {
@@ -493,7 +493,7 @@ public class boxencrewScript : MonoBehaviour
         }
 
         ifS_.SetWrite(5, "UL", ifS_.colorGrey);
-        for(i=0; ((float)i) < mitarbeiter.length; i+=ifS_.pSize)
+        for(i=0; i < mitarbeiter.length; i+=ifS_.pSize)
         {
             if(RuntimeServices.EqualityOperator(mitarbeiter[i + ifS_.pID], ifS_.boxenaufstellung[13]))
             {
@@ -636,7 +636,7 @@ public class boxencrewScript : MonoBehaviour
         scrollPersonal = GUI.BeginScrollView(new Rect(0, 0, 400, 150), scrollPersonal, new Rect(0, 0, 380, 160 + (mitarbeiter.length / ifS_.pSize) * 20));
         int rowY = 0;
         int index = 0;
-        while (((float)index) < mitarbeiter.length)
+        while (index < mitarbeiter.length)
         {
             // The clicked row is drawn in the lighter colour so the current choice stays visible.
             if(RuntimeServices.EqualityOperator(selPersonal, mitarbeiter[index + ifS_.pID]))
@@ -705,7 +705,7 @@ public class boxencrewScript : MonoBehaviour
         // The result set is one flat array with pSize values per employee, so i moves from row to
         // row. pID and pTalent are column offsets inside a row. Several slots holding the same ID
         // would each add that talent again.
-        for(int i=0; ((float)i) < mitarbeiter.length ; i+=ifS_.pSize)
+        for(int i=0; i < mitarbeiter.length ; i+=ifS_.pSize)
         {
             if(RuntimeServices.EqualityOperator(mitarbeiter[i + ifS_.pID], ifS_.boxenaufstellung[0]))
             {
