@@ -452,8 +452,8 @@ public partial class interfaceScript : MonoBehaviour
 	/// </summary>
 	public virtual void WindowPlayer(int window)
 	{
-		int num = 2;
-		GUI.DragWindow(new Rect(0f, 0f, windows[num].width - 50f, 200f));
+		int w = 2;
+		GUI.DragWindow(new Rect(0f, 0f, windows[w].width - 50f, 200f));
 		SetColor(Color.white);
 		Draw(new Rect(-125f, -52f, 512f, 512f), bmpTabletPCSmall);
 		GUI.BeginGroup(new Rect(29f, 55f, 1024f, 768f));
@@ -484,7 +484,7 @@ public partial class interfaceScript : MonoBehaviour
 		GUI.Label(new Rect(5f, 60f, 123f, 30f), GetSpielpunkte().ToString());
 		GUI.EndGroup();
 		// Clamped after drawing, so a drag beyond the limits is corrected on the same pass.
-		WindowLimits(num, 10, 65, 10, 60);
+		WindowLimits(w, 10, 65, 10, 60);
 		SetWrite(3, "MC", Color.black);
 		GUI.Label(new Rect(30f, 30f, 1024f, 50f), "Player");
 		GUI.BeginGroup(new Rect(29f, 140f, 1024f, 768f));
@@ -553,7 +553,7 @@ public partial class interfaceScript : MonoBehaviour
 		// The close button is drawn with the close-button skin. Any window drawn after this call
 		// keeps that skin unless it sets its own. Hint only runs when the button was not clicked
 		// this pass.
-		if ((bool)GUI.Button(new Rect(windows[num].width - 50f, 7f, 32f, 32f), string.Empty))
+		if ((bool)GUI.Button(new Rect(windows[w].width - 50f, 7f, 32f, 32f), string.Empty))
 		{
 			sS_.PlaySound(8, 1f);
 			widgetPlayer = 0;

@@ -256,23 +256,23 @@ public partial class interfaceScript : MonoBehaviour
         {
             return;
         }
-        bool flag = false;
+        bool bekannt = false;
         for (int i = 0; i < 50; i++)
         {
             if (tutorials[i] == c)
             {
-                flag = true;
+                bekannt = true;
             }
         }
-        if (!flag)
+        if (!bekannt)
         {
             // The text is stored in the first empty slot of the 50. When all 50 are used it is not
             // stored, so it can show again later, but the box still opens.
-            for (int i2 = 0; i2 < 50; i2++)
+            for (int i = 0; i < 50; i++)
             {
-                if (tutorials[i2] == string.Empty)
+                if (tutorials[i] == string.Empty)
                 {
-                    tutorials[i2] = c;
+                    tutorials[i] = c;
                     break;
                 }
             }

@@ -114,15 +114,15 @@ public class sprachwahlScript : MonoBehaviour
 	/// </summary>
 	public void SetResolution()
 	{
-		int num = PlayerPrefs.GetInt("screenX", 0);
-		int num2 = PlayerPrefs.GetInt("screenY", 0);
+		int breite = PlayerPrefs.GetInt("screenX", 0);
+		int hoehe = PlayerPrefs.GetInt("screenY", 0);
 		// Only the width is checked. A saved height is used only when a width was saved with it.
-		if (num == 0)
+		if (breite == 0)
 		{
-			num = Screen.currentResolution.width;
-			num2 = Screen.currentResolution.height;
+			breite = Screen.currentResolution.width;
+			hoehe = Screen.currentResolution.height;
 		}
-		Screen.SetResolution(num, num2, true);
+		Screen.SetResolution(breite, hoehe, true);
 		Application.LoadLevel("scene001");
 	}
 
