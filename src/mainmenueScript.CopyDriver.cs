@@ -18,9 +18,9 @@ public partial class mainmenueScript : UnityEngine.MonoBehaviour
         // Built once and appended to every update, so all of the following writes hit only the row
         // with this ID.
         string where = " WHERE ID = " + id.ToString();
-        // The ID column is overwritten with the value taken from the array, so if that value
-        // differs from id, the WHERE clause built from id matches no row for every later update.
-        UpdateDriverField(database, "ID", array[i + ifS_.fID], false, where);
+        // The ID column keeps id, so the WHERE clause built from id still matches the row for every
+        // later update.
+        UpdateDriverField(database, "ID", id, false, where);
         // Text columns such as names, team and engineer are always quoted, even when the value
         // looks numeric.
         UpdateDriverField(database, "Name", array[i + ifS_.fName], true, where);

@@ -24,11 +24,10 @@ public partial class mainmenueScript : MonoBehaviour {
         // Built once and added to the end of every statement, so all the updates target the same
         // row.
         string  WHEREID = (" WHERE ID = "+id);
-        // Every later statement finds the row with WHERE ID = id. They only reach this row while
-        // the stored ID still equals id, so the value copied here has to match id for the rest of
-        // the copy to land. If no row matches, SQLite does not raise an error for the UPDATE; it
-        // simply changes zero rows.
-        dbScript_.UpdateDB(database,("ID = "+array[(i+ifS_.tID)]+WHEREID));
+        // Every later statement finds the row with WHERE ID = id. The ID column keeps id, so they
+        // all reach this row whatever ID the array holds. If no row matched, SQLite would not
+        // raise an error for the UPDATE; it would simply change zero rows.
+        dbScript_.UpdateDB(database,("ID = "+id+WHEREID));
         // Text columns are wrapped in single quotes, with each quote in the value doubled, as SQL
         // string literals require. For example, O'Brien is written as 'O''Brien'. Concatenating
         // with "" first turns the array element into a string before Replace is called.
